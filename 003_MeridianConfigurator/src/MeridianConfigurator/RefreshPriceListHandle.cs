@@ -1,0 +1,6 @@
+namespace MeridianConfigurator {
+	/// <summary>
+	/// Handler for refreshing the given price list.
+	/// </summary>
+	public delegate void RefreshPriceListHandle(PriceListEx priceListEx);
+}
