@@ -112,8 +112,11 @@ namespace CASHIERSLib {
                                 if ((count == 1)) {
                                     // Once no sink is advised, the wrapper for the connection
                                     // point is released rather than left for the garbage
-                                    // collector.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    // collector. A connection point that is a managed object
+                                    // has no wrapper to release.
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -158,7 +161,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -201,7 +206,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -244,7 +251,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -287,7 +296,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -330,7 +341,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -373,7 +386,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -416,7 +431,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -459,7 +476,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -502,7 +521,9 @@ namespace CASHIERSLib {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                                 if ((count == 1)) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -548,7 +569,9 @@ namespace CASHIERSLib {
                                     // When this removal empties the list, the shared connection
                                     // point is released even though it was first obtained for
                                     // another event.
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    }
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -569,11 +592,43 @@ namespace CASHIERSLib {
         }
         
         /// <summary>
-        /// Calls Finalize directly, then suppresses finalization so the same cleanup does not run
+        /// Unadvises every sink still advised and releases the connection point. Runs from
+        /// Dispose, or from the finalizer when Dispose was never called. Errors are ignored: the
+        /// component may already be gone.
+        /// </summary>
+        private void Release() {
+            lock (this) {
+                try {
+                    if ((m_ConnectionPoint != null)) {
+                        int count = m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        for (
+                        ; (index < count); index = (index + 1)) {
+                            ICashRegisterEvent_SinkHelper sink = ((ICashRegisterEvent_SinkHelper)(m_aEventSinkHelpers[index]));
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        }
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception ) {
+                }
+            }
+        }
+        
+        ~ICashRegisterEvent_EventProvider() {
+            Release();
+        }
+        
+        /// <summary>
+        /// Runs the cleanup now, then suppresses finalization so the same cleanup does not run
         /// again on the finalizer thread.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            Release();
             System.GC.SuppressFinalize(this);
         }
     }
