@@ -447,8 +447,8 @@ namespace DorviZa {
 			}
 
 			if (ImgCancelBtn != null) {
-				DorviZa.Source = ImgCancelBtn.Source;
-				DorviZa.Stretch = Stretch.Fill;
+				CancelBtn.Source = ImgCancelBtn.Source;
+				CancelBtn.Stretch = Stretch.Fill;
 			}
 		}
 
