@@ -82,7 +82,7 @@ namespace SyteTia
                     LoginForm loginfrom = new LoginForm();
                     Locker inforLocker = null;
 
-                    var serviceApp = loginfrom.GetAppOwner(id, out inforLocker);
+                    var serviceApp = loginfrom.GetAppOwner(id, ref inforLocker);
 
                     if (serviceApp != null)
                     {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
-using MWTreeView;
 using System.Data.SqlClient;
 using System.Windows.Forms.Integration;
 using Service;

@@ -6,7 +6,6 @@ using WinFormUserIterface;
 using System.Drawing;
 using System.Xml;
 using System.IO;
-using MWTreeView;
 using UIActiveXControls.Odbc;
 using System.Collections.Generic;
 using UIACTIVEXLib;

@@ -1,4 +1,3 @@
-using ApplicationRegistry;
 using FoodServer2011;
 using IDGenerator;
 using MeridianBackup;

@@ -1,5 +1,4 @@
 using AlphaEditorControl;
-using ApplicationRegistry;
 using IDGenerator;
 using PRESISTENTCOMLib;
 using Restaurant;

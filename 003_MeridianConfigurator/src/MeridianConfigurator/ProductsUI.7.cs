@@ -16,7 +16,6 @@ using MeridianConfigurator.RestaurantServiceProxy;
 using MeridianConfigurator.WebMeridianMenusService;
 
 using MWControlSuite;
-using MWControlSuite.SessionProgress;
 
 using PRESISTENTCOMLib;
 using RESTAURANTLib;

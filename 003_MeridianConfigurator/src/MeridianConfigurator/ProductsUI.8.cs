@@ -270,7 +270,7 @@ namespace MeridianConfigurator
 				// the current price list exists and is not locked.
 				if (ProductsTree.SelNodes.Count > 1)
                 {
-                    if (ProductsTree.SelNodes.OfType<DictionaryEntry>().Select(x => x.Value).OfType<TreeNode>().All(x => x is IngredientTreeNode) && PriceList != null && !PriceList.LockUI)
+                    if (ProductsTree.SelNodes.OfType<DictionaryEntry>().Select(x => x.Value).OfType<MWTreeNodeWrapper>().All(x => x.Node is IngredientTreeNode) && PriceList != null && !PriceList.LockUI)
                     {
                         Menu.Items.Add(DeleteMenu);
                     }

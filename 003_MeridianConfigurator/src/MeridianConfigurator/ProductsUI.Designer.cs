@@ -134,7 +134,7 @@ namespace MeridianConfigurator
                     this.CategoryDiscountLabel.Visible = false;
                     if (ProductsTree.SelectedNode == null && ProductsTree.SelNodes.Count > 0)
                     {
-                        foreach (var nw in ProductsTree.SelNodes.Values)
+                        foreach (MWControlSuite.MWTreeNodeWrapper nw in ProductsTree.SelNodes.Values)
                         {
                             PrevSelTreeNode = nw.Node;
                             break;
@@ -171,7 +171,7 @@ namespace MeridianConfigurator
                     {
 
                         this.IngredientsListView.Items.Clear();
-                        foreach (var mwnode in ProductsTree.SelNodes.Values)
+                        foreach (MWControlSuite.MWTreeNodeWrapper mwnode in ProductsTree.SelNodes.Values)
                         {
 
                             if (mwnode.Node is ProductsUI.IngredientTreeNode)
@@ -238,7 +238,7 @@ namespace MeridianConfigurator
                     {
                         PriceList = GetPriceList(productnode.Product.ProductElement.OwnerDocument);
                         IngredientsListView.Items.Clear();
-                        foreach (var mwnode in ProductsTree.SelNodes.Values)
+                        foreach (MWControlSuite.MWTreeNodeWrapper mwnode in ProductsTree.SelNodes.Values)
                         {
 
                             if (mwnode.Node is ProductsUI.ProductTreeNode)
@@ -690,7 +690,7 @@ namespace MeridianConfigurator
                 this.CopyGraphicMenu  = (ProductsTree.SelNodes.Values.OfType<MWControlSuite.MWTreeNodeWrapper>().FirstOrDefault().Node as GraphicMenuTreeNode).GraphicMenuEx;
             }
 
-            foreach (var nw in ProductsTree.SelNodes.Values)
+            foreach (MWControlSuite.MWTreeNodeWrapper nw in ProductsTree.SelNodes.Values)
             {
                 ProductTreeNode prodnode = nw.Node as ProductTreeNode;
                 CategoryTreeNode catnode = nw.Node as CategoryTreeNode;

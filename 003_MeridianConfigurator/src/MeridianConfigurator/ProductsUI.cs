@@ -6,7 +6,6 @@ using IDGenerator;
 using MeridianConfigurator.Classes;
 using MeridianConfigurator.License;
 using MeridianConfigurator.WebMeridianMenusService;
-using MWTreeView;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using RestaurantRoomDesigner;

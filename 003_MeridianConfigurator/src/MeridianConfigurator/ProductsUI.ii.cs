@@ -2,7 +2,6 @@ using Normeto.MR.DataLibrary;
 using ImageResizer;
 using MeridianConfigurator.Classes;
 using MenuOrder;
-using MWTreeView;
 using RestaurantRoomDesigner;
 using SoftwareLock;
 using System;

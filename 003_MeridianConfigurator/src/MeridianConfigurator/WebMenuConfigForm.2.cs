@@ -8,7 +8,6 @@ using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 using System.Xml;
 
-using ApplicationRegistry;
 
 using DorviZa;
 

@@ -13,7 +13,6 @@ using System.Net;
 using System.Globalization;
 using ICSharpCode.SharpZipLib.Zip;
 using CommerceSuite;
-using CommerceSuite.Catalog;
 using System.Net.Http;
 using MeridianConfigurator.ZoomMarketService;
 namespace MeridianConfigurator

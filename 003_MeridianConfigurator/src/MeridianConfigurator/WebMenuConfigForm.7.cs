@@ -1,4 +1,3 @@
-using Digests;
 using FontChooser;
 using ICSharpCode.SharpZipLib.GZip;
 using MeridianConfigurator.AlriNoService;

@@ -15,7 +15,6 @@ using System.Drawing.Drawing2D;
 using System.Net.Http;
 using Microsoft.Win32;
 using System.Diagnostics;
-using ApplicationRegistry;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Media;
