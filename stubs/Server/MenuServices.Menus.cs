@@ -76,7 +76,7 @@ namespace MenuServer
                     menu = new MenuRecord { ID = id, Type = type, DeviceID = upload.DeviceID, ApplicationID = upload.ApplicationID, CredentialID = upload.CredentialID };
                     store.Menus.Add(menu);
                 }
-                File.WriteAllBytes(store.MenuFile(type, id, menu.InEdit), upload.Data.ToArray());
+                Store.WriteFile(store.MenuFile(type, id, menu.InEdit), upload.Data.ToArray());
                 if (menu.InEdit)
                 {
                     menu.EditName = Store.Norm(name);

@@ -69,7 +69,7 @@ namespace MenuServer
                 if (data != null)
                     upload.Write(data, 0, data.Length);
                 string folder = ShopFolder(foodServerUID);
-                File.WriteAllBytes(Path.Combine(folder, file), upload.ToArray());
+                Store.WriteFile(Path.Combine(folder, file), upload.ToArray());
                 File.WriteAllText(Path.Combine(folder, CompanyFile), companyName ?? "");
                 return "";
             }

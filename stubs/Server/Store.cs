@@ -97,13 +97,20 @@ namespace MenuServer
 
         private void Save<T>(string file, List<T> items)
         {
-            string path = Path.Combine(Root, file);
+            var data = new MemoryStream();
+            new XmlSerializer(typeof(List<T>)).Serialize(data, items);
+            WriteFile(Path.Combine(Root, file), data.ToArray());
+        }
+
+        // Written beside and then put in place, so a download never sees half a file.
+        public static void WriteFile(string path, byte[] data)
+        {
             string temp = path + ".tmp";
-            using (var stream = File.Create(temp))
-                new XmlSerializer(typeof(List<T>)).Serialize(stream, items);
+            File.WriteAllBytes(temp, data);
             if (File.Exists(path))
-                File.Delete(path);
-            File.Move(temp, path);
+                File.Replace(temp, path, null);
+            else
+                File.Move(temp, path);
         }
 
         public void SaveMenus() { Save("menus.xml", Menus); }
