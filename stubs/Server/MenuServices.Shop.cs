@@ -135,15 +135,13 @@ namespace MenuServer
         }
 
         // The shop categories offered: those listed in restcategories.txt in the data folder (one
-        // a line, written on first use with common ones) and those the stored shops already use.
+        // a line, kept by whoever runs the server) and those the stored shops already use.
         public string[] GetRestCategories()
         {
             lock (store.Lock)
             {
                 string listPath = Path.Combine(store.Root, "restcategories.txt");
-                if (!File.Exists(listPath))
-                    File.WriteAllLines(listPath, new[] { "Pizza", "Grill", "Burgers", "Coffee", "Bakery", "Asian", "Seafood", "Vegetarian", "Desserts", "Taverna" });
-                var categories = File.ReadAllLines(listPath).Select(l => l.Trim()).Where(l => l != "").ToList();
+                var categories = (File.Exists(listPath) ? File.ReadAllLines(listPath) : new string[0]).Select(l => l.Trim()).Where(l => l != "").ToList();
 
                 string shops = Path.Combine(store.Root, "foodservers");
                 if (Directory.Exists(shops))
