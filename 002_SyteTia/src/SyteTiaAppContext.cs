@@ -40,7 +40,7 @@ namespace SyteTia
             GetAllInstalledAppsHandel getInstalledAppsDeligate = GetAllInstalledApps;
 
             getInstalledAppsDeligate.BeginInvoke(GetInstalledAppsCallback, null);
-            ProductsDocument = System.Xml.Linq.XDocument.Load("http://updates.example/applications/2016/ZaldavexProducts.xml");
+            ProductsDocument = System.Xml.Linq.XDocument.Load(System.Configuration.ConfigurationManager.AppSettings["ProductsCatalogURL"]);
 
             IEnumerable<System.Xml.Linq.XAttribute> productsNames = ProductsDocument.Root.Elements("product").Where((productElement) =>
                     productElement.Attribute("SupportInstaller") != null && productElement.Attribute("SupportInstaller").Value != "no").Select

@@ -43,7 +43,6 @@ namespace SyteTia
             base.OnLoad(e);
             Timer.Tick += Timer_Tick;
             this.Visible = false;
-            ShowInTaskbar = false;
             Size = new Size(0, 0);
             Location = new Point(-40, -40);
             this.Visible = false;
@@ -55,7 +54,7 @@ namespace SyteTia
             TrayIcon.BalloonTipTitle = "Zaldavex Software";
             TrayIcon.Text = new UserInterfaceTranslator().GetControlData("BF688192-D7AA-4D89-84D8-7F04A154FDB6");
             TrayIcon.Visible = true;
-            ProductsDocument = XDocument.Load("http://updates.example/applications/2016/ZaldavexProducts.xml");
+            ProductsDocument = XDocument.Load(System.Configuration.ConfigurationManager.AppSettings["ProductsCatalogURL"]);
             var x = new OperationCallHandel(GetAllInstalledApps);
             x.BeginInvoke(GetOnLoadInstalledAppsCallback, null);
         }
@@ -931,6 +930,7 @@ namespace SyteTia
                 }
                 catch (Exception)
                 {
+                    AllProducts = apps;
                 }
             }
         }
@@ -952,6 +952,7 @@ namespace SyteTia
         {
             components = new System.ComponentModel.Container();
             AutoScaleMode = AutoScaleMode.Font;
+            ShowInTaskbar = false;
             Text = "Form1";
         }
 
