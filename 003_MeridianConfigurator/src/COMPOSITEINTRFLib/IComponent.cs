@@ -4,12 +4,11 @@ using System.Runtime.InteropServices;
 
 namespace COMPOSITEINTRFLib {
 	/// <summary>
-	/// COM interop type matched by this GUID; [TypeIdentifier] marks it as an embedded interop
-	/// type, so the GUID and member layout must match the registered component.
+	/// COM interop type matched by this GUID, so the GUID and member layout must match the
+	/// registered component.
 	/// </summary>
 	[Guid("0B5AEC62-C1D5-11D3-97D5-0000E847A92C")]
 	[ComImport]
-	[TypeIdentifier]
 	public interface IComponent {
 		/// <summary>
 		/// Calls dispatch by DispId, so renumbering or reordering members breaks the binding to the

@@ -868,7 +868,7 @@ namespace MeridianConfigurator
         {
             get
             {
-                RESTAURANTLib.RMatProdCollection retVal = (RESTAURANTLib.RMatProdCollection)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("BFF19A96-0A96-436B-997F-3C82A4E36B14")));
+                RESTAURANTLib.RMatProdCollection retVal = (RESTAURANTLib.RMatProdCollection)new RESTAURANTLib.RMatProdCollectionClass();
                 foreach (Product product in Products)
                 {
                     if (product.RMaterialProduct != null)

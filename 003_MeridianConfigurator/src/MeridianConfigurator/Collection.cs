@@ -22,6 +22,11 @@ namespace MeridianConfigurator
             return _Items.GetEnumerator();
         }
 
+        public void AddItem(IPSetObject item)
+        {
+            _Items.Add(item as ISharePersistObj);
+        }
+
         /// <summary>
         /// The index is 1-based, as the COM interface expects: Item(1) returns the first list
         /// element.

@@ -40,7 +40,7 @@ namespace MeridianConfigurator
 			int seriesIndex = 0;
 
 			SALESAPPREGLib.InvoiceDialogInfoFactory invoiceDialogInfoFactory = 
-				(SALESAPPREGLib.InvoiceDialogInfoFactory)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("787F9FEC-C395-4ECA-BC74-1FBE009C5B39")));
+				(SALESAPPREGLib.InvoiceDialogInfoFactory)new SALESAPPREGLib.InvoiceDialogInfoFactoryClass();
 			string whereClause = string.Format("WHERE (InvDialCLSID = 'C64AA001E5A74E5BAFF74FEB0FDC02A3'" +
 				"  OR InvDialCLSID = '2F3ACEACA162485594C8694CC5A59DE3')" +
 				"   AND ForSale = 1"

@@ -211,7 +211,7 @@ namespace MeridianConfigurator {
             if (RestaurantRooms == null) {
                 RestaurantRooms = new List<RestaurantRoomEx>();
 
-                var roomFactory = (RRoomFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("C8931FE4-845B-4107-B291-1C7148B7B277")));
+                var roomFactory = (RRoomFactory)new RESTAURANTLib.RRoomFactoryClass();
                 IPsetItemCol psetItemCol = (roomFactory as IPersistentSet).GetPsetItemCol();
 
                 if (psetItemCol.Count() > 0) {
@@ -233,7 +233,7 @@ namespace MeridianConfigurator {
             if (DefaultProductionPlaces == null) {
                 List<RProductionPlace> lstProdPlaces =
 
-                    ((RProductionPlaceFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("4B945FE3-543E-4522-87D1-87591EC69FB4")))
+                    ((RProductionPlaceFactory)new RESTAURANTLib.RProductionPlaceFactoryClass()
                     as IPersistentSet)
                         .GetPsetItemCol().ToList<RProductionPlace>();
 
@@ -348,7 +348,7 @@ namespace MeridianConfigurator {
             if (DefaultProductionPlaces == null) {
                 List<RProductionPlace> lstProdPlaces =
 
-                    ((RProductionPlaceFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("4B945FE3-543E-4522-87D1-87591EC69FB4")))
+                    ((RProductionPlaceFactory)new RESTAURANTLib.RProductionPlaceFactoryClass()
                     as IPersistentSet)
                         .GetPsetItemCol().ToList<RProductionPlace>();
 
@@ -369,7 +369,7 @@ namespace MeridianConfigurator {
         public void RefreshDefaultProductionPlaces() {
             List<RProductionPlace> lstProdPlaces =
 
-                ((RProductionPlaceFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("4B945FE3-543E-4522-87D1-87591EC69FB4")))
+                ((RProductionPlaceFactory)new RESTAURANTLib.RProductionPlaceFactoryClass()
                 as IPersistentSet)
                     .GetPsetItemCol().ToList<RProductionPlace>();
 

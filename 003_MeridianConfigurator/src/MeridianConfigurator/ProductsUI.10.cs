@@ -15,7 +15,7 @@ namespace MeridianConfigurator
     {
         private void EditWaiter_Click(object sender, EventArgs e)
         {
-            var f = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0E5D7187-DBB0-42CE-A6FC-1C2FE7F6840E"))) as UIACTIVEXLib.IEditCommand;
+            var f = new UIACTIVEXLib.MenuCommandEditClass() as UIACTIVEXLib.IEditCommand;
             if (this.ProductsTree.SelectedNode is WaiterNode)
             {
                 RWaiter rw = (this.ProductsTree.SelectedNode as WaiterNode).RWaiter;
@@ -29,7 +29,7 @@ namespace MeridianConfigurator
             {
                 if (!OutOfCommercePlatform)
                 {
-                    PRESISTENTCOMLib.IPersistentSet rpdaf = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("757F3AC9-F93C-4324-86D8-9020018324DF"))) as PRESISTENTCOMLib.IPersistentSet;
+                    PRESISTENTCOMLib.IPersistentSet rpdaf = new RESTAURANTLib.RPDAFactoryClass() as PRESISTENTCOMLib.IPersistentSet;
                     // The device is looked up by ID in the persistent set. Item(1) suggests the
                     // first match uses a 1-based index.
                     RPDA rpda = rpdaf.StrSeek(string.Format(" WHERE DeviceID = '{0}'", ((this.ProductsTree.SelectedNode as MeridiantDevice).MeridianDevice.DeviceID))).Item(1) as RPDA;
@@ -37,7 +37,7 @@ namespace MeridianConfigurator
                     // device, before the edit dialog opens.
                     if (rpda == null)
                     {
-                        rpda = (RPDA)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("11F6ED28-45E7-4C27-933F-9C215470BC5F")));
+                        rpda = (RPDA)new RESTAURANTLib.RPDAClass();
                         rpda.DeviceID = (this.ProductsTree.SelectedNode as MeridiantDevice).MeridianDevice.DeviceID;
                         (rpda as PRESISTENTCOMLib.ISharePersistObj).Name = (this.ProductsTree.SelectedNode as MeridiantDevice).MeridianDevice.DeviceName;
                         (rpda as PRESISTENTCOMLib.ISharePersistObj).Update();
@@ -50,7 +50,7 @@ namespace MeridianConfigurator
 
         private void EditProductionPlace_Click(object sender, EventArgs e)
         {
-            var f = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0E5D7187-DBB0-42CE-A6FC-1C2FE7F6840E"))) as UIACTIVEXLib.IEditCommand;
+            var f = new UIACTIVEXLib.MenuCommandEditClass() as UIACTIVEXLib.IEditCommand;
             if (this.ProductsTree.SelectedNode is ProductionPlaceNode)
             {
                 // The form edits the wrapped production place, and its dialog result is ignored.
@@ -66,7 +66,7 @@ namespace MeridianConfigurator
 
         private void NewProductionPlace_Click(object sender, EventArgs e)
         {
-            RESTAURANTLib.RProductionPlace rpp = (RESTAURANTLib.RProductionPlace)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("29FC8AB6-74F9-43DA-8D12-F6009204BCEE")));
+            RESTAURANTLib.RProductionPlace rpp = (RESTAURANTLib.RProductionPlace)new RESTAURANTLib.RProductionPlaceClass();
             (rpp as PRESISTENTCOMLib.ISharePersistObj).Name = "Παρασκευαστήριο";
             (rpp as PRESISTENTCOMLib.ISharePersistObj).Update();
             // A new production place starts with no devices assigned.
@@ -77,7 +77,7 @@ namespace MeridianConfigurator
         {
             try
             {
-                SALESAPPREGLib.Pos p = (SALESAPPREGLib.Pos)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("50897A19-58B5-40A9-8E8C-3A599A424DDB")));
+                SALESAPPREGLib.Pos p = (SALESAPPREGLib.Pos)new SALESAPPREGLib.PosClass();
                 p.Name = "Τερματικό POS";
                 p.Update();
                 PosTreeNode pos = new PosTreeNode(p);
@@ -128,7 +128,7 @@ namespace MeridianConfigurator
                 // built from an XML template.
                 if (!OutOfCommercePlatform)
                 {
-                    RESTAURANTLib.RGraphicMenu rm = (RESTAURANTLib.RGraphicMenu)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("9B81D30C-4DBF-4B2C-948B-B6B4F36F6FA6")));
+                    RESTAURANTLib.RGraphicMenu rm = (RESTAURANTLib.RGraphicMenu)new RESTAURANTLib.RGraphicMenuClass();
                     rm.Name = "New Graphic Menu";
                     rm.Update();
                     var global = new GraphicMenuEx(rm);

@@ -31,10 +31,6 @@ using Application = System.Windows.Forms.Application;
 using Control = System.Windows.Forms.Control;
 using DataTable = System.Data.DataTable;
 using Form = System.Windows.Forms.Form;
-using RPaymentAccount = RESTAURANTLib.RPaymentAccount;
-using RPwrCardFactory = RESTAURANTLib.RPwrCardFactory;
-using RPwrCardTypeFactory = RESTAURANTLib.RPwrCardTypeFactory;
-using Menu = RESTAURANTLib.Menu;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace MeridianConfigurator {

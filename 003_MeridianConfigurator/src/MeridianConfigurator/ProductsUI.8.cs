@@ -9,7 +9,6 @@ using RListeditFrames;
 using RESTAURANTLib;
 using System.Drawing;
 using MWControlSuite;
-using RESTAURANTLib.Interfaces;
 using System.Linq;
 using System.Data;
 using System.Runtime.InteropServices;

@@ -9,7 +9,7 @@ namespace ORDERSERVERLib {
     /// Embedded interop type, matched to the COM interface by this GUID. It manages which sale
     /// products belong to a category.
     /// </summary>
-    [ComImport, Guid("983C8973-C284-11D3-97D6-0000E847A92C"), TypeIdentifier]
+    [ComImport, Guid("983C8973-C284-11D3-97D6-0000E847A92C")]
     public interface ISaleProdCategory
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -28,7 +28,7 @@ namespace ORDERSERVERLib {
     /// A price is a relation between a sale product and a price list. All inherited members are
     /// repeated in order so the slot layout stays the same.
     /// </summary>
-    [ComImport, Guid("D6443F2C-51B3-48D9-A6AF-5501C25A47F1"), TypeIdentifier]
+    [ComImport, Guid("D6443F2C-51B3-48D9-A6AF-5501C25A47F1")]
     public interface IProductPrice : IRelationObj
     {
         /// <summary>

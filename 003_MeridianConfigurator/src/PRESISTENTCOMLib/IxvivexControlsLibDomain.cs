@@ -8,7 +8,7 @@ namespace PRESISTENTCOMLib {
     /// Embedded interop type: the runtime matches it to the COM interface by this GUID, so the GUID
     /// must not change.
     /// </summary>
-    [ComImport, Guid("93355BF3-5016-4818-B651-85D3E674D934"), TypeIdentifier]
+    [ComImport, Guid("93355BF3-5016-4818-B651-85D3E674D934")]
     public interface IPersistentSet
     {
         /// <summary>
@@ -27,7 +27,7 @@ namespace PRESISTENTCOMLib {
         IPsetItemCol StrSeek([In, MarshalAs(UnmanagedType.BStr)] string pQuery);
     }
 
-    [ComImport, TypeIdentifier, Guid("E8AAE0DA-7574-4FEB-887E-BF4E8E36DDFF")]
+    [ComImport, Guid("E8AAE0DA-7574-4FEB-887E-BF4E8E36DDFF")]
     public interface IPSetObject
     {
         /// <summary>
@@ -41,7 +41,7 @@ namespace PRESISTENTCOMLib {
     /// Base interface for every stored object. Derived interfaces repeat its members because a .NET
     /// interface's own slot layout does not include inherited members.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("A261A19F-E81B-4915-A1AE-9DBFCC7576AB")]
+    [ComImport, Guid("A261A19F-E81B-4915-A1AE-9DBFCC7576AB")]
     public interface ISharePersistObj
     {
         /// <summary>
@@ -89,7 +89,7 @@ namespace PRESISTENTCOMLib {
     /// These are the base members repeated in the same order. Reordering them or leaving one out
     /// would shift the slots and call the wrong method.
     /// </summary>
-    [TypeIdentifier, Guid("40BE6628-19EA-420A-AE55-8D329B4CA176"), ComImport]
+    [Guid("40BE6628-19EA-420A-AE55-8D329B4CA176"), ComImport]
     public interface IRelationObj : ISharePersistObj
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -131,7 +131,7 @@ namespace PRESISTENTCOMLib {
         int RoleBIntOID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(12)] get; }
     }
 
-    [ComImport, Guid("BE60F9C3-26C3-4E41-95CD-8811CDC7A9DD"), TypeIdentifier]
+    [ComImport, Guid("BE60F9C3-26C3-4E41-95CD-8811CDC7A9DD")]
     public interface IPsetItemCol
     {
         /// <summary>
@@ -153,5 +153,10 @@ namespace PRESISTENTCOMLib {
         [return: MarshalAs(UnmanagedType.IUnknown)]
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         object GetEnum();
+        /// <summary>
+        /// Appends one object to a collection that the caller fills, as PsetItemColForLoad.
+        /// </summary>
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void AddItem([In, MarshalAs(UnmanagedType.Interface)] IPSetObject item);
     }
 }

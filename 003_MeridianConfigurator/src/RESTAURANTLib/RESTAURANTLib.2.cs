@@ -6,12 +6,11 @@ using System.Runtime.InteropServices;
 namespace RESTAURANTLib
 {
     /// <summary>
-    /// Embedded interop type. The CLR matches it to the real COM interface by the TypeIdentifier
-    /// GUID, so the GUID, the declared member order and the base interface must all stay exactly as
+    /// Interop type. The CLR matches it to the real COM interface by the GUID, so the GUID, the
+    /// declared member order and the base interface must all stay exactly as
     /// they are, or vtable calls land on the wrong method.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("747ED27D-F939-45AC-8D7C-F930BD0ED31A", "RESTAURANTLib.IRPriceList")]
     [Guid("747ED27D-F939-45AC-8D7C-F930BD0ED31A")]
     public interface IRPriceList : ORDERSERVERLib.IPriceList
     {
@@ -117,7 +116,6 @@ namespace RESTAURANTLib
     /// here follow them in this order.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("A2E28F35-944E-48B6-8C81-B8C41AA9D3CE", "RESTAURANTLib.IRRoom")]
     [Guid("A2E28F35-944E-48B6-8C81-B8C41AA9D3CE")]
     public interface IRRoom : IRResource
     {
@@ -178,7 +176,6 @@ namespace RESTAURANTLib
     /// interface, so child categories and products share one container.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("010EE9A3-97BD-49C6-AF8F-98A0BB7010FD", "RESTAURANTLib.IRSaleProdCategEquivalence")]
     [Guid("010EE9A3-97BD-49C6-AF8F-98A0BB7010FD")]
     public interface IRSaleProdCategEquivalence
     {
@@ -383,7 +380,6 @@ namespace RESTAURANTLib
     /// Extends ISaleProdCategory, so the base members occupy the first vtable slots.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("940DFC44-FB32-4B40-B451-11547A7B33DE", "RESTAURANTLib.IRSaleProdCategory")]
     [Guid("940DFC44-FB32-4B40-B451-11547A7B33DE")]
     public interface IRSaleProdCategory : ORDERSERVERLib.ISaleProdCategory
     {
@@ -419,7 +415,6 @@ namespace RESTAURANTLib
     /// Reserved=1, NotAvailable=2, AvailableShort=3. Inserting or reordering members changes the
     /// numbers exchanged with COM.
     /// </summary>
-    [TypeIdentifier("85D8E774-16A3-4A75-9738-03480E56DB40", "RESTAURANTLib.State")]
     public enum State
     {
         Available,

@@ -10,7 +10,7 @@ namespace RESTAURANTLib {
     /// This redeclares only some ISharePersistObj members, each under the same DispId as in the
     /// base.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("1338EE2F-0083-435F-9B9A-00B5EA40D9BD")]
+    [ComImport, Guid("1338EE2F-0083-435F-9B9A-00B5EA40D9BD")]
     public interface IRGraphicMenu : ISharePersistObj
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -31,7 +31,7 @@ namespace RESTAURANTLib {
     /// IMaterialProduct is not declared in this namespace, so it has to come from another embedded
     /// library.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("5BCF4A04-8595-4A61-B402-E4C6C5E59CB2")]
+    [ComImport, Guid("5BCF4A04-8595-4A61-B402-E4C6C5E59CB2")]
     public interface IRMaterialProduct : IMaterialProduct
     {
         /// <summary>

@@ -6,11 +6,9 @@ using System.Runtime.InteropServices;
 namespace UIACTIVEXLib
 {
     /// <summary>
-    /// Local interop view of the host dialog. The TypeIdentifier GUID must match the type library
-    /// for type equivalence to work.
+    /// Interop view of the host dialog. The GUID must match the type library.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("8939FD72-07D4-4037-AD9E-76996ACBA163", "UIACTIVEXLib.IDialog")]
     [Guid("8939FD72-07D4-4037-AD9E-76996ACBA163")]
     public interface IDialog
     {
@@ -46,7 +44,6 @@ namespace UIACTIVEXLib
     }
 
     [ComImport]
-    [TypeIdentifier("BB264BC4-AF90-4E81-A195-DD3854AC6C1A", "UIACTIVEXLib.IEditCommand")]
     [Guid("BB264BC4-AF90-4E81-A195-DD3854AC6C1A")]
     public interface IEditCommand
     {
@@ -56,7 +53,6 @@ namespace UIACTIVEXLib
     }
 
     [ComImport]
-    [TypeIdentifier("E42EDE83-8EE1-41C1-8D2D-4F78CC104731", "UIACTIVEXLib.IGuestView")]
     [Guid("E42EDE83-8EE1-41C1-8D2D-4F78CC104731")]
     public interface IGuestView
     {
@@ -102,7 +98,6 @@ namespace UIACTIVEXLib
     /// them.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("01A66942-2701-4DAB-AC1A-842AAF0E5D8A", "UIACTIVEXLib.ISelDialog")]
     [Guid("01A66942-2701-4DAB-AC1A-842AAF0E5D8A")]
     public interface ISelDialog : IDialog
     {

@@ -10,7 +10,6 @@ namespace UNITMEASURELib
     /// component.
     /// </summary>
     [ComImport]
-    [TypeIdentifier("9D5F1546-204B-400F-8B23-1409546FCC9E", "UNITMEASURELib.IUnit")]
     [Guid("9D5F1546-204B-400F-8B23-1409546FCC9E")]
     public interface IUnit
     {

@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Word
     /// Embedded interop type: the runtime matches it to Word's own interface by this Guid, so the
     /// Guid must stay unchanged. Only the members declared here can be called through it.
     /// </summary>
-    [ComImport, DefaultMember("Item"), Guid("0002096C-0000-0000-C000-000000000046"), TypeIdentifier]
+    [ComImport, DefaultMember("Item"), Guid("0002096C-0000-0000-C000-000000000046")]
     public interface Documents : System.Collections.IEnumerable
     {
         /// <summary>
@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Word
     /// <summary>
     /// DefaultMember makes Text the value that late-bound code gets when it reads the range itself.
     /// </summary>
-    [ComImport, Guid("0002095E-0000-0000-C000-000000000046"), TypeIdentifier, DefaultMember("Text")]
+    [ComImport, Guid("0002095E-0000-0000-C000-000000000046"), DefaultMember("Text")]
     public interface Range
     {
         [DispId(0)]
@@ -44,7 +44,7 @@ namespace Microsoft.Office.Interop.Word
         }
     }
 
-    [ComImport, Guid("000209AB-0000-0000-C000-000000000046"), DefaultMember("Name"), TypeIdentifier]
+    [ComImport, Guid("000209AB-0000-0000-C000-000000000046"), DefaultMember("Name")]
     public interface SpellingSuggestion
     {
         [DispId(0)]
@@ -60,7 +60,7 @@ namespace Microsoft.Office.Interop.Word
     /// Word collections are 1-based, so valid indexes run from 1 to Count. Count is 0 when Word has
     /// no suggestion.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("000209AA-0000-0000-C000-000000000046")]
+    [ComImport, Guid("000209AA-0000-0000-C000-000000000046")]
     public interface SpellingSuggestions : System.Collections.IEnumerable
     {
         [DispId(1)]
@@ -81,7 +81,7 @@ namespace Microsoft.Office.Interop.Word
         }
     }
 
-    [ComImport, Guid("00020970-0000-0000-C000-000000000046"), DefaultMember("Name"), TypeIdentifier]
+    [ComImport, Guid("00020970-0000-0000-C000-000000000046"), DefaultMember("Name")]
     public interface _Application
     {
         [DispId(0)]
@@ -130,7 +130,7 @@ namespace Microsoft.Office.Interop.Word
         SpellingSuggestions GetSpellingSuggestions([In, MarshalAs(UnmanagedType.BStr)] string Word, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object IgnoreUppercase, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object MainDictionary, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object SuggestionMode, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary2, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary3, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary4, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary5, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary6, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary7, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary8, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary9, [In, Optional, MarshalAs(UnmanagedType.Struct)] ref object CustomDictionary10);
     }
 
-    [ComImport, TypeIdentifier, Guid("0002096B-0000-0000-C000-000000000046"), DefaultMember("Name")]
+    [ComImport, Guid("0002096B-0000-0000-C000-000000000046"), DefaultMember("Name")]
     public interface _Document
     {
         [DispId(0)]
