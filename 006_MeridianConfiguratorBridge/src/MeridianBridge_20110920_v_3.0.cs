@@ -377,9 +377,9 @@ namespace MeridianConfiguratorBridge
                 (category_PriceList_Equivalance as PRESISTENTCOMLib.ISharePersistObj).Name = child.Name;
                 
                 (category_PriceList_Equivalance as PRESISTENTCOMLib.ISharePersistObj).Update();
-                category_PriceList_Equivalance.BlueColor = (int)child.Color.B;
-                category_PriceList_Equivalance.RedColor = (int)child.Color.R;
-                category_PriceList_Equivalance.GreenColor = (int)child.Color.G;
+                category_PriceList_Equivalance.BlueColor = (byte)child.Color.B;
+                category_PriceList_Equivalance.RedColor = (byte)child.Color.R;
+                category_PriceList_Equivalance.GreenColor = (byte)child.Color.G;
                 
                 priceListCategory.Add(category_PriceList_Equivalance as COMPOSITEINTRFLib.IComponent);
 

@@ -421,5 +421,9 @@ namespace RESTAURANTLib
         Reserved,
         NotAvailable,
         AvailableShort,
+        /// <summary>
+        /// The name the bridge reads a free table's state by: the same number as Available.
+        /// </summary>
+        FREE = Available,
     }
 }

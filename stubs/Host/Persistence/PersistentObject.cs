@@ -77,7 +77,7 @@ namespace PRESISTENTCOMLib
 
         #region ISharePersistObj
 
-        public virtual string Name
+        public string Name
         {
             get { return Get<string>("Name"); }
             set { Set("Name", value); }
@@ -131,7 +131,7 @@ namespace PRESISTENTCOMLib
         /// Removes the row. Unless IgnoreRefIntgr is nonzero, a row that another stored row refers
         /// to is kept and 1 is returned. Returns 0 when the row is gone.
         /// </summary>
-        public virtual int Delete(int IgnoreRefIntgr)
+        public int Delete(int IgnoreRefIntgr)
         {
             HostDatabase db = Db;
             lock (db)
@@ -153,7 +153,7 @@ namespace PRESISTENTCOMLib
         }
 
         /// <summary>Reads back the fields as last stored; unsaved changes are dropped.</summary>
-        public virtual void Refresh()
+        public void Refresh()
         {
             if (Stored != null && Stored.Attribute("Type") != null)
                 Restore();

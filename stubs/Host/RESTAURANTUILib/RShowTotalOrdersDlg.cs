@@ -53,9 +53,10 @@ namespace RESTAURANTUILib
             double sum = 0;
             if (waiter != null)
             {
-                foreach (RMaterialOrderClass order in new OrderTotals().OrdersOf(waiter))
+                foreach (RMaterialOrderClass order in HostDatabase.Of("OrderServer").Rows.OfType<RMaterialOrderClass>().Where(o => o.IsStored && o.itsWaiter == waiter))
                 {
-                    double total = OrderTotals.Total(order);
+                    // The sum over the order's lines of price x amount, with the line's VAT.
+                    double total = order.Items.Items.OfType<RMaterialOrderItemClass>().Sum(i => i.Price * i.Amount * (1 + i.vat / 100));
                     sum += total;
                     list.Items.Add(new ListViewItem(new[] { order.Name, order.ordDate.ToString("g", CultureInfo.CurrentCulture), order.theOrderState.ToString(), total.ToString("N2", CultureInfo.CurrentCulture) }));
                 }
@@ -63,22 +64,6 @@ namespace RESTAURANTUILib
             list.Items.Add(new ListViewItem(new[] { "", "", "", sum.ToString("N2", CultureInfo.CurrentCulture) }));
             form.Controls.Add(list);
             return form;
-        }
-    }
-
-    /// <summary>The orders stored for a waiter and their totals.</summary>
-    internal class OrderTotals
-    {
-        public RMaterialOrderClass[] OrdersOf(RWaiter waiter)
-        {
-            return HostDatabase.Of("OrderServer").Rows.OfType<RMaterialOrderClass>()
-                .Where(o => o.IsStored && o.itsWaiter == waiter).ToArray();
-        }
-
-        /// <summary>The sum over the order's lines of price x amount, with the line's VAT.</summary>
-        public static double Total(RMaterialOrderClass order)
-        {
-            return order.Items.Items.OfType<RMaterialOrderItemClass>().Sum(i => i.Price * i.Amount * (1 + i.vat / 100));
         }
     }
 }

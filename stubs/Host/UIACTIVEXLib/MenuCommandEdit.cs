@@ -58,7 +58,14 @@ namespace UIACTIVEXLib
                     string text = Convert.ToString(gridRow.Cells[1].Value, CultureInfo.CurrentCulture);
                     object old;
                     row.Fields.TryGetValue(field, out old);
-                    row.Fields[field] = old == null ? text : Convert.ChangeType(text, old.GetType(), CultureInfo.CurrentCulture);
+                    try
+                    {
+                        row.Fields[field] = old == null ? text : Convert.ChangeType(text, old.GetType(), CultureInfo.CurrentCulture);
+                    }
+                    catch (FormatException)
+                    {
+                        // A value that does not read as the field's type leaves the field as it was.
+                    }
                 }
                 row.Update();
                 return 1;
