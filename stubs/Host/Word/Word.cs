@@ -102,7 +102,7 @@ namespace Microsoft.Office.Interop.Word
         {
             string line;
             while ((line = reader.ReadLine()) != null)
-                if (line.Trim().Length > 0)
+                if (line.Trim().Length > 0 && !line.StartsWith("#"))
                     words.Add(line.Trim());
         }
 
