@@ -6,7 +6,7 @@ using System.Xml;
 using UIACTIVEXLib;
 using WinFormUserIterface;
 
-namespace DraviVex
+namespace MeridianConfigurator
 {
 	public partial class ProductsUI : Form, IDialog, IGuestView, IMenuCommadImage
 	{

@@ -9,7 +9,6 @@ using System.IO;
 using System.Xml;
 using System.Data.SqlClient;
 using System.Windows.Forms.Integration;
-using Service;
 
 using System.Xml.Serialization;
 using System.Net.Http;
@@ -18,15 +17,11 @@ using Newtonsoft.Json;
 using System.Runtime.Serialization.Json;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Imaging;
-using SpecialData;
 using Newtonsoft.Json.Linq;
-using DynamicMessageDialog;
 using FontChooser;
 using System.Drawing.Text;
-using Setting;
-using WindowsFormsApp1;
 using System.ServiceModel;
-namespace DraviVex
+namespace MeridianConfigurator
 {
     public partial class WebMenuConfigForm : Form
     {

@@ -1,7 +1,6 @@
 using CommerceSuite;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using Lorlerex;
 using MeridianConfigurator.WebMeridianMenusService;
 using PRESISTENTCOMLib;
 using SoftwareLock;

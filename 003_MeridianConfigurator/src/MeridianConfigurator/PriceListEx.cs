@@ -1,5 +1,4 @@
 using ICSharpCode.SharpZipLib.Zip;
-using MeridianConfigurator.Statistics;
 using System;
 using System.Globalization;
 using System.IO;

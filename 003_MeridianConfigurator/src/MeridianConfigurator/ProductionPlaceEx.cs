@@ -1,6 +1,5 @@
 using PRESISTENTCOMLib;
 using RESTAURANTLib;
-using RestaurantClassLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;

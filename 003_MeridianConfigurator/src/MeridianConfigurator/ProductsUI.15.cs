@@ -1,10 +1,3 @@
-using FoodServer2011;
-using IDGenerator;
-using MeridianBackup;
-using MenuCommander;
-using MeridianDataExchangeBroadcast;
-using MeridianIn;
-using MeridianO3Service;
 using Newtonsoft.Json;
 using RestaurantRoomDesigner;
 using SoftwareLock;
@@ -15,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.ServiceProcess;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
@@ -26,14 +18,10 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using UIACTIVEXLib;
 using WebMenuView;
-using WebRestaurantDesigner;
 using WinFormUserIterface;
 using WooCommerceNET;
 using WooCommerceNET.WooCommerce.v3;
 using WooCommerceNET.WooCommerce.v2;
-using static MeridianBackup.USSummit;
-using static MenuCommander.SpecialStepperSelectionForm2;
-using static MeridianBackup.ProductWise;
 
 namespace MeridianConfigurator
 {

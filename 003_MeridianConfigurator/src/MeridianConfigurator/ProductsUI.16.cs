@@ -1,7 +1,4 @@
-using AlphaEditorControl;
-using IDGenerator;
 using PRESISTENTCOMLib;
-using Restaurant;
 using RestaurantRoomDesigner;
 using System;
 using System.Collections.Generic;
@@ -18,19 +15,12 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using WinFormUserIterface;
-using online.integration.wooCommerce.dom;
 using MeridianConfigurator.WebMeridianMenusService;
 using FontChooser;
-using online.integration.wooCommerce.sc.MenuProduct;
-using online.integration.wooCommerce.sc.ProductCategory;
 using System.Diagnostics.Eventing.Reader;
 using System.Collections;
-using online.integration.wooCommerce.sc.CustomFields;
-using online.integration.wooCommerce.sc.NutritionInfo;
 using static MeridianConfigurator.TranslateMenus;
 using System.Drawing.Drawing2D;
-using MeridianConfigurator.WebMerchantService;
-using MeridianConfigurator.ServiceReference2;
 
 namespace MeridianConfigurator
 {

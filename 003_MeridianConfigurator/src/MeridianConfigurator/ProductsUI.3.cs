@@ -4,17 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using GuestDisplay;
 using UIACTIVEXLib;
-using IDGenerator;
 using WebMenuView;
-using MenuCommandEventInterface;
 using WinFormUserIterface;
 using System.Resources;
-using MCSoftwareLevels;
 using System.Windows.Controls.Primitives;
 using WooCommerceNET.WooCommerce.v3;
-using GenericListSerialization;
 
 namespace MeridianConfigurator
 {

@@ -13,7 +13,6 @@ using System.Xml;
 using WinFormUserIterface;
 using MWControlSuite;
 using PCOrderServer;
-using CenterForm;
 
 namespace MeridianConfigurator
 {

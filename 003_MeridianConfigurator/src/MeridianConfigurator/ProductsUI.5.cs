@@ -1,6 +1,4 @@
-using HiPOS.TranslationKit;
 using ICSharpCode.SharpZipLib.Zip;
-using MeridianConfigurator.Commands;
 using RestaurantRoomDesigner;
 using SALESAPPREGLib;
 using SoftwareLock;

@@ -15,20 +15,11 @@ using System.Windows.Forms.Integration;
 
 
 
-using OrderItemCtrl = DorviZa.OrderItemCtrl;
 
-using MeridiantBitmap = MeridianSkin.Bitmap;
-using MenuControl = MeridianSkin.MainMenu;
-using MeridiantPage = MeridianSkin.Page;
-using MeridiantButton = MeridianSkin.Button;
-using MeridiantInputControl = MeridianSkin.InputControl;
-using MeridiantObject = MeridianSkin.Object;
 
 using UIACTIVEXLib;
-using STDOLE2;
 using ORDERSERVERLib;
 using SoftwareLock;
-using MeridianConfigurator.ServerMenusService;
 using System.Globalization;
 
 using System.Xml.Linq;
@@ -36,10 +27,8 @@ using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using System.Net.Http;
 using System.Net.WebSockets;
-using CloudMarket;
 using Newtonsoft.Json;
 using System.Linq;
-using Snippet.Designer;
 using DorviZa;
 using System.Resources;
 using MeridianConfigurator.WebMeridianMenusService;

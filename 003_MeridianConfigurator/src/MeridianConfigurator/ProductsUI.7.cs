@@ -12,7 +12,6 @@ using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 
 using MeridianConfigurator.Properties;
-using MeridianConfigurator.RestaurantServiceProxy;
 using MeridianConfigurator.WebMeridianMenusService;
 
 using MWControlSuite;

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PaginatedDataGridView;
 using UIACTIVEXLib;
 using PRESISTENTCOMLib;
-using RListeditFrames;
 using RESTAURANTLib;
 using System.Drawing;
 using MWControlSuite;
@@ -14,16 +12,11 @@ using System.Data;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using MeridianConfigurator;
-using MeridianConfigurator.Other;
 using WooCommerceNET.WooCommerce.v3;
 
 namespace MeridianConfigurator
 {
     #region ProductsUI
-    [ComVisible(true)]
-    [Guid("9EBE354F-C526-434E-AABF-AB63F3F5C16F")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces(typeof(IDialog))]
     public partial class ProductsUI : Form, IDialog, IGuestView, WinFormUserIterface.IMenuCommadImage
     {
         private List<PriceListEx> PriceLists;
@@ -61,9 +54,6 @@ namespace MeridianConfigurator
         private ToolStripMenuItem WoocommerceUpdateMenu;
         private ToolStripMenuItem TranslateMenu;
 
-        PriceListEx PriceList { get; set; }
-        SynchroForm SynchroForm { get; }
-        TreeNode PrevSelTreeNode { get; set; }
         /// <summary>
         /// Builds a fresh context menu on every right-click, so items that do not apply to the
         /// clicked node type are simply not added. The menu items themselves are created once and

@@ -1,10 +1,5 @@
-using AccessoriesEx;
-using Bars.Classes;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
-using IDGenerator;
-using MeridianConfigurator.Classes;
-using MeridianConfigurator.License;
 using MeridianConfigurator.WebMeridianMenusService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -1,7 +1,3 @@
-using Normeto.MR.DataLibrary;
-using ImageResizer;
-using MeridianConfigurator.Classes;
-using MenuOrder;
 using RestaurantRoomDesigner;
 using SoftwareLock;
 using System;

@@ -1,9 +1,5 @@
-using DOMOrders;
-using IDGenerator;
-using IDGeneratorLib;
 using ORDERSERVERLib;
 using PRESISTENTCOMLib;
-using PRINTGRAPHICSLib;
 using System;
 using System.Collections.Generic;
 using System.Data;

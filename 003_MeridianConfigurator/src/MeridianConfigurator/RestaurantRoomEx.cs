@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DrareriaSoftware;
 using System.Threading;
 using System.Xml.Linq;
 
@@ -616,5 +615,4 @@ namespace MeridianConfigurator
         #endregion
 
     }
-    public delegate void RefreshRestaurantRoomHandle(RestaurantRoomEx room);
 }

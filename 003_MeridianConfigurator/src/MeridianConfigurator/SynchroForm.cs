@@ -6,7 +6,6 @@ namespace MeridianConfigurator
     using System.Windows.Forms;
 	using COMPOSITEINTRFLib;
 	using MeridianConfigurator;
-	using ODBCUTILITYLib;
 	using ORDERSERVERLib;
 	using PRESISTENTCOMLib;
 	using RESTAURANTLib;

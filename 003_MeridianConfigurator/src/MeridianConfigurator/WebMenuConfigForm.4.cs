@@ -10,7 +10,6 @@ using System.Windows.Documents;
 using System.Windows.Forms;
 using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
-using IDGenerator;
 using Newtonsoft.Json;
 using RestaurantRoomDesigner;
 using SoftwareLock;

@@ -1,7 +1,6 @@
 using FontChooser;
 using ICSharpCode.SharpZipLib.GZip;
 using MeridianConfigurator.AlriNoService;
-using ProductsUI;
 using System;
 using System.Collections;
 using System.Data;

@@ -9,7 +9,6 @@ using System.IO;
 using System.Drawing;
 
 using WebMenuView;
-using Meridian_Configurator.PropertyGridEditors;
 using System.Globalization;
 using System.Drawing.Drawing2D;
 using System.Net.Http;
@@ -18,7 +17,6 @@ using System.Diagnostics;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Media;
-using Meridian_Configurator;
 using System.Windows.Controls.Primitives;
 
 using WooCommerceNET;
@@ -51,7 +49,6 @@ namespace MeridianConfigurator
         private bool BeforeLoad = true;
 
         private Dictionary<string, XmlElement> ProductPrices = new Dictionary<string, XmlElement>();
-        static string ServerURL;
 
         private bool OnShowPageData = false;
         private bool OnlistView1SelectionIndexChanged;
