@@ -101,6 +101,12 @@ namespace MeridianConfigurator.Properties {
             }
         }
 
+        public static string ConfiguratorIsRunning {
+            get {
+                return ResourceManager.GetString("ConfiguratorIsRunning", resourceCulture);
+            }
+        }
+
         public static string Copy {
             get {
                 return ResourceManager.GetString("Copy", resourceCulture);
