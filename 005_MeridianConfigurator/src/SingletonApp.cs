@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using MeridianConfigurator.Properties;
 
 namespace MeridianConfigurator
 {
