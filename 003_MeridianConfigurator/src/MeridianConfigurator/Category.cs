@@ -913,7 +913,7 @@ namespace MeridianConfigurator
         {
             get
             {
-                return 0;
+                return OID;
             }
             set
             {

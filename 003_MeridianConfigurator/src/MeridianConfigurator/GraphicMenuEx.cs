@@ -423,7 +423,7 @@ namespace MeridianConfigurator
                                         using (var wc = new WebClient())
                                         {
                                             var uri = string.Format(
-                                                @"https://menus-storage.example/meridiangraphictmenus/{0}.zpl",
+                                                System.Configuration.ConfigurationManager.AppSettings["MenusStorageURL"] + "meridiangraphictmenus/{0}.zpl",
                                                 GraphicMenuDoc.DocumentElement.GetAttribute("MenuID"));
                                             var dwl = wc.DownloadData(uri);
                                             dwl = WebMenuConfigForm.DeCompress(dwl);
@@ -453,7 +453,7 @@ namespace MeridianConfigurator
                         }
                         // Reset after every check, whether it succeeded or not, so a failing
                         // server is retried only after another 30 seconds.
-                        menuLocalTime = DateTime.UtcNow;
+                        menuLocalTime = DateTime.Now;
                     }
                 }
             }

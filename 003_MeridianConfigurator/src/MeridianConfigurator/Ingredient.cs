@@ -105,7 +105,6 @@ namespace MeridianConfigurator
 
         private string _Name;
 
-        public delegate void NameChangedHandle(object sender, string Name);
         public event NameChangedHandle NameChanged;
         public string Name
         {
@@ -319,7 +318,7 @@ namespace MeridianConfigurator
             IngredientElement.SetAttribute("OID", OID.ToString());
             Price = RIngredAccompProd.price * (1 + product.Vat / 100.0);
             PRODUID = System.Guid.NewGuid();
-            RIngredAccompProd.GOID = PRODUID.ToString();
+            RIngredAccompProd.GOID = UID.ToString();
             PRESISTENTCOMLib.ISharePersistObj persistObj = (PRESISTENTCOMLib.ISharePersistObj)RIngredAccompProd;
             persistObj.Name = persistObj.Name;
             persistObj.Update();
@@ -359,6 +358,7 @@ namespace MeridianConfigurator
             
 
                 }
+            }
                 if (IngredientElement.HasAttribute("HideFromClient"))
                 {
                     _HideFromClient = bool.Parse(IngredientElement.GetAttribute("HideFromClient"));
@@ -427,7 +427,6 @@ namespace MeridianConfigurator
                 {
                     IngredientElement.SetAttribute("Group", _GroupNum.ToString());
                 }
-            }
         }
     }
 }

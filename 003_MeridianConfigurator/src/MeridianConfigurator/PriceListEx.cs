@@ -297,19 +297,19 @@ namespace MeridianConfigurator
                 this.MenuCategory = new Category(xDoc.DocumentElement, theRootCategory, null, priceList);
 
                 this.Name = priceList.Name;
-                if (string.IsNullOrWhiteSpace(_RPriceList.RowGOID))
+                if (string.IsNullOrWhiteSpace(priceList.RowGOID))
                 {
-                    _RPriceList.RowGOID = Guid.NewGuid().ToString("N");
-                    (_RPriceList as PRESISTENTCOMLib.ISharePersistObj).Update();
+                    priceList.RowGOID = Guid.NewGuid().ToString("N");
+                    (priceList as PRESISTENTCOMLib.ISharePersistObj).Update();
                 }
 
-                if (string.IsNullOrWhiteSpace(_RPriceList.RowGOID))
+                if (string.IsNullOrWhiteSpace(priceList.RowGOID))
                 {
-                    _RPriceList.RowGOID = Guid.NewGuid().ToString("N");
-                    (_RPriceList as PRESISTENTCOMLib.ISharePersistObj).Update();
+                    priceList.RowGOID = Guid.NewGuid().ToString("N");
+                    (priceList as PRESISTENTCOMLib.ISharePersistObj).Update();
                 }
 
-                this.MenuCategory.XMLDocument.DocumentElement.SetAttribute("MenuID", _RPriceList.RowGOID);
+                this.MenuCategory.XMLDocument.DocumentElement.SetAttribute("MenuID", priceList.RowGOID);
             }
             catch (Exception ex)
             {
@@ -625,7 +625,7 @@ namespace MeridianConfigurator
                                             == false && IsEdit && IsShared && ProductsUI.SusspenSync == false)
                                         {
                                             WebClient wb = new WebClient();
-                                            string azureFileURL = string.Format("https://menus-storage.example/meridiantextmenus/{0}.zpl", this.MenuCategory.XMLDocument.DocumentElement.GetAttribute("MenuID"));
+                                            string azureFileURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MenusStorageURL"] + "meridiantextmenus/{0}.zpl", this.MenuCategory.XMLDocument.DocumentElement.GetAttribute("MenuID"));
 
                                             byte[] file = wb.DownloadData(azureFileURL);
                                             file = WebMenuConfigForm.DeCompress(file);
@@ -771,7 +771,7 @@ namespace MeridianConfigurator
                 {
                     try
                     {
-                        var doc = XDocument.Load("https://menus-storage.example/applications/apps/AppRegistrationServer.xml");
+                        var doc = XDocument.Load(System.Configuration.ConfigurationManager.AppSettings["MenusStorageURL"] + "applications/apps/AppRegistrationServer.xml");
                         var url = doc.Root.Element("MobileRegistration").Attribute("MeridianDevicesServer").Value;
                         // Cuts the last path segment from the registered URL before adding
                         // /api/MessageServer. A failed lookup leaves the value null, so the load

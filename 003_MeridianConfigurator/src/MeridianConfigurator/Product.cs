@@ -377,6 +377,8 @@ namespace MeridianConfigurator
 					Ingredients.Add( new Ingredient( this, ingredient ) );
 				}
 			}
+			Category = category;
+			RMaterialProduct = product;
 			ProductChangeTimeStamp = DateTime.UtcNow;
 		}
 

@@ -172,7 +172,7 @@ namespace MeridianConfigurator
             System.Net.WebClient wc = new System.Net.WebClient();
             // The file is named after PriceList.UID. PriceList is read when the callback runs, not
             // when the request was sent, so it must still be the same price list.
-            string uri = string.Format("https://textmenus-storage.example/meridiantextmenus/{0}.zpl", PriceList.UID);
+            string uri = string.Format(System.Configuration.ConfigurationManager.AppSettings["MenusStorageURL"] + "meridiantextmenus/{0}.zpl", PriceList.UID);
             byte[] bufferZip = wc.DownloadData(uri);
             // The downloaded .zpl is compressed and is expanded before being read as UTF-8 XML.
             bufferZip = WebMenuConfigForm.DeCompress(bufferZip);

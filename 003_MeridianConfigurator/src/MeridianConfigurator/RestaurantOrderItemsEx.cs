@@ -46,7 +46,7 @@ namespace MeridianConfigurator
             IPersistentSet iPersistentSet = new ORDERSERVERLib.MaterialOrderItemFactoryClass() as IPersistentSet;
 
             DBmanipulator dBmanipulator = new DBmanipulator();
-            ConnectionData connData = dBmanipulator.Open("OrderServer") as ConnectionData;
+            PRESISTENTCOMLib.ConnectionData connData = dBmanipulator.Open("OrderServer") as PRESISTENTCOMLib.ConnectionData;
 
             if (connData != null)
             {

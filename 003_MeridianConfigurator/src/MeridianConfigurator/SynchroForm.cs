@@ -111,25 +111,13 @@ namespace MeridianConfigurator
                 // When a WPF application is running, the update is first marshalled through its
                 // dispatcher, and then the WinForms path below runs as well, so SyncUpdateProduct
                 // can run twice for one call.
-                if (System.Windows.Application.Current != null)
+                try
                 {
-                    System.Windows.Application.Current.Dispatcher.Invoke(delegate
-                    {
-                        MessageBox.Show("System.Windows.Application.Current.Dispatcher");
-                        try
-                        {
-                            var materialProduct = new RMaterialProduct() as IRMaterialProduct;
-                            if (materialProduct != null)
-                            {
-                                MessageBox.Show("product is not null");
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBox.Show("Mpike edo mesa    " + ex.Message);
-                        }
-                        SyncUpdateProduct(product, serverPriceListID);
-                    });
+                    UpdateProductInWpfApplication(product, serverPriceListID);
+                }
+                catch (FileNotFoundException)
+                {
+                    // No WPF here (PresentationFramework is absent): only the path below runs.
                 }
 				// Off the form's thread, the call re-enters itself through Invoke so every COM
 				// write happens on the interface thread.
@@ -163,6 +151,31 @@ namespace MeridianConfigurator
 					});
 				}
 			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void UpdateProductInWpfApplication(Product product, string serverPriceListID)
+		{
+                if (System.Windows.Application.Current != null)
+                {
+                    System.Windows.Application.Current.Dispatcher.Invoke(delegate
+                    {
+                        MessageBox.Show("System.Windows.Application.Current.Dispatcher");
+                        try
+                        {
+                            var materialProduct = new RMaterialProduct() as IRMaterialProduct;
+                            if (materialProduct != null)
+                            {
+                                MessageBox.Show("product is not null");
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Mpike edo mesa    " + ex.Message);
+                        }
+                        SyncUpdateProduct(product, serverPriceListID);
+                    });
+                }
 		}
 
 		/// <summary>
@@ -515,15 +528,15 @@ namespace MeridianConfigurator
 						else
 						{
 							IRMaterialProduct ingredAccomp1 = item1.GetIngredAccomp();
-							// Here the GOID is checked on the linked product but written to the
-							// accompaniment record.
+							// A linked product without a GOID gets the ingredient's PRODUID; the
+							// accompaniment record keeps the ingredient's UID.
 							if (string.IsNullOrEmpty(ingredAccomp1.GOID))
 							{
 								ingredient.PRODUID = Guid.NewGuid();
-								RIngredAccompProd rIngredAccompProd1 = item1;
+								IRMaterialProduct rIngredAccompProd1 = ingredAccomp1;
 								Guid pRODUID5 = ingredient.PRODUID;
 								rIngredAccompProd1.GOID = pRODUID5.ToString();
-								(item1 as ISharePersistObj).Update();
+								(ingredAccomp1 as ISharePersistObj).Update();
 							}
 							if (ingredient.Selected)
 							{
@@ -737,8 +750,8 @@ namespace MeridianConfigurator
 					continue;
 				}
 				RIngredAccompProdColl theIngredAccompProds = item.theIngredAccompProds;
-				// Deleting an item while the index advances skips every other accompaniment.
-				for (short k = 0; k < theIngredAccompProds.Count; k = (short)(k + 1))
+				// From the last one down, as each deletion shortens the collection.
+				for (short k = (short)(theIngredAccompProds.Count - 1); k >= 0; k = (short)(k - 1))
 				{
 					RIngredAccompProd ingredAccompProd = theIngredAccompProds.GetAt((short)(k + 1));
 					item.DeleteIngredAccompProd(ingredAccompProd);

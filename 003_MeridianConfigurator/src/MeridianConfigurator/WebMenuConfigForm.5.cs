@@ -219,7 +219,7 @@ namespace MeridianConfigurator
         {
             // Spaces become commas and ",+GR" is appended, so "Main St 5" is sent as
             // "Main,St,5,+GR". Results are asked for in Greek.
-            string requestUri = string.Format("http://maps.google.com/maps/api/geocode/xml?address={0},+GR&sensor=false&language=el", address.Replace(" ", ","));
+            string requestUri = string.Format(System.Configuration.ConfigurationManager.AppSettings["GeocoderURL"] + "?address={0},+GR&sensor=false&language=el", address.Replace(" ", ","));
             string strReply = GetResponseToHttpRequest(requestUri);
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(strReply);

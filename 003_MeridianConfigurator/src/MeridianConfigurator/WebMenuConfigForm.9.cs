@@ -14,7 +14,7 @@ namespace MeridianConfigurator
     public partial class WebMenuConfigForm : Form
     {
         static int bufferLength = 16384;
-        private static string ServerURL = "http://menu-service.example/ZoomMarketService.svc";
+        private static string ServerURL = System.Configuration.ConfigurationManager.AppSettings["ZoomMarketServiceURL"];
         public class ProductElement
         {
             public Product Product;

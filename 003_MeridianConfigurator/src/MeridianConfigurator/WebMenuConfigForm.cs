@@ -26,10 +26,13 @@ namespace MeridianConfigurator
 {
     public partial class WebMenuConfigForm : System.Windows.Forms.Form
     {
-        private DorviZa.MainPage menuView;
-        private DorviZa.OrderBlock orderBlock;
-        private DorviZa.PopUpCtrl IngredientChooser;
-        private DorviZa.BaloonTooltip OfferBaloon;
+        // WPF objects are held in object fields behind typed properties, so the form (and its
+        // static DeCompress) loads where WPF is absent.
+        private object _menuView, _orderBlock, _IngredientChooser, _OfferBaloon;
+        private DorviZa.MainPage menuView { get { return (DorviZa.MainPage)_menuView; } set { _menuView = value; } }
+        private DorviZa.OrderBlock orderBlock { get { return (DorviZa.OrderBlock)_orderBlock; } set { _orderBlock = value; } }
+        private DorviZa.PopUpCtrl IngredientChooser { get { return (DorviZa.PopUpCtrl)_IngredientChooser; } set { _IngredientChooser = value; } }
+        private DorviZa.BaloonTooltip OfferBaloon { get { return (DorviZa.BaloonTooltip)_OfferBaloon; } set { _OfferBaloon = value; } }
 
         private System.Xml.XmlDocument _CurrentWebMenu;
         private System.Xml.XmlDocument _CurrentFoodServerData;
