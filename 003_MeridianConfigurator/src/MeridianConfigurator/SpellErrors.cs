@@ -208,7 +208,7 @@ namespace MeridianConfigurator
                     // One suggestion or none counts as correct, so the word is kept unchanged.
                     if (sugg.Count > 1)
                     {
-                        for (int i = 1; i != sugg.Count; i++)
+                        for (int i = 1; i <= sugg.Count; i++)
                             Suggestions.Items.Add(sugg[i].Name);
 
                         word.Text = InputStr[WordIndex];

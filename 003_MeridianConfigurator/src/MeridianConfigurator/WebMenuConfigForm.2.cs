@@ -56,7 +56,7 @@ namespace MeridianConfigurator
 
 				DirectoryInfo xomFolderInfo = new DirectoryInfo(this.FileFolder);
 
-				MeridianConfigurator.ZoomMarketService.ZoomMarketService webService = new MeridianConfigurator.ZoomMarketService.ZoomMarketServiceClient("CustomBinding_ZoomMarketService", this.ServerURL);
+				MeridianConfigurator.ZoomMarketService.ZoomMarketService webService = new MeridianConfigurator.ZoomMarketService.ZoomMarketServiceClient("CustomBinding_ZoomMarketService", ServerURL);
 
 				CurrentWebMenu = null;
 				CurrentPageElement = null;
@@ -152,9 +152,7 @@ namespace MeridianConfigurator
 						CurrentFoodServerData.DocumentElement.SetAttribute("WedOpen", CurrentWebMenu.DocumentElement.GetAttribute("WedOpen"));
 						CurrentFoodServerData.DocumentElement.SetAttribute("ThuOpen", CurrentWebMenu.DocumentElement.GetAttribute("ThuOpen"));
 						CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", CurrentWebMenu.DocumentElement.GetAttribute("FriOpen"));
-						// The attribute name "SutOpen" is used as written; other code reading
-						// opening days must use the same key.
-						CurrentFoodServerData.DocumentElement.SetAttribute("SutOpen", CurrentWebMenu.DocumentElement.GetAttribute("SutOpen"));
+						CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", CurrentWebMenu.DocumentElement.GetAttribute("SatOpen"));
 						CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", CurrentWebMenu.DocumentElement.GetAttribute("SunOpen"));
 
 						CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", CurrentWebMenu.DocumentElement.GetAttribute("MonFrom"));

@@ -16,6 +16,7 @@ using WinFormUserIterface;
 using System.ServiceModel;
 using SoftwareLock;
 using System.Runtime.InteropServices;
+using static MeridianConfigurator.ProductsUI;
 
 namespace MeridianConfigurator
 {
@@ -44,7 +45,7 @@ namespace MeridianConfigurator
             if (passwordForm.ShowDialog() == DialogResult.OK)
             {
                 form.GeneralFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenFrom");
-                form.GeneralTo.Text = CurrentWebMenu.DocumentElement.GetAttribute("GenTo");
+                form.GeneralTo.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenTo");
                 form.GeneralFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenFrom");
                 form.SunFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("SunFrom");
                 form.SunTo.Text = CurrentFoodServerData.DocumentElement.GetAttribute("SunTo");
@@ -165,7 +166,7 @@ namespace MeridianConfigurator
                     CurrentFoodServerData.DocumentElement.SetAttribute("WedOpen", form.Wednesday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("ThuOpen", form.Thursday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", form.Friday.Checked.ToString());
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SutOpen", form.Saterday.Checked.ToString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", form.Saterday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", form.Sunday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Text);
                     CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Text);

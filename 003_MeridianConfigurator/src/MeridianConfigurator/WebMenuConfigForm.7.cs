@@ -15,6 +15,7 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Xml;
+using static MeridianConfigurator.ProductsUI;
 
 namespace MeridianConfigurator
 {
@@ -697,7 +698,7 @@ namespace MeridianConfigurator
                         }
                     }
                 }
-                else if (Directory.Exists(ProductsUI.ProductsUI.PriceListsPath))
+                else if (Directory.Exists(ProductsUI.PriceListsPath))
                 {
                     ArrayList aCategoriesDocs = new ArrayList();
 
@@ -746,7 +747,7 @@ namespace MeridianConfigurator
                     // only gets the downloaded list added as one more category node.
                     if (aRootTreeNode == null)
                     {
-                        aRootTreeNode = new CompanyTreeNode(aCompanyName, aCategoriesDocs, theProductsTree.Parent as ProductsUI.ProductsUI);
+                        aRootTreeNode = new CompanyTreeNode(aCompanyName, aCategoriesDocs, theProductsTree.Parent as ProductsUI);
                         theProductsTree.Nodes.Add(aRootTreeNode);
                         theProductsTree.SelectedNode = aRootTreeNode.Nodes[0];
                         CurrentpriceList = DownloadPricelistDocument; _CurrentWebMenu = DownloadWebMenuDocument;
@@ -755,7 +756,7 @@ namespace MeridianConfigurator
                     else
                     {
                         Category rootCategory = new Category(DownloadPricelistDocument, null, null);
-                        CategoryTreeNode aCategoryTreeNode = new CategoryTreeNode(rootCategory, theProductsTree.Parent as ProductsUI.ProductsUI);
+                        CategoryTreeNode aCategoryTreeNode = new CategoryTreeNode(rootCategory, theProductsTree.Parent as ProductsUI);
                         aRootTreeNode.Nodes.Add(aCategoryTreeNode);
                         theProductsTree.SelectedNode = aCategoryTreeNode;
                     }
@@ -778,8 +779,8 @@ namespace MeridianConfigurator
         /// </summary>
         private static string PriceListFilePath(string aFileName)
         {
-            string aFilePath = ProductsUI.ProductsUI.PriceListsPath + "\\" + aFileName + ".xml";
-            string aFolder = System.IO.Path.GetFullPath(ProductsUI.ProductsUI.PriceListsPath);
+            string aFilePath = ProductsUI.PriceListsPath + "\\" + aFileName + ".xml";
+            string aFolder = System.IO.Path.GetFullPath(ProductsUI.PriceListsPath);
             // The trailing separator is required for the prefix test. Without it, a folder
             // "C:\Lists" would also match "C:\ListsOld\a.xml".
             if (!aFolder.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
