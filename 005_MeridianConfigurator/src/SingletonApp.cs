@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using MeridianConfigurator.BM;
+using MeridianConfigurator.Properties;
 
 namespace MeridianConfigurator
 {

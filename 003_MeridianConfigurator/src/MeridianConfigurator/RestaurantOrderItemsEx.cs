@@ -1,9 +1,5 @@
-using DOMOrders;
-using IDGenerator;
-using IDGeneratorLib;
 using ORDERSERVERLib;
 using PRESISTENTCOMLib;
-using PRINTGRAPHICSLib;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -50,7 +46,7 @@ namespace MeridianConfigurator
             IPersistentSet iPersistentSet = new ORDERSERVERLib.MaterialOrderItemFactoryClass() as IPersistentSet;
 
             DBmanipulator dBmanipulator = new DBmanipulator();
-            ConnectionData connData = dBmanipulator.Open("OrderServer") as ConnectionData;
+            PRESISTENTCOMLib.ConnectionData connData = dBmanipulator.Open("OrderServer") as PRESISTENTCOMLib.ConnectionData;
 
             if (connData != null)
             {

@@ -5,27 +5,18 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using MeridianConfigurator;
-using ManagementTree;
 using ICSharpCode.SharpZipLib.Zip;
-using ZoomMarket;
-using ZoomMarketLegacy;
 using DorviZa;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using Windows.Management.Core;
-using FoodServer;
-using ObviTec;
-using FoodServer.WebMenu;
-using Dukan.Products;
 using System.Security.Cryptography;
 using System.Drawing.Imaging;
 using System.Globalization;
-using FoodServer.Localization;
 using WinFormUserIterface;
-using ProductsUI;
 using System.ServiceModel;
 using SoftwareLock;
 using System.Runtime.InteropServices;
+using static MeridianConfigurator.ProductsUI;
 
 namespace MeridianConfigurator
 {
@@ -54,7 +45,7 @@ namespace MeridianConfigurator
             if (passwordForm.ShowDialog() == DialogResult.OK)
             {
                 form.GeneralFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenFrom");
-                form.GeneralTo.Text = CurrentWebMenu.DocumentElement.GetAttribute("GenTo");
+                form.GeneralTo.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenTo");
                 form.GeneralFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("GenFrom");
                 form.SunFrom.Text = CurrentFoodServerData.DocumentElement.GetAttribute("SunFrom");
                 form.SunTo.Text = CurrentFoodServerData.DocumentElement.GetAttribute("SunTo");
@@ -175,7 +166,7 @@ namespace MeridianConfigurator
                     CurrentFoodServerData.DocumentElement.SetAttribute("WedOpen", form.Wednesday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("ThuOpen", form.Thursday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", form.Friday.Checked.ToString());
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SutOpen", form.Saterday.Checked.ToString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", form.Saterday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", form.Sunday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Text);
                     CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Text);
