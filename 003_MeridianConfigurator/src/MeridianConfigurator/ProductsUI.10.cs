@@ -159,9 +159,71 @@ namespace MeridianConfigurator
         }
 
 
+        /// <summary>
+        /// Spell-checks the texts of the selected menu: the names of its categories, products and
+        /// ingredients and the products' notes. The word processor (WordApp) is started on the
+        /// first check and kept; the corrections chosen with Change All are kept in Words for the
+        /// following texts, and the dialog's Stop (exit_from_loop) ends the check.
+        /// </summary>
         private void SpellCheckMenu_Click(object sender, EventArgs e)
         {
             var et = this.ProductsTree.SelectedNode as CategoryTreeNode;
+            if (et == null || et.Category == null)
+                return;
+            if (WordApp == null)
+                WordApp = new Microsoft.Office.Interop.Word.Application();
+            exit_from_loop = false;
+            SpellCheckCategory(et.Category);
+            et.Refresh();
+            SaveEditedPriceList(et.Category.CategoryElement.OwnerDocument);
+        }
+
+        private void SpellCheckCategory(Category category)
+        {
+            // A menu's root category is the menu, whose name is not a text of it.
+            if (category.ParentCategory != null)
+            {
+                string name = SpellCheck(category.Name, Properties.Resources.Category);
+                if (name != category.Name)
+                    category.Name = name;
+            }
+            foreach (Category subCategory in category.SubCategories)
+            {
+                if (exit_from_loop)
+                    return;
+                SpellCheckCategory(subCategory);
+            }
+            foreach (Product product in category.Products)
+            {
+                if (exit_from_loop)
+                    return;
+                string name = SpellCheck(product.Name, Properties.Resources.Product);
+                if (name != product.Name)
+                    product.Name = name;
+                string note = SpellCheck(product.Note, Properties.Resources.Product);
+                if (note != product.Note)
+                    product.Note = note;
+                foreach (Ingredient ingredient in product.Ingredients)
+                {
+                    string ingredientName = SpellCheck(ingredient.Name, Properties.Resources.Ingredient);
+                    if (ingredientName != ingredient.Name)
+                        ingredient.Name = ingredientName;
+                }
+            }
+        }
+
+        /// <summary>
+        /// One text through SpellErrors; a text with no word of two letters (all that SpellErrors
+        /// checks) is left as it is.
+        /// </summary>
+        private string SpellCheck(string text, string itemType)
+        {
+            if (exit_from_loop || string.IsNullOrWhiteSpace(text) || !System.Text.RegularExpressions.Regex.IsMatch(text, @"[^\W_\d]{2}"))
+                return text;
+            SpellErrors spellErrors = new SpellErrors();
+            spellErrors.Words = Words;
+            spellErrors.ItemType.Text = itemType;
+            return spellErrors.MySpellChecking(text);
         }
 
         public void TranslateTextMenuCallback(IAsyncResult result)
@@ -172,7 +234,7 @@ namespace MeridianConfigurator
             System.Net.WebClient wc = new System.Net.WebClient();
             // The file is named after PriceList.UID. PriceList is read when the callback runs, not
             // when the request was sent, so it must still be the same price list.
-            string uri = string.Format("https://textmenus-storage.example/meridiantextmenus/{0}.zpl", PriceList.UID);
+            string uri = string.Format(System.Configuration.ConfigurationManager.AppSettings["MenusStorageURL"] + "meridiantextmenus/{0}.zpl", PriceList.UID);
             byte[] bufferZip = wc.DownloadData(uri);
             // The downloaded .zpl is compressed and is expanded before being read as UTF-8 XML.
             bufferZip = WebMenuConfigForm.DeCompress(bufferZip);

@@ -169,6 +169,7 @@ namespace MeridianConfigurator
 
             public CompanyTreeNode(string name, ArrayList files, ProductsUI form)
             {
+                HostingForm = form;
                 Name = name;
                 Text = Name;
                 foreach (XmlDocument productsDocument in files)

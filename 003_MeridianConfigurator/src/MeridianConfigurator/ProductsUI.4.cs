@@ -33,9 +33,9 @@ namespace MeridianConfigurator
             WebPageSpliter.SplitterDistance = 450;
             base.OnLoad(e);
         }
-        void BroadCastServerSocket_Notify(NotifyCommand command, object data)
+        void BroadCastServerSocket_Notify(PCOrderServer.NotifyCommand command, object data)
         {
-            if (command == NotifyCommand.ReceivedData)
+            if (command == PCOrderServer.NotifyCommand.ReceivedData)
             {
                 string str = Encoding.Unicode.GetString(data as byte[]);
                 if (str == "GetServerAddress")
@@ -77,9 +77,9 @@ namespace MeridianConfigurator
             }
         }
 
-        void ServerSocket_Notify(NotifyCommand command, object data)
+        void ServerSocket_Notify(PCOrderServer.NotifyCommand command, object data)
         {
-            if (command == NotifyCommand.ReceivedData)
+            if (command == PCOrderServer.NotifyCommand.ReceivedData)
             {
                 string str = Encoding.Unicode.GetString(data as byte[]);
                 if (str == "GetPriceList")

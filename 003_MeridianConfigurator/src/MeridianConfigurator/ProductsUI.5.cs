@@ -85,6 +85,25 @@ namespace MeridianConfigurator
 				};
 				RoomDesignerPage.Controls.Add(RoomDesignerControl);
 				TranslationLanguage.SelectedValueChanged += new System.EventHandler(TranslationLanguage_SelectedValueChanged);
+				LoadTree();
+				FinishLoad();
+			}
+			finally
+			{
+				ProductsTree.EndUpdate();
+			}
+		}
+
+		/// <summary>
+		/// Builds the tree below the window's own setup: the menus and graphic menus (or, when none
+		/// was given, starts timer1, which loads them and calls this again), then the production
+		/// places, waiters, halls, tills and devices.
+		/// </summary>
+		private void LoadTree()
+		{
+			ProductsTree.BeginUpdate();
+			try
+			{
 				// With no single menu and no menu list there is nothing to build yet, so only
 				// timer1 is started.
 				if (PriceList == null && PriceLists == null)
@@ -342,6 +361,22 @@ namespace MeridianConfigurator
 				catch (Exception)
 				{
 				}
+			}
+			finally
+			{
+				ProductsTree.EndUpdate();
+			}
+		}
+
+		/// <summary>
+		/// The rest of the load, done once: the day and language lists, the work folders, the host
+		/// address, the web menu views, the tab pages and, off the platform, the online menus.
+		/// </summary>
+		private void FinishLoad()
+		{
+			ProductsTree.BeginUpdate();
+			try
+			{
 				// Moves back to the first day of the week (Sunday), so the box lists Sunday
 				// through Saturday in the current culture. For example, on a Wednesday (DayOfWeek
 				// 3) it goes back 3 days, to Sunday.

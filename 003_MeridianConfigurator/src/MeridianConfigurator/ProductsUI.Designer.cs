@@ -11,7 +11,7 @@ namespace MeridianConfigurator
         private void ProductsTree_AfterSelNodeChanged(object sender, MWControlSuite.MWPropertyEventArgs e)
         {
 
-            if (!this.OutOfCommercePlatform)
+            if (!OutOfCommercePlatform)
             {
                 Vat.ReadOnly = true;
             }
@@ -45,7 +45,7 @@ namespace MeridianConfigurator
             }
 
 
-            if (this.OutOfCommercePlatform && ProductsTree.SelectedNode is ProductsUI.GraphicMenuTreeNode)
+            if (OutOfCommercePlatform && ProductsTree.SelectedNode is ProductsUI.GraphicMenuTreeNode)
             {
                 this.SendMenuBtn.Visible = true;
                 this.SendMenuBtn.Enabled = true;
@@ -201,9 +201,9 @@ namespace MeridianConfigurator
                                 item.Selected = true;
                             }
                         }
-                        this.ProductsDoc = ingredientnode.Ingredient.IngredientElement.OwnerDocument;
-                        this.OffersList.PriceLsistDocument = this.ProductsDoc;
-                        ProductxmlPath = this.ProductsDoc.BaseURI.Replace("file:///", "");
+                        ProductsDoc = ingredientnode.Ingredient.IngredientElement.OwnerDocument;
+                        this.OffersList.PriceLsistDocument = ProductsDoc;
+                        ProductxmlPath = ProductsDoc.BaseURI.Replace("file:///", "");
                         label2.Visible = true;
                         label3.Visible = false;
                         IngrSelection.Visible = true;
@@ -268,9 +268,9 @@ namespace MeridianConfigurator
                                 }
                             }
                         }
-                        this.ProductsDoc = productnode.Product.ProductElement.OwnerDocument;
-                        this.OffersList.PriceLsistDocument = this.ProductsDoc;
-                        ProductxmlPath = this.ProductsDoc.BaseURI.Replace("file:///", "");
+                        ProductsDoc = productnode.Product.ProductElement.OwnerDocument;
+                        this.OffersList.PriceLsistDocument = ProductsDoc;
+                        ProductxmlPath = ProductsDoc.BaseURI.Replace("file:///", "");
                         OfferIngrCount.SelectedIndex = 0;
                         OfferIngrCount.Visible = true;
                         IngrOfferPrice.Visible = true;
@@ -455,7 +455,7 @@ namespace MeridianConfigurator
                             }
                             multipleDiscount.Category = categorynode.Category;
                             this.OffersList.PriceLsistDocument = ProductsDoc;
-                            ProductxmlPath = this.ProductsDoc.BaseURI.Replace("file:///", "");
+                            ProductxmlPath = ProductsDoc.BaseURI.Replace("file:///", "");
                             FileName.Text = ProductxmlPath.Replace("/", "\\");
                             if (categorynode.Category.ParentCategory == null)
                             {
@@ -473,7 +473,7 @@ namespace MeridianConfigurator
                         {
                             ProductsDoc = categorynode.IngredientCategory.CategoryElement.OwnerDocument;
                             this.OffersList.PriceLsistDocument = ProductsDoc;
-                            ProductxmlPath = this.ProductsDoc.BaseURI.Replace("file:///", "");
+                            ProductxmlPath = ProductsDoc.BaseURI.Replace("file:///", "");
                             FileName.Text = ProductxmlPath.Replace("/", "\\");
                             label1.Text = Properties.Resources.Category;
                             label2.Visible = false;
