@@ -444,8 +444,8 @@ namespace MeridianConfigurator
         /// <summary>
         /// What a drop on the tree assigns: products and ingredients to a production place;
         /// production places, tills, graphic menus, halls and menus to a device; production places
-        /// and graphic menus to a hall. A group attribute dropped on another of its category goes
-        /// before it.
+        /// and graphic menus to a hall (each once). A group attribute dropped on another of its
+        /// category goes before it.
         /// </summary>
         private void ProductsTree_DragDrop(object sender, DragEventArgs e)
         {
@@ -472,7 +472,7 @@ namespace MeridianConfigurator
             if (device != null)
             {
                 string deviceID = device.MeridianDevice.DeviceID;
-                if (node is ProductionPlaceNode)
+                if (node is ProductionPlaceNode && !(node as ProductionPlaceNode).ProductionPlace.Devices.Contains(deviceID))
                 {
                     (node as ProductionPlaceNode).ProductionPlace.AddDevice(deviceID);
                     TreeNode productionPlaces = device.Nodes.OfType<ProductionPlaces>().FirstOrDefault();
@@ -487,7 +487,7 @@ namespace MeridianConfigurator
                     productionPlace.Tag = node;
                     productionPlaces.Nodes.Add(productionPlace);
                 }
-                if (node is PosTreeNode)
+                if (node is PosTreeNode && !((node as PosTreeNode).Pos.AssignedDevices ?? "").Contains(deviceID + ";"))
                 {
                     (node as PosTreeNode).AddDevice(deviceID);
                     PosDevicesTreeNode posDevices = new PosDevicesTreeNode();
@@ -527,14 +527,15 @@ namespace MeridianConfigurator
             RoomTreeNode roomNode = target as RoomTreeNode;
             if (roomNode != null)
             {
-                if (node is ProductionPlaceNode)
+                string roomID = roomNode.RestaurantRoom.MeridianRoomDoc.Root.Attribute("RoomID").Value;
+                if (node is ProductionPlaceNode && !(node as ProductionPlaceNode).ProductionPlace.Rooms.Contains(roomID))
                 {
-                    (node as ProductionPlaceNode).ProductionPlace.AddRoom(roomNode.RestaurantRoom.MeridianRoomDoc.Root.Attribute("RoomID").Value);
+                    (node as ProductionPlaceNode).ProductionPlace.AddRoom(roomID);
                     TreeNode productionPlace = new TreeNode(node.Text);
                     productionPlace.Tag = node;
                     roomNode.Nodes.Add(productionPlace);
                 }
-                if (node is GraphicMenuTreeNode)
+                if (node is GraphicMenuTreeNode && !roomNode.Nodes.Cast<TreeNode>().Any(x => x.Tag == node))
                 {
                     roomNode.AddGraphicMenu((node as GraphicMenuTreeNode).GraphicMenuEx);
                     TreeNode graphicMenu = new TreeNode(node.Text);
