@@ -49,6 +49,11 @@ namespace MeridianConfigurator
         /// </summary>
         private void ProductsUI_HandleDestroyed(object sender, EventArgs e)
         {
+            // A handle made again (for example when the window becomes a control) is no end.
+            if (RecreatingHandle)
+            {
+                return;
+            }
             ServerSocket.Stop();
             BroadCastServerSocket.Stop();
             if (WordApp != null)
