@@ -15,76 +15,6 @@ using Xunit;
 
 namespace Tests
 {
-	// The replacement server (stubs/Server) started on the ports of this test project's
-	// ProductsCatalogURL setting, with a data folder of its own.
-	public class CatalogueServer : IDisposable
-	{
-		public readonly string DataFolder = Path.Combine(Path.GetTempPath(), "SyteTiaTests-" + Guid.NewGuid().ToString("N"));
-		public readonly Uri CatalogueUrl = new Uri(ConfigurationManager.AppSettings["ProductsCatalogURL"]);
-		private readonly Process server;
-
-		public CatalogueServer()
-		{
-			Directory.CreateDirectory(DataFolder);
-			// tests/bin/<Configuration>/net48 -> stubs/Server/bin/<Configuration>/net48
-			var output = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-			string configuration = output.Parent.Name;
-			string root = output.Parent.Parent.Parent.Parent.FullName;
-			string exe = Path.Combine(root, "stubs", "Server", "bin", configuration, "net48", "MenuServer.exe");
-			server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --data \"" + DataFolder + "\" --wcf-port " + (CatalogueUrl.Port - 1) + " --http-port " + CatalogueUrl.Port)
-			{
-				UseShellExecute = false,
-				RedirectStandardOutput = true,
-				RedirectStandardError = true
-			});
-			server.OutputDataReceived += (s, e) => { };
-			server.ErrorDataReceived += (s, e) => { };
-			server.BeginOutputReadLine();
-			server.BeginErrorReadLine();
-			for (int i = 0; i < 100; i++)
-			{
-				try
-				{
-					using (var client = new WebClient())
-						client.DownloadString(CatalogueUrl);
-					return;
-				}
-				catch (WebException)
-				{
-					Thread.Sleep(200);
-				}
-			}
-			throw new InvalidOperationException("the replacement server did not answer at " + CatalogueUrl);
-		}
-
-		// Writes the catalogue where the server serves it, and a setup file for each address it lists.
-		public void Publish(XDocument catalogue)
-		{
-			string path = Path.Combine(new[] { DataFolder }.Concat(CatalogueUrl.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)).ToArray());
-			Directory.CreateDirectory(Path.GetDirectoryName(path));
-			catalogue.Save(path);
-			foreach (var url in catalogue.Descendants().Attributes("Url").Select(a => new Uri(a.Value)))
-			{
-				string file = Path.Combine(new[] { DataFolder }.Concat(url.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)).ToArray());
-				Directory.CreateDirectory(Path.GetDirectoryName(file));
-				File.WriteAllText(file, "setup");
-			}
-		}
-
-		public string Address(string path)
-		{
-			return new Uri(CatalogueUrl, path).ToString();
-		}
-
-		public void Dispose()
-		{
-			if (!server.HasExited)
-				server.Kill();
-			server.WaitForExit(10000);
-			Directory.Delete(DataFolder, true);
-		}
-	}
-
 	// SyteTiaForm run as Program.Main runs it: Application.Run on a thread of its own.
 	public class RunningTray : IDisposable
 	{
@@ -155,14 +85,15 @@ namespace Tests
 		}
 	}
 
-	public class SyteTiaTests : IClassFixture<CatalogueServer>
+	[Collection("Replacement server")]
+	public class SyteTiaTests
 	{
 		private const string ProductGuid = "{6B1D3C1E-4E1A-4B55-9F0C-1C2D3E4F5A6B}";
 		private const string OtherProductGuid = "{7C2E4D2F-5F2B-4C66-8A1D-2D3E4F5A6B7C}";
-		private readonly CatalogueServer server;
+		private readonly ReplacementServer server;
 		private readonly string fileTag = Guid.NewGuid().ToString("N");
 
-		public SyteTiaTests(CatalogueServer server)
+		public SyteTiaTests(ReplacementServer server)
 		{
 			this.server = server;
 			server.Publish(new XDocument(new XElement("Products",

@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MeridianConfigurator;
+using Xunit;
+
+namespace Tests
+{
+	// A fresh pair of the host's databases (stubs/Host) for one test, bound as the host binds them.
+	public class HostDatabases : IDisposable
+	{
+		public readonly string Folder = Path.Combine(Path.GetTempPath(), "HostDb-" + Guid.NewGuid().ToString("N"));
+
+		public HostDatabases()
+		{
+			Directory.CreateDirectory(Folder);
+			var db = new PRESISTENTCOMLib.DBmanipulatorClass();
+			db.SetDbPath("OrderServer", Path.Combine(Folder, "OrderServer.xml"), "", "", "");
+			db.SetDbPath("salesappreg", Path.Combine(Folder, "salesappreg.xml"), "", "", "");
+		}
+
+		public void Dispose()
+		{
+			try { Directory.Delete(Folder, true); } catch (IOException) { }
+		}
+	}
+
+	// The main window run as SingletonApp runs it (new ProductsUI(), Application.Run), on a thread of its own.
+	public class RunningConfigurator : IDisposable
+	{
+		public ProductsUI Form;
+		private readonly Thread thread;
+
+		public RunningConfigurator()
+		{
+			var loaded = new ManualResetEvent(false);
+			Exception failure = null;
+			thread = new Thread(() =>
+			{
+				try
+				{
+					Form = new ProductsUI();
+					Form.Load += (s, e) => loaded.Set();
+					Application.Run(Form);
+				}
+				catch (Exception ex)
+				{
+					failure = ex;
+					loaded.Set();
+				}
+			}) { IsBackground = true };
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			Assert.True(loaded.WaitOne(TimeSpan.FromSeconds(60)), "the main window did not load");
+			Assert.Null(failure);
+		}
+
+		// Runs on the window's thread, as the user's clicks do.
+		public T Ui<T>(Func<T> work)
+		{
+			return (T)Form.Invoke(work);
+		}
+
+		public void Ui(Action work)
+		{
+			Form.Invoke(work);
+		}
+
+		// The tree's nodes, depth first, as their texts.
+		public string[] TreeTexts()
+		{
+			return Ui(() => Walk(Form.ProductsTree.Nodes).Select(n => n.Text).ToArray());
+		}
+
+		public TreeNode Node(string text)
+		{
+			return Ui(() => Walk(Form.ProductsTree.Nodes).FirstOrDefault(n => n.Text == text));
+		}
+
+		public static System.Collections.Generic.IEnumerable<TreeNode> Walk(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				yield return node;
+				foreach (TreeNode child in Walk(node.Nodes))
+					yield return child;
+			}
+		}
+
+		// Waits until the condition holds on the window's thread.
+		public void WaitFor(Func<bool> condition, string what, int seconds = 60)
+		{
+			var until = DateTime.Now.AddSeconds(seconds);
+			while (!Ui(condition))
+			{
+				Assert.True(DateTime.Now < until, "timed out waiting for " + what);
+				Thread.Sleep(200);
+			}
+		}
+
+		public void Dispose()
+		{
+			if (Form != null && Form.IsHandleCreated)
+				Form.BeginInvoke(new Action(() => Form.Close()));
+			thread.Join(TimeSpan.FromSeconds(20));
+		}
+	}
+}
