@@ -53,6 +53,8 @@ namespace MeridianConfigurator
         private ToolStripMenuItem SpellCheckMenu;
         private ToolStripMenuItem WoocommerceUpdateMenu;
         private ToolStripMenuItem TranslateMenu;
+        // The menu shown last: its items are taken out of it before they go into the next one.
+        private ContextMenuStrip TreeMenu;
 
         /// <summary>
         /// Builds a fresh context menu on every right-click, so items that do not apply to the
@@ -65,7 +67,14 @@ namespace MeridianConfigurator
             if (e.Button == MouseButtons.Right)
             {
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductsUI));
+                // A menu item keeps the strip it was first shown in as its parent under Mono unless
+                // that strip lets it go, and is then neither drawn nor clicked in the next menu.
+                if (TreeMenu != null)
+                {
+                    TreeMenu.Items.Clear();
+                }
                 ContextMenuStrip Menu = new ContextMenuStrip();
+                TreeMenu = Menu;
 
                 if (CutMenu == null)
                 {

@@ -1,4 +1,4 @@
-namespace MeridianConfigurator
+﻿namespace MeridianConfigurator
 {
     using System;
     using System.Collections.Generic;
@@ -533,7 +533,7 @@ namespace MeridianConfigurator
 
         private void ProductsTree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-
+            Save();
         }
 
         private void NewCategory_Click(object sender, EventArgs e)

@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using MeridianConfigurator;
+using PRESISTENTCOMLib;
+using Xunit;
+
+namespace Tests
+{
+	// The text menus of the configurator's tree (jobs 2-4 and 18 of issue 9): on the platform a
+	// menu is edited through its edit copy, so each test stores a menu "Lunch" with an edit copy
+	// in the host, as a licensed Edit leaves them, and works on the copy as the user does.
+	[Collection("Replacement server")]
+	public class ConfiguratorMenuTests
+	{
+		private const string MenuID = "5d0c7b52-7a4e-4f0e-9a57-0c4f3b1e2a10";
+		private const string SoupUID = "3a1f0d6e-1c55-4c52-8e8c-2f5b1c7e9d01";
+
+		private const string Starters =
+			"<Category OID=\"2\"><name>Starters</name><RedColor>168</RedColor><GreenColor>211</GreenColor><BlueColor>255</BlueColor>" +
+			"<GroupAttribute Name=\"Size\" />" +
+			"<product OID=\"3\" UID=\"" + SoupUID + "\" PRODUID=\"6b2e4c1a-9f0d-4e5b-8a7c-1d2e3f4a5b6c\" Price=\"4\" Vat=\"13\"><name>Soup</name>" +
+			"<IngredAccompProd OID=\"4\" UID=\"9e8d7c6b-5a4f-4e3d-8c2b-1a0f9e8d7c6b\" Price=\"0.5\" Group=\"0\"><name>Croutons</name></IngredAccompProd></product>" +
+			"</Category><Category OID=\"5\"><name>Mains</name></Category>";
+
+		// Stores a menu in the host as LoadMeridianData and PriceListEx.Edit store one.
+		private static void StoreMenu(string name, string xml)
+		{
+			var priceList = new RESTAURANTLib.RPriceList();
+			priceList.Name = name;
+			var extension = (PriceListEx)priceList.PriceListEx;
+			extension.UpDate(xml);
+			priceList.GOID = extension.MenuID;
+			((ISharePersistObj)priceList).Update();
+		}
+
+		private static void StoreLunchWithEditCopy(string body = Starters, string rootAttributes = "")
+		{
+			StoreMenu("Lunch", "<Menu _ProductNextOID=\"10\" MenuID=\"" + MenuID + "\" PriceListName=\"Lunch\" EditMenuID=\"" + MenuID + "_edit\"><name>Lunch</name>" + body + "</Menu>");
+			StoreMenu("Lunch- Edit", "<Menu _ProductNextOID=\"10\" MenuID=\"" + MenuID + "_edit\" PriceListName=\"Lunch- Edit\" Edit=\"True\"" + rootAttributes + "><name>Lunch- Edit</name>" + body + "</Menu>");
+		}
+
+		// The menu as the host stored it in its database file.
+		private static XmlDocument StoredMenu(HostDatabases databases, string menuID)
+		{
+			XElement row = XDocument.Load(Path.Combine(databases.Folder, "OrderServer.xml")).Root.Elements("Row")
+				.Single(r => r.Elements("Field").Any(f => (string)f.Attribute("Name") == "GOID" && f.Value == menuID));
+			var document = new XmlDocument();
+			document.LoadXml(row.Elements("Field").Single(f => (string)f.Attribute("Name") == "PriceListXML").Value);
+			return document;
+		}
+
+		private static int StoredCount(HostDatabases databases, string type)
+		{
+			return XDocument.Load(Path.Combine(databases.Folder, "OrderServer.xml")).Root.Elements("Row").Count(r => (string)r.Attribute("Type") == type);
+		}
+
+		private static RunningConfigurator Start()
+		{
+			var c = new RunningConfigurator();
+			c.WaitFor(() => c.Node("Lunch- Edit") != null, "the menus in the tree");
+			return c;
+		}
+
+		// A node of the edit copy, by its path of texts below the copy.
+		private static TreeNode EditNode(RunningConfigurator c, params string[] path)
+		{
+			return c.Ui(() =>
+			{
+				TreeNode node = RunningConfigurator.Walk(c.Form.ProductsTree.Nodes).First(n => n.Text == "Lunch- Edit");
+				foreach (string text in path)
+					node = node.Nodes.Cast<TreeNode>().First(n => n.Text == text);
+				return node;
+			});
+		}
+
+		// A click on a node.
+		private static void Select(RunningConfigurator c, TreeNode node)
+		{
+			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
+		}
+
+		private static T Control<T>(RunningConfigurator c, string name)
+		{
+			return (T)typeof(ProductsUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(c.Form);
+		}
+
+		// A right click on the node: the items of the context menu that the window shows.
+		private static string[] ContextMenu(RunningConfigurator c, TreeNode node)
+		{
+			return c.Ui(() =>
+			{
+				c.Form.ProductsTree.SelectedNode = node;
+				typeof(ProductsUI).GetMethod("ProductsTree_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(c.Form, new object[] { c.Form.ProductsTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
+				var menu = Control<ContextMenuStrip>(c, "TreeMenu");
+				string[] items = menu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text).ToArray();
+				menu.Close();
+				return items;
+			});
+		}
+
+		// A right click on the node and a click on an item of its context menu.
+		private static void ClickMenu(RunningConfigurator c, TreeNode node, string item)
+		{
+			Assert.Contains(item, ContextMenu(c, node));
+			c.Ui(() => Control<ContextMenuStrip>(c, "TreeMenu").Items.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick());
+		}
+
+		[Fact]
+		public void EditedPanelsAreSavedIntoTheMenuAndTheHost()
+		{
+			using (var databases = new HostDatabases())
+			{
+				StoreLunchWithEditCopy();
+				using (var c = Start())
+				{
+					Select(c, EditNode(c, "Starters", "Soup"));
+					c.Ui(() =>
+					{
+						Control<TextBox>(c, "ProductName").Text = "Tomato soup ";
+						Control<TextBox>(c, "ProductPrice").Text = "5.5";
+						Control<TextBox>(c, "ProductNote").Text = "hot";
+					});
+					Select(c, EditNode(c, "Starters"));
+					c.Ui(() =>
+					{
+						Control<TextBox>(c, "CategoryName").Text = "Soups";
+						Control<TextBox>(c, "PrintOrder").Text = "two";
+						Control<CheckBox>(c, "HideInternet").Checked = true;
+					});
+					Select(c, EditNode(c, "Soups", "Tomato soup", "Croutons"));
+					c.Ui(() =>
+					{
+						Control<TextBox>(c, "IngredientName").Text = "Bread";
+						Control<TextBox>(c, "IngrPrice").Text = "0.7";
+					});
+					Select(c, EditNode(c, "Soups", "Size"));
+					c.Ui(() => Control<TextBox>(c, "AttributeName").Text = "Bowl");
+					Select(c, EditNode(c));
+
+					XmlDocument stored = StoredMenu(databases, MenuID + "_edit");
+					var category = (XmlElement)stored.SelectSingleNode("/Menu/Category[name='Soups']");
+					Assert.Equal("True", category.GetAttribute("HideOnInternet"));
+					Assert.Equal("0", category.GetAttribute("PrintOrder"));
+					var product = (XmlElement)category.SelectSingleNode("product[name='Tomato soup']");
+					Assert.Equal(5.5, double.Parse(product.GetAttribute("Price")));
+					Assert.Equal("hot", product.GetAttribute("Note"));
+					Assert.Equal(0.7, double.Parse(((XmlElement)product.SelectSingleNode("IngredAccompProd[name='Bread']")).GetAttribute("Price")));
+					Assert.NotNull(category.SelectSingleNode("GroupAttribute[@Name='Bowl']"));
+					// The original menu is not touched by its copy's edits.
+					Assert.NotNull(StoredMenu(databases, MenuID).SelectSingleNode("/Menu/Category/product[name='Soup']"));
+				}
+			}
+		}
+	}
+}
