@@ -105,11 +105,55 @@ namespace Tests
 			});
 		}
 
-		// A right click on the node and a click on an item of its context menu.
+		// A right click on the node and a click on an item of its context menu; a click whose box
+		// is not answered fails the test instead of waiting for ever.
 		private static void ClickMenu(RunningConfigurator c, TreeNode node, string item)
 		{
 			Assert.Contains(item, ContextMenu(c, node));
-			c.Ui(() => Control<ContextMenuStrip>(c, "TreeMenu").Items.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick());
+			var done = new ManualResetEvent(false);
+			Exception failure = null;
+			c.Form.BeginInvoke(new Action(() =>
+			{
+				try { Control<ContextMenuStrip>(c, "TreeMenu").Items.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick(); }
+				catch (Exception ex) { failure = ex; }
+				finally { done.Set(); }
+			}));
+			Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), item + " did not return");
+			Assert.Null(failure);
+		}
+
+		// Answers the next box or dialog that the window opens, from the window's thread, as the
+		// user would.
+		private static void WhenDialogOpens(RunningConfigurator c, Func<Form, DialogResult> answer)
+		{
+			c.Ui(() =>
+			{
+				var timer = new System.Windows.Forms.Timer { Interval = 100 };
+				timer.Tick += (s, e) =>
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is ProductsUI) && f.TopLevel && f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					DialogResult result = answer(dialog);
+					if (result != DialogResult.None)
+						dialog.DialogResult = result;
+				};
+				timer.Start();
+			});
+		}
+
+		private static void Press(Control dialog, string text)
+		{
+			foreach (Control control in dialog.Controls)
+			{
+				if (control is Button && control.Text == text)
+				{
+					((Button)control).PerformClick();
+					return;
+				}
+				Press(control, text);
+			}
 		}
 
 		[Fact]
@@ -155,6 +199,65 @@ namespace Tests
 					Assert.NotNull(category.SelectSingleNode("GroupAttribute[@Name='Bowl']"));
 					// The original menu is not touched by its copy's edits.
 					Assert.NotNull(StoredMenu(databases, MenuID).SelectSingleNode("/Menu/Category/product[name='Soup']"));
+				}
+			}
+		}
+
+		[Fact]
+		public void NewMenusCategoriesProductsIngredientsAndAttributesComeFromTheContextMenu()
+		{
+			using (var databases = new HostDatabases())
+			{
+				StoreLunchWithEditCopy();
+				using (var c = Start())
+				{
+					ClickMenu(c, c.Node("Menus"), "New Menu");
+					ClickMenu(c, EditNode(c), "New Category");
+					c.Ui(() => Control<TextBox>(c, "CategoryName").Text = "Desserts");
+					ClickMenu(c, EditNode(c, "New"), "New Product");
+					c.Ui(() =>
+					{
+						Control<TextBox>(c, "ProductName").Text = "Cake";
+						Control<TextBox>(c, "ProductPrice").Text = "3";
+					});
+					ClickMenu(c, EditNode(c, "Desserts", "New item"), "New Ingredient");
+					c.Ui(() => Control<TextBox>(c, "IngredientName").Text = "Cream");
+					ClickMenu(c, EditNode(c, "Desserts"), "New Attribute");
+					c.Ui(() => Control<TextBox>(c, "AttributeName").Text = "Portion");
+					WhenDialogOpens(c, dialog =>
+					{
+						Control<ColorDialog>(c, "colorDialog1").Color = System.Drawing.Color.FromArgb(200, 30, 40);
+						return DialogResult.OK;
+					});
+					ClickMenu(c, EditNode(c, "Desserts"), "Category Color");
+
+					Assert.Equal(3, StoredCount(databases, "RESTAURANTLib.RPriceListClass"));
+					Assert.Contains("New Menu", c.TreeTexts());
+					var category = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category[name='Desserts']");
+					Assert.Equal("200", category.SelectSingleNode("RedColor").InnerText);
+					Assert.Equal("Portion", ((XmlElement)category.SelectSingleNode("GroupAttribute")).GetAttribute("Name"));
+					var product = (XmlElement)category.SelectSingleNode("product[name='Cake']");
+					Assert.Equal("3", product.GetAttribute("Price"));
+					Assert.NotNull(product.SelectSingleNode("IngredAccompProd[name='Cream']"));
+				}
+			}
+		}
+
+		// On the platform a menu is changed only through its edit copy: the menu itself offers
+		// no new items and its panels are locked.
+		[Fact]
+		public void TheMenuItselfIsLockedWhileItsCopyIsEdited()
+		{
+			using (new HostDatabases())
+			{
+				StoreLunchWithEditCopy();
+				using (var c = Start())
+				{
+					TreeNode lunch = c.Node("Lunch");
+					Assert.DoesNotContain("New Category", ContextMenu(c, lunch));
+					Assert.DoesNotContain("New Product", ContextMenu(c, lunch.Nodes[0]));
+					Assert.False(c.Ui(() => Control<Control>(c, "CategoryPanel").Enabled));
+					Assert.Contains("New Category", ContextMenu(c, EditNode(c)));
 				}
 			}
 		}

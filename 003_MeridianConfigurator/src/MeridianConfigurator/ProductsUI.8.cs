@@ -423,6 +423,7 @@ namespace MeridianConfigurator
                             Menu.Items.Add(NewCategoryMenu);
                             Menu.Items.Add(NewAttributeMenu);
                             Menu.Items.Add(NewProductMenu);
+                            Menu.Items.Add(CategoryColorMenu);
                             Menu.Items.Add(SyncMenu);
                             if (ProductsTree.SelectedNode.Parent is CompanyTreeNode)
                             {
