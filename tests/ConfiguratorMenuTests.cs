@@ -122,25 +122,31 @@ namespace Tests
 			Assert.Null(failure);
 		}
 
-		// Answers the next box or dialog that the window opens, from the window's thread, as the
-		// user would.
-		private static void WhenDialogOpens(RunningConfigurator c, Func<Form, DialogResult> answer)
+		// Answers the boxes and dialogs that the window opens next, one answer each in turn, from
+		// the window's thread as the user would; returns the titles of the answered ones.
+		private static System.Collections.Generic.List<string> WhenDialogsOpen(RunningConfigurator c, params Func<Form, DialogResult>[] answers)
 		{
+			var titles = new System.Collections.Generic.List<string>();
+			var answered = new System.Collections.Generic.HashSet<Form>();
 			c.Ui(() =>
 			{
 				var timer = new System.Windows.Forms.Timer { Interval = 100 };
 				timer.Tick += (s, e) =>
 				{
-					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is ProductsUI) && f.TopLevel && f.Visible);
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is ProductsUI) && f.TopLevel && f.Visible && !answered.Contains(f));
 					if (dialog == null)
 						return;
-					timer.Stop();
-					DialogResult result = answer(dialog);
+					answered.Add(dialog);
+					titles.Add(dialog.Text);
+					if (answered.Count == answers.Length)
+						timer.Stop();
+					DialogResult result = answers[answered.Count - 1](dialog);
 					if (result != DialogResult.None)
 						dialog.DialogResult = result;
 				};
 				timer.Start();
 			});
+			return titles;
 		}
 
 		private static void Press(Control dialog, string text)
@@ -153,6 +159,30 @@ namespace Tests
 					return;
 				}
 				Press(control, text);
+			}
+		}
+
+		// The start as the program makes it: SingletonApp takes the instance mutex and runs the main
+		// window. (Named mutexes are process-local under Mono, so a second process always starts.)
+		[Fact]
+		public void SingletonAppRunsTheMainWindowAsTheFirstInstance()
+		{
+			using (new HostDatabases())
+			{
+				StoreLunchWithEditCopy();
+				ProductsUI[] before = Application.OpenForms.OfType<ProductsUI>().ToArray();
+				var thread = new Thread(() => SingletonApp.Run()) { IsBackground = true };
+				thread.SetApartmentState(ApartmentState.STA);
+				thread.Start();
+				ProductsUI window = null;
+				for (var until = DateTime.Now.AddSeconds(60); window == null; Thread.Sleep(200))
+				{
+					Assert.True(DateTime.Now < until, "no main window");
+					window = Application.OpenForms.OfType<ProductsUI>().Except(before).FirstOrDefault(f => f.IsHandleCreated
+						&& (bool)f.Invoke(new Func<bool>(() => RunningConfigurator.Walk(f.ProductsTree.Nodes).Any(n => n.Text == "Lunch- Edit"))));
+				}
+				window.BeginInvoke(new Action(window.Close));
+				Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "Run did not return when the window closed");
 			}
 		}
 
@@ -224,7 +254,7 @@ namespace Tests
 					c.Ui(() => Control<TextBox>(c, "IngredientName").Text = "Cream");
 					ClickMenu(c, EditNode(c, "Desserts"), "New Attribute");
 					c.Ui(() => Control<TextBox>(c, "AttributeName").Text = "Portion");
-					WhenDialogOpens(c, dialog =>
+					WhenDialogsOpen(c, dialog =>
 					{
 						Control<ColorDialog>(c, "colorDialog1").Color = System.Drawing.Color.FromArgb(200, 30, 40);
 						return DialogResult.OK;
@@ -239,6 +269,71 @@ namespace Tests
 					var product = (XmlElement)category.SelectSingleNode("product[name='Cake']");
 					Assert.Equal("3", product.GetAttribute("Price"));
 					Assert.NotNull(product.SelectSingleNode("IngredAccompProd[name='Cream']"));
+				}
+			}
+		}
+
+		[Fact]
+		public void CopiedProductsArePastedAndDeletesAskAndCheckTheOffers()
+		{
+			const string Offers = "<Offers><Offer Description=\"Lunch deal\" UID=\"0f1e2d3c-4b5a-4978-8695-a4b3c2d1e0f9\"><OfferSection><Product UID=\"" + SoupUID + "\" Name=\"Soup\" /></OfferSection></Offer></Offers>";
+			using (var databases = new HostDatabases())
+			{
+				StoreLunchWithEditCopy(Starters + Offers);
+				using (var c = Start())
+				{
+					ClickMenu(c, EditNode(c, "Starters", "Soup"), "Copy");
+					ClickMenu(c, EditNode(c, "Mains"), "Paste");
+					XmlElement pasted = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category[name='Mains']/product[name='Soup']");
+					Assert.Equal(SoupUID, pasted.GetAttribute("UID"));
+
+					// The offer's product is still in the menu after its copy goes; when the last
+					// one goes, the offer is shown as broken.
+					var boxes = WhenDialogsOpen(c, box => DialogResult.OK);
+					ClickMenu(c, EditNode(c, "Mains", "Soup"), "Delete");
+					Assert.Empty(boxes);
+					ClickMenu(c, EditNode(c, "Starters", "Soup"), "Delete");
+					Assert.Equal(new[] { "Check Offer" }, boxes);
+					Assert.Null(StoredMenu(databases, MenuID + "_edit").SelectSingleNode("//product[name='Soup']"));
+
+					// A category goes only when the user says yes.
+					WhenDialogsOpen(c, box => DialogResult.No);
+					ClickMenu(c, EditNode(c, "Mains"), "Delete");
+					Assert.NotNull(EditNode(c, "Mains"));
+					WhenDialogsOpen(c, box => DialogResult.Yes);
+					ClickMenu(c, EditNode(c, "Mains"), "Delete");
+					Assert.Null(StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category[name='Mains']"));
+				}
+			}
+		}
+
+		[Fact]
+		public void TheSpellCheckCorrectsTheMenusTextsUntilStopped()
+		{
+			const string Texts =
+				"<Category OID=\"2\"><name>Sald</name>" +
+				"<product OID=\"3\" UID=\"" + SoupUID + "\" PRODUID=\"6b2e4c1a-9f0d-4e5b-8a7c-1d2e3f4a5b6c\"><name>Sald bowl</name></product>" +
+				"<product OID=\"4\" UID=\"7c6b5a49-3827-4615-9a0b-c1d2e3f4a5b6\" PRODUID=\"8d7c6b5a-4938-4726-8b1a-0c9d8e7f6a5b\" Note=\"Salsa verde\"><name>Tuna</name></product>" +
+				"<product OID=\"5\" UID=\"9e8d7c6b-5a49-4837-8c2b-1a0f9e8d7c6c\" PRODUID=\"0a9b8c7d-6e5f-4a3b-9c1d-2e3f4a5b6c7e\"><name>Sald plate</name></product>" +
+				"</Category>";
+			using (var databases = new HostDatabases())
+			{
+				StoreLunchWithEditCopy(Texts);
+				using (var c = Start())
+				{
+					// The category's name: Change All; the first product's name is then corrected
+					// without asking; at the second product's note the user stops.
+					var dialogs = WhenDialogsOpen(c,
+						dialog => { Press(dialog, "Change All"); return DialogResult.None; },
+						dialog => { Press(dialog, "Stop"); return DialogResult.None; });
+					ClickMenu(c, EditNode(c), "Spell Check");
+
+					Assert.Equal(2, dialogs.Count);
+					XmlElement category = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category");
+					Assert.Equal("salad", category.SelectSingleNode("name").InnerText);
+					Assert.Equal(new[] { "salad bowl", "Tuna", "Sald plate" }, category.SelectNodes("product/name").Cast<XmlNode>().Select(n => n.InnerText));
+					Assert.Equal("Salsa verde", ((XmlElement)category.SelectSingleNode("product[name='Tuna']")).GetAttribute("Note"));
+					Assert.Equal("salad", EditNode(c, "salad").Text);
 				}
 			}
 		}
