@@ -55,9 +55,11 @@ namespace Tests
 			return document;
 		}
 
-		private static int StoredCount(HostDatabases databases, string type)
+		// The names of the host's stored rows of a kind.
+		private static string[] StoredNames(HostDatabases databases, string type)
 		{
-			return XDocument.Load(Path.Combine(databases.Folder, "OrderServer.xml")).Root.Elements("Row").Count(r => (string)r.Attribute("Type") == type);
+			return XDocument.Load(Path.Combine(databases.Folder, "OrderServer.xml")).Root.Elements("Row").Where(r => (string)r.Attribute("Type") == type)
+				.Select(r => r.Elements("Field").Single(f => (string)f.Attribute("Name") == "Name").Value).ToArray();
 		}
 
 		private static RunningConfigurator Start()
@@ -261,7 +263,7 @@ namespace Tests
 					});
 					ClickMenu(c, EditNode(c, "Desserts"), "Category Color");
 
-					Assert.Equal(3, StoredCount(databases, "RESTAURANTLib.RPriceListClass"));
+					Assert.Contains("New Menu", StoredNames(databases, "RESTAURANTLib.RPriceListClass"));
 					Assert.Contains("New Menu", c.TreeTexts());
 					var category = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category[name='Desserts']");
 					Assert.Equal("200", category.SelectSingleNode("RedColor").InnerText);
@@ -296,13 +298,15 @@ namespace Tests
 					Assert.Equal(new[] { "Check Offer" }, boxes);
 					Assert.Null(StoredMenu(databases, MenuID + "_edit").SelectSingleNode("//product[name='Soup']"));
 
-					// A category goes only when the user says yes.
+					// A category goes only when the user says yes; the broken offer is shown again.
 					WhenDialogsOpen(c, box => DialogResult.No);
 					ClickMenu(c, EditNode(c, "Mains"), "Delete");
 					Assert.NotNull(EditNode(c, "Mains"));
-					WhenDialogsOpen(c, box => DialogResult.Yes);
+					boxes = WhenDialogsOpen(c, box => DialogResult.Yes, box => DialogResult.OK);
 					ClickMenu(c, EditNode(c, "Mains"), "Delete");
+					Assert.Equal(new[] { "Meridian", "Check Offer" }, boxes);
 					Assert.Null(StoredMenu(databases, MenuID + "_edit").SelectSingleNode("/Menu/Category[name='Mains']"));
+					Assert.NotNull(EditNode(c, "Starters"));
 				}
 			}
 		}

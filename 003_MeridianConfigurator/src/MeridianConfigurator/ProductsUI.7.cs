@@ -38,7 +38,8 @@ namespace MeridianConfigurator {
         /// Deletes whatever PrevSelTreeNode points to. The branches are separate ifs rather than an
         /// else chain, so a node that matches more than one test is handled by each of them in
         /// turn. Later tests still read Parent and Tag of a node that an earlier branch may already
-        /// have removed from the tree.
+        /// have removed from the tree. The node's kinds are taken before any removal: removing the
+        /// selected node selects another one, and with it PrevSelTreeNode moves.
         /// </summary>
         private void DeleteSelectTreeNode()
         {
@@ -86,7 +87,7 @@ namespace MeridianConfigurator {
                 }
             }
 
-            GroupAttributeTreeNode groupAttributeTreeNode = PrevSelTreeNode as GroupAttributeTreeNode;
+            GroupAttributeTreeNode groupAttributeTreeNode = groupAttributeObject;
             if (groupAttributeTreeNode != null)
             {
                 (groupAttributeTreeNode.Parent as CategoryTreeNode).Category.DeleteGoupAttribute(groupAttributeTreeNode.GroupAttribute);
@@ -204,7 +205,7 @@ namespace MeridianConfigurator {
                     productObject.Product.ProductElement.OwnerDocument.Save(productObject.Product.ProductElement.OwnerDocument.BaseURI.Replace("file:///", ""));
             }
 
-            CategoryTreeNode categoryTreeNode = PrevSelTreeNode as CategoryTreeNode;
+            CategoryTreeNode categoryTreeNode = categoryObject;
             // Category removal asks the user for confirmation first. No other branch in this
             // method asks.
             if (categoryTreeNode != null && MessageBox.Show(Resources.EraseQuestion + " " + categoryTreeNode.Text, "Meridian", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -254,7 +255,7 @@ namespace MeridianConfigurator {
                     }
                 }
             }
-            CompanyTreeNode CompanyTreeNode = PrevSelTreeNode as CompanyTreeNode;
+            CompanyTreeNode CompanyTreeNode = companyObject;
             if (CompanyTreeNode != null)
             {
                 // A company node is removed only when it has no child nodes left.
@@ -264,7 +265,7 @@ namespace MeridianConfigurator {
                 }
             }
 
-            RoomTreeNode RoomTreeNode = PrevSelTreeNode as RoomTreeNode;
+            RoomTreeNode RoomTreeNode = roomObj;
             if (RoomTreeNode != null)
             {
                 // Under a device, only the device's link to the room is removed through
