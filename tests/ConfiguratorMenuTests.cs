@@ -39,10 +39,10 @@ namespace Tests
 			((ISharePersistObj)priceList).Update();
 		}
 
-		private static void StoreLunchWithEditCopy(string body = Starters, string rootAttributes = "")
+		private static void StoreLunchWithEditCopy(string body = Starters)
 		{
 			StoreMenu("Lunch", "<Menu _ProductNextOID=\"10\" MenuID=\"" + MenuID + "\" PriceListName=\"Lunch\" EditMenuID=\"" + MenuID + "_edit\"><name>Lunch</name>" + body + "</Menu>");
-			StoreMenu("Lunch- Edit", "<Menu _ProductNextOID=\"10\" MenuID=\"" + MenuID + "_edit\" PriceListName=\"Lunch- Edit\" Edit=\"True\"" + rootAttributes + "><name>Lunch- Edit</name>" + body + "</Menu>");
+			StoreMenu("Lunch- Edit", "<Menu _ProductNextOID=\"10\" MenuID=\"" + MenuID + "_edit\" PriceListName=\"Lunch- Edit\" Edit=\"True\"><name>Lunch- Edit</name>" + body + "</Menu>");
 		}
 
 		// The menu as the host stored it in its database file.
@@ -92,7 +92,7 @@ namespace Tests
 			return (T)typeof(ProductsUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(c.Form);
 		}
 
-		// A right click on the node: the items of the context menu that the window shows.
+		// A right click on the node: the items that the window shows in its context menu.
 		private static string[] ContextMenu(RunningConfigurator c, TreeNode node)
 		{
 			return c.Ui(() =>
@@ -101,7 +101,7 @@ namespace Tests
 				typeof(ProductsUI).GetMethod("ProductsTree_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
 					.Invoke(c.Form, new object[] { c.Form.ProductsTree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0) });
 				var menu = Control<ContextMenuStrip>(c, "TreeMenu");
-				string[] items = menu.Items.OfType<ToolStripMenuItem>().Select(i => i.Text).ToArray();
+				string[] items = menu.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => i.Text).ToArray();
 				menu.Close();
 				return items;
 			});
@@ -218,6 +218,10 @@ namespace Tests
 					});
 					Select(c, EditNode(c, "Soups", "Size"));
 					c.Ui(() => Control<TextBox>(c, "AttributeName").Text = "Bowl");
+					// With a translation language chosen, the name goes in as the translation.
+					Select(c, EditNode(c, "Soups", "Tomato soup"));
+					c.Ui(() => Control<ComboBox>(c, "TranslationLanguage").SelectedItem = "Greek");
+					c.Ui(() => Control<TextBox>(c, "ProductName").Text = "Σούπα");
 					Select(c, EditNode(c));
 
 					XmlDocument stored = StoredMenu(databases, MenuID + "_edit");
@@ -227,6 +231,7 @@ namespace Tests
 					var product = (XmlElement)category.SelectSingleNode("product[name='Tomato soup']");
 					Assert.Equal(5.5, double.Parse(product.GetAttribute("Price")));
 					Assert.Equal("hot", product.GetAttribute("Note"));
+					Assert.Equal("Σούπα", product.SelectSingleNode("lg_name/el").InnerText);
 					Assert.Equal(0.7, double.Parse(((XmlElement)product.SelectSingleNode("IngredAccompProd[name='Bread']")).GetAttribute("Price")));
 					Assert.NotNull(category.SelectSingleNode("GroupAttribute[@Name='Bowl']"));
 					// The original menu is not touched by its copy's edits.
