@@ -89,10 +89,13 @@ namespace MeridianConfigurator
 
         private void DeletePos_Click(object sender, EventArgs e)
         {
-            // Pos.Delete is only called when running on the commerce platform. The tree node is
-            // not removed here.
+            // Pos.Delete is only called when running on the commerce platform; the node goes with
+            // the stored terminal.
             if (this.ProductsTree.SelectedNode is PosTreeNode && !OutOfCommercePlatform)
+            {
                 (this.ProductsTree.SelectedNode as PosTreeNode).Pos.Delete(1);
+                this.ProductsTree.SelectedNode.Remove();
+            }
         }
 
         private void EditPos_Click(object sender, EventArgs e)

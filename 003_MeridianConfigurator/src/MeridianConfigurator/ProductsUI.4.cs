@@ -40,7 +40,8 @@ namespace MeridianConfigurator
                 string str = Encoding.Unicode.GetString(data as byte[]);
                 if (str == "GetServerAddress")
                 {
-                    BroadCastServerSocket.Responce("10.0.0.155");
+                    // This machine's address, where the price-list server (ServerSocket) listens.
+                    BroadCastServerSocket.Responce(System.Net.Dns.Resolve(System.Net.Dns.GetHostName()).AddressList[0].ToString());
                 }
             }
         }
@@ -87,7 +88,8 @@ namespace MeridianConfigurator
                     List<CategoryTreeNode> ListPriceList = new List<CategoryTreeNode>();
                     foreach (TreeNode tn in ProductsTree.Nodes)
                     {
-                        foreach (CategoryTreeNode ctn in tn.Nodes)
+                        // The menus only: the other roots (production places, waiters, halls...) hold other nodes.
+                        foreach (CategoryTreeNode ctn in tn.Nodes.OfType<CategoryTreeNode>())
                         {
                             ListPriceList.Add(ctn);
                         }

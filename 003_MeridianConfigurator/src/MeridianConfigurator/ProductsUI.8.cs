@@ -66,6 +66,8 @@ namespace MeridianConfigurator
             {
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductsUI));
                 ContextMenuStrip Menu = new ContextMenuStrip();
+                // The items are kept for the next menu: a closed menu lets them go, or Mono shows them blank there.
+                Menu.Closed += (s, a) => Menu.Items.Clear();
 
                 if (CutMenu == null)
                 {
