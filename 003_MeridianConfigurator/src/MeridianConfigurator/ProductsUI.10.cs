@@ -19,7 +19,8 @@ namespace MeridianConfigurator
             if (this.ProductsTree.SelectedNode is WaiterNode)
             {
                 RWaiter rw = (this.ProductsTree.SelectedNode as WaiterNode).RWaiter;
-                f.Edit(rw);
+                if (f.Edit(rw) == 1)
+                    ProductsTree.SelectedNode.Text = (rw as PRESISTENTCOMLib.ISharePersistObj).Name;
             }
         }
 

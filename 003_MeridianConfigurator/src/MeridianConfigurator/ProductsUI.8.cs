@@ -521,7 +521,7 @@ namespace MeridianConfigurator
                 // Marks the product as changed and pauses price-list synchronization while it is
                 // pushed to the synchro form. The finally block turns synchronization back on even
                 // if the update throws.
-                product.ProductChangeTimeStamp = DateTime.Now;
+                product.ProductChangeTimeStamp = DateTime.UtcNow;
                 product.Category.PriceListEx.StopSynchronization = true;
                 try
                 {
