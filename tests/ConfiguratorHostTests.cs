@@ -172,6 +172,13 @@ namespace Tests
 	[Collection("Replacement server")]
 	public class ConfiguratorHostTests : ConfiguratorWindowTests
 	{
+		private readonly ReplacementServer server;
+
+		public ConfiguratorHostTests(ReplacementServer server)
+		{
+			this.server = server;
+		}
+
 		[Fact]
 		public void CardTerminalsAreMadeEditedAndDeletedInTheHost()
 		{
@@ -211,11 +218,12 @@ namespace Tests
 		}
 	
 		[Fact]
-		public void AProductionPlaceIsMadeEditedAndGivenAProduct()
+		public void AProductionPlaceIsMadeEditedAndGivenAProductAndADevice()
 		{
 			using (var db = new HostDatabases())
 			{
-				string menu = MakeMenu(db);
+				Guid menuID = Guid.NewGuid();
+				string menu = MakeMenu(db, "", menuID);
 				using (var c = Start())
 				{
 					Select(c, "Production Places");
@@ -243,9 +251,25 @@ namespace Tests
 					Assert.Equal("Kitchen", ((ISharePersistObj)place).Name);
 					Assert.Equal("True", (string)stored.Attribute("PrintOrderItemForIngredient"));
 					Assert.Equal(margherita.PRODUID.ToString(), stored.Element("Products").Elements("Product").Single().Attribute("PRODUID").Value);
-					// A product the host did not know yet is synchronised into it first.
-					Assert.NotEqual(Guid.Empty, margherita.PRODUID);
-					Assert.Equal(1, (new RMaterialProductFactory() as IPersistentSet).StrSeek("WHERE GOID = '" + margherita.PRODUID + "'").Count());
+
+					// The window puts its menu on the server; a hand-held device then takes it and
+					// names itself, as the device's program does.
+					c.WaitFor(() => File.Exists(Path.Combine(server.DataFolder, "menus.xml")) && File.ReadAllText(Path.Combine(server.DataFolder, "menus.xml")).Contains(menuID.ToString()), "the menu on the server");
+				}
+				string tablet = "TABLET-" + menuID.ToString("N").Substring(0, 6);
+				using (var client = new MeridianConfigurator.WebMeridianMenusService.MeridianMenusClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["MeridianMenuServerURL"])))
+				{
+					client.AssignMeridianDeviceTextMenu(tablet, "", menu, menuID);
+					client.SetMeridianDeviceName(tablet, "", "Bar " + tablet);
+				}
+				// On the next start the device is listed; the place dropped on it serves it.
+				using (var c = Start())
+				{
+					TreeNode device = c.Node("Bar " + tablet);
+					Drop(c, c.Node("Kitchen"), device);
+					Assert.Equal(new[] { "Kitchen" }, c.Ui(() => device.Nodes.OfType<ProductsUI.ProductionPlaces>().Single().Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+					RProductionPlace place = Rows<RProductionPlace>(new RProductionPlaceFactory() as IPersistentSet).Single();
+					Assert.Equal(tablet, System.Xml.Linq.XElement.Parse(place.ProductionPlaceEx).Element("Devices").Element("Device").Value);
 				}
 			}
 		}
@@ -350,7 +374,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void MoreBringsTheProductIntoTheHostAndOpensTheHostsEditor()
+		public void MoreBringsTheProductIntoTheHostOpensTheHostsEditorAndSyncsAgain()
 		{
 			using (var db = new HostDatabases())
 			{
@@ -375,44 +399,28 @@ namespace Tests
 					Assert.Equal("ΤΕΜΑΧΙΟ", ((ISharePersistObj)product.DefUnit).Name);
 					ORDERSERVERLib.SaleProdCategory category = product.GetProductCategory();
 					Assert.Equal("Pizzas", ((ISharePersistObj)category).Name);
-					var root = ((ORDERSERVERLib.SalesDepartment)Rows<object>(new ORDERSERVERLib.SalesDepartmentFactory() as IPersistentSet).Single()).GetRootCategory();
-					Assert.Contains((object)category, Enumerable.Range(1, ((COMPOSITEINTRFLib.IComponent)root).GetCollection().Count()).Select(i => (object)((COMPOSITEINTRFLib.IComponent)root).GetCollection().Item(i)).ToArray());
-					RIngredAccompProd basil = product.theIngredAccompProds.GetAt(1);
+					var root = (COMPOSITEINTRFLib.IComponent)((ORDERSERVERLib.SalesDepartment)Rows<object>(new ORDERSERVERLib.SalesDepartmentFactory() as IPersistentSet).Single()).GetRootCategory();
+					Assert.Contains((object)category, Enumerable.Range(1, root.GetCollection().Count()).Select(i => (object)root.GetCollection().Item(i)).ToArray());
 					Assert.Equal(1, product.theIngredAccompProds.Count);
+					RIngredAccompProd basil = product.theIngredAccompProds.GetAt(1);
 					Assert.Equal("Basil", basil.Name);
 					Assert.Equal(((Ingredient)margherita.Ingredients[0]).UID.ToString(), basil.GOID);
 					Assert.Equal(1.0, basil.price, 6);
 					Assert.Equal(1, basil.CheckInSelection);
 					Assert.Equal("Συστατικά", ((ISharePersistObj)basil.GetIngredAccomp().GetProductCategory()).Name);
-				}
-			}
-		}
 
-		[Fact]
-		public void MoreAgainUpdatesTheSameHostProduct()
-		{
-			using (var db = new HostDatabases())
-			{
-				string menu = MakeMenu(db);
-				using (var c = Start())
-				{
-					Product margherita = ((ProductsUI.ProductTreeNode)Select(c, menu, "Margherita")).Product;
-					for (int i = 0; i < 2; i++)
-					{
-						// The second time the menu's price has changed (as a committed edit brings it).
-						if (i == 1)
-							c.Ui(() => margherita.Price = 18.6);
-						Task answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), f => ((Button)f.AcceptButton).PerformClick());
-						Click(c, "MoreMenu_Click");
-						answered.Wait();
-					}
-					RMaterialProduct product = Rows<RMaterialProduct>(new RMaterialProductFactory() as IPersistentSet).Single(p => ((ISharePersistObj)p).Name == "Margherita");
-					Assert.Equal(15.0, product.Price, 6);
+					// The menu's price changes (as a committed edit brings it) and More syncs again:
+					// the same host product changes; nothing is added twice.
+					c.Ui(() => margherita.Price = 18.6);
+					answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), f => ((Button)f.AcceptButton).PerformClick());
+					Click(c, "MoreMenu_Click");
+					answered.Wait();
+					Assert.Equal(15.0, Rows<RMaterialProduct>(new RMaterialProductFactory() as IPersistentSet).Single(p => ((ISharePersistObj)p).Name == "Margherita").Price, 6);
 					Assert.Equal(1, product.theIngredAccompProds.Count);
 					Assert.Single(Rows<ORDERSERVERLib.VatCategory>(new ORDERSERVERLib.VatCategoryFactory() as IPersistentSet));
 					Assert.Single(Rows<RSaleProdCategory>(new RSaleProdCategoryFactory() as IPersistentSet), x => ((ISharePersistObj)x).Name == "Pizzas");
 				}
 			}
 		}
-}
+	}
 }

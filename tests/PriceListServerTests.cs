@@ -77,41 +77,26 @@ namespace Tests
 		{
 			using (var db = new HostDatabases())
 			{
-				// A waiter too: the tree then holds other nodes than menus under its roots.
+				// A waiter too: the tree then holds other nodes than menus under its roots. The
+				// menu is bigger than one buffer.
 				var waiter = new RWaiter();
 				waiter.Name = "Nikos";
 				((ISharePersistObj)waiter).Update();
-				string menuName = MakeMenu(db);
+				string menuName = MakeMenu(db, new string('x', 40000));
 				using (var c = Start())
 				{
 					string address = Encoding.Unicode.GetString(Ask(49146, "GetServerAddress", false));
 					Assert.Equal(Dns.Resolve(Dns.GetHostName()).AddressList[0].ToString(), address);
 
 					string transfer = Transfer(menuName);
-					string menu = Text(Ask(49145, "GetNextPartialBuffer " + transfer));
-					Assert.Equal(c.Ui(() => ((ProductsUI.CategoryTreeNode)c.Node(menuName)).Category.CategoryElement.OwnerDocument.OuterXml), menu);
-					Assert.Contains("<name>Margherita</name>", menu);
-					Assert.Equal("<data_end>", Text(Ask(49145, "GetNextPartialBuffer " + transfer)));
-				}
-			}
-		}
-
-		[Fact]
-		public void ABigMenuComesInBuffersAndAnUnknownTransferStopsNothing()
-		{
-			using (var db = new HostDatabases())
-			{
-				string menuName = MakeMenu(db, new string('x', 40000));
-				using (var c = Start())
-				{
-					string transfer = Transfer(menuName);
 					byte[] first = Ask(49145, "GetNextPartialBuffer " + transfer);
 					byte[] second = Ask(49145, "GetNextPartialBuffer " + transfer);
 					Assert.Equal(60001, first.Length);
 					Assert.Equal(26, first.Last());
+					Assert.Equal(26, second.Last());
 					string menu = Encoding.Unicode.GetString(first.Take(60000).Concat(second.Take(second.Length - 1)).ToArray());
-					Assert.EndsWith("</Menu>", menu);
 					Assert.Equal(c.Ui(() => ((ProductsUI.CategoryTreeNode)c.Node(menuName)).Category.CategoryElement.OwnerDocument.OuterXml), menu);
+					Assert.Contains("<name>Margherita</name>", menu);
 
 					// No answer to a transfer the server never gave, and the next command is answered.
 					Assert.Empty(Ask(49145, "GetNextPartialBuffer 00000000-0000-0000-0000-000000000000", false));

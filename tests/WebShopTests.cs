@@ -104,41 +104,12 @@ namespace Tests
 			using (var db = new HostDatabases())
 			{
 				string graphicMenu = MakeMenus(db);
-				Shop(server.CatalogueUrl.GetLeftPart(UriPartial.Authority));
-				try
-				{
-					using (var c = Start())
-					{
-						Update(c, graphicMenu);
-						c.WaitFor(() => ShopProducts().Length == 1, "the product in the shop", 30);
-						JObject product = ShopProducts().Single();
-						Assert.Equal("Margherita", (string)product["name"]);
-						Assert.Equal("12.4", (string)product["regular_price"]);
-						JObject category = Stored("products_categories").Single(x => (int)x["id"] == (int)product["categories"][0]["id"]);
-						Assert.Equal("Pizzas", (string)category["name"]);
-						// The menu keeps the shop's id of its product.
-						Product margherita = Margherita(c);
-						c.WaitFor(() => margherita.WCCode == (string)product["id"], "the shop's id in the menu");
-					}
-				}
-				finally
-				{
-					Shop(null);
-				}
-			}
-		}
-
-		[Fact]
-		public void WithoutAShopNothingIsSentAndASecondUpdateChangesTheSameProduct()
-		{
-			using (var db = new HostDatabases())
-			{
-				string graphicMenu = MakeMenus(db);
 				Shop(null);
 				try
 				{
 					using (var c = Start())
 					{
+						// No shop address: nothing is sent.
 						Update(c, graphicMenu);
 						Thread.Sleep(2000);
 						Assert.Empty(ShopProducts());
@@ -146,14 +117,20 @@ namespace Tests
 						Shop(server.CatalogueUrl.GetLeftPart(UriPartial.Authority));
 						Update(c, graphicMenu);
 						c.WaitFor(() => ShopProducts().Length == 1, "the product in the shop", 30);
+						JObject product = ShopProducts().Single();
+						Assert.Equal("Margherita", (string)product["name"]);
+						Assert.Equal("12.4", (string)product["regular_price"]);
+						JObject category = Stored("products_categories").Single(x => (int)x["id"] == (int)product["categories"][0]["id"]);
+						Assert.Equal("Pizzas", (string)category["name"]);
+						// The menu keeps the shop's id of its product, and the next update changes
+						// that product; the category is not made again.
 						Product margherita = Margherita(c);
-						c.WaitFor(() => !string.IsNullOrEmpty(margherita.WCCode), "the shop's id in the menu");
-						int categories = Stored("products_categories").Count(x => (string)x["name"] == "Pizzas");
-
+						c.WaitFor(() => margherita.WCCode == (string)product["id"], "the shop's id in the menu");
+						int categories = Stored("products_categories").Length;
 						c.Ui(() => margherita.Price = 14.5);
 						Update(c, graphicMenu);
 						c.WaitFor(() => (string)ShopProducts().Single()["regular_price"] == "14.5", "the new price in the shop", 30);
-						Assert.Equal(categories, Stored("products_categories").Count(x => (string)x["name"] == "Pizzas"));
+						Assert.Equal(categories, Stored("products_categories").Length);
 					}
 				}
 				finally
