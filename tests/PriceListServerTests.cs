@@ -45,9 +45,9 @@ namespace Tests
 								answer.Write(buffer, 0, read);
 							}
 						}
-						catch (IOException) when (answer.Length > 0 || !endsWithEof)
+						catch (IOException e) when (!((e.InnerException as SocketException)?.SocketErrorCode == SocketError.ConnectionReset && answer.Length == 0))
 						{
-							// No more for now: the server keeps the connection open.
+							// Timed out: no more for now (the server keeps the connection open).
 						}
 						return answer.ToArray();
 					}
