@@ -18,6 +18,10 @@ namespace MeridianConfigurator
 			// The layout's MeridianPriceListOID is compared with each price list twice: once
 			// exactly against GOID and once ignoring case against OrgMenuID. The loop does not
 			// stop, so every match loads, and a list matching both tests loads twice.
+			// The price list's web-menu views are WPF; where WPF cannot load, the layout below
+			// still loads.
+			try
+			{
 			foreach (PriceListEx priceList in this.PriceLists)
 			{
 				if (graphicMenu.GraphicMenuDoc.DocumentElement.GetAttribute("MeridianPriceListOID") == priceList.GOID)
@@ -29,6 +33,8 @@ namespace MeridianConfigurator
 					this.LoadPriceListWebMenu(priceList.MenuCategory.CategoryElement.OwnerDocument);
 				}
 			}
+			}
+			catch (System.IO.FileNotFoundException) { }
 			// Set again after the loop. All the reads below go through CurrentWebMenu.
 			CurrentGraphicMenuEx = graphicMenu;
 			this._CurrentWebMenu = graphicMenu.GraphicMenuDoc;

@@ -27,7 +27,12 @@ namespace MeridianConfigurator
                 return;
             }
 
-            ShowPage(CurrentPageElement);
+            // The page's previews are WPF; where WPF cannot load, the page is not shown.
+            try
+            {
+                ShowPage(CurrentPageElement);
+            }
+            catch (FileNotFoundException) { }
             if (!columnsSpliterInited)
             {
                 // The column splitter is centred only the first time a page is shown, so any later
@@ -647,7 +652,11 @@ namespace MeridianConfigurator
                         LastCategoryName = prodCatEl.GetAttribute("CategoryName");
                     }
                 }
-                this.ShowPage((Pages.SelectedItem as PageItem).Element);
+                try
+                {
+                    this.ShowPage((Pages.SelectedItem as PageItem).Element);
+                }
+                catch (FileNotFoundException) { }
             }
         }
         #region Offer Baloon edit preview
