@@ -1,7 +1,8 @@
 // Stands in for the servers the programs call, which cannot be had here: the maker's menu server
 // (IMeridianMenus), its shop service (ZoomMarketService and the AlriNo service), its storage of
-// menus, the application-registration file and message server, the menu translation endpoints,
-// the update server of 002's product catalogue, and the outside geocoder and WooCommerce shop.
+// menus, the application-registration file and message server, the price-list sync service,
+// the menu translation endpoints, the update server of 002's product catalogue, and the outside
+// geocoder and WooCommerce shop.
 // One process on 127.0.0.1: WCF (BasicHttpBinding, SOAP 1.1, no security) on one port and plain
 // HTTP on a second one, because one Mono process cannot share a port between a ServiceHost and an
 // HttpListener. Everything it is given is kept in the data folder, so a restart keeps it.

@@ -35,6 +35,7 @@ namespace MeridianConfigurator
 			}
 			}
 			catch (System.IO.FileNotFoundException) { }
+			catch (TypeLoadException) { }
 			// Set again after the loop. All the reads below go through CurrentWebMenu.
 			CurrentGraphicMenuEx = graphicMenu;
 			this._CurrentWebMenu = graphicMenu.GraphicMenuDoc;

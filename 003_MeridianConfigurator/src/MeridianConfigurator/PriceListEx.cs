@@ -68,7 +68,7 @@ namespace MeridianConfigurator
                 var json = Newtonsoft.Json.JsonConvert.SerializeObject(LocatorDevice);
                 var content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
 
-                var result = client.PostAsync("http://localhost:8182/api/PriceLists/", content).Result;
+                var result = client.PostAsync(System.Configuration.ConfigurationManager.AppSettings["PriceListSyncURL"], content).Result;
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace MeridianConfigurator
                 var json = Newtonsoft.Json.JsonConvert.SerializeObject(LocatorDevice);
                 var content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
 
-                var result = client.PostAsync("http://localhost:8182/api/PriceLists/", content).Result;
+                var result = client.PostAsync(System.Configuration.ConfigurationManager.AppSettings["PriceListSyncURL"], content).Result;
             }
             catch (Exception ex)
             {

@@ -33,6 +33,7 @@ namespace MeridianConfigurator
                 ShowPage(CurrentPageElement);
             }
             catch (FileNotFoundException) { }
+            catch (TypeLoadException) { }
             if (!columnsSpliterInited)
             {
                 // The column splitter is centred only the first time a page is shown, so any later
@@ -657,6 +658,7 @@ namespace MeridianConfigurator
                     this.ShowPage((Pages.SelectedItem as PageItem).Element);
                 }
                 catch (FileNotFoundException) { }
+                catch (TypeLoadException) { }
             }
         }
         #region Offer Baloon edit preview
