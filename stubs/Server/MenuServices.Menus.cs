@@ -75,6 +75,13 @@ namespace MenuServer
                 {
                     menu = new MenuRecord { ID = id, Type = type, DeviceID = upload.DeviceID, ApplicationID = upload.ApplicationID, CredentialID = upload.CredentialID };
                     store.Menus.Add(menu);
+                    GrantRecord grant = store.Grants.FirstOrDefault(g => g.Type == type && g.ID == id);
+                    if (grant != null)
+                    {
+                        menu.GrandAccessUser = grant.User;
+                        store.Grants.Remove(grant);
+                        store.SaveGrants();
+                    }
                 }
                 Store.WriteFile(store.MenuFile(type, id, menu.InEdit), upload.Data.ToArray());
                 if (menu.InEdit)
@@ -311,13 +318,21 @@ namespace MenuServer
             CommitChange(MenuType.GraphicMenu, textMenuID);
         }
 
+        // A menu not uploaded yet (a graphic menu is shared before its first upload) keeps the
+        // user until it arrives.
         private void SetGrandAccessUser(MenuType type, Guid id, string userID)
         {
             lock (store.Lock)
             {
                 MenuRecord menu = store.FindMenu(type, id);
                 if (menu == null)
+                {
+                    store.Grants.RemoveAll(g => g.Type == type && g.ID == id);
+                    if (Store.Norm(userID).Trim() != "")
+                        store.Grants.Add(new GrantRecord { ID = id, Type = type, User = userID.Trim() });
+                    store.SaveGrants();
                     return;
+                }
                 menu.GrandAccessUser = Store.Norm(userID).Trim();
                 store.SaveMenus();
             }
@@ -338,7 +353,9 @@ namespace MenuServer
             lock (store.Lock)
             {
                 MenuRecord menu = store.FindMenu(MenuType.GraphicMenu, graphicMenuID);
-                return menu == null ? "" : menu.GrandAccessUser;
+                if (menu == null)
+                    return store.Grants.Where(g => g.Type == MenuType.GraphicMenu && g.ID == graphicMenuID).Select(g => g.User).FirstOrDefault() ?? "";
+                return menu.GrandAccessUser;
             }
         }
 

@@ -1,5 +1,5 @@
-// Stands in for the storage behind the maker's menu server: the menus, users and devices it
-// keeps, as XML files in the data folder, and the menu files themselves, which the HTTP side
+// Stands in for the storage behind the maker's menu server: the menus, users, shares and devices
+// it keeps, as XML files in the data folder, and the menu files themselves, which the HTTP side
 // serves as .zpl downloads.
 using System;
 using System.Collections.Generic;
@@ -47,6 +47,15 @@ namespace MenuServer
         public List<string> DeviceKeys = new List<string>();
     }
 
+    // The user a menu is shared with, given before the menu's first upload; the menu takes it
+    // when it arrives.
+    public class GrantRecord
+    {
+        public Guid ID;
+        public MenuType Type;
+        public string User = "";
+    }
+
     public class DeviceMenu
     {
         public Guid MenuID;
@@ -74,6 +83,7 @@ namespace MenuServer
         public List<MenuRecord> Menus;
         public List<UserRecord> Users;
         public List<DeviceRecord> Devices;
+        public List<GrantRecord> Grants;
 
         public Store(string root, string wcfBase, string httpBase)
         {
@@ -84,6 +94,7 @@ namespace MenuServer
             Menus = Load<MenuRecord>("menus.xml");
             Users = Load<UserRecord>("users.xml");
             Devices = Load<DeviceRecord>("devices.xml");
+            Grants = Load<GrantRecord>("grants.xml");
         }
 
         private List<T> Load<T>(string file)
@@ -116,6 +127,7 @@ namespace MenuServer
         public void SaveMenus() { Save("menus.xml", Menus); }
         public void SaveUsers() { Save("users.xml", Users); }
         public void SaveDevices() { Save("devices.xml", Devices); }
+        public void SaveGrants() { Save("grants.xml", Grants); }
 
         // The folder of each menu type is the path under which the programs download it.
         public static string Folder(MenuType type)
