@@ -18,9 +18,9 @@ namespace Tests
 		[Fact]
 		public void ADeviceFromTheServerGetsItsSeriesAndMenusFromItsNode()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				Guid bar = new Guid(Steps.NewPriceList("Bar").MenuID);
+				Guid bar = new Guid(Steps.NewPriceList("Bar"));
 				var receipts = new SALESAPPREGLib.InvoiceDialogInfo();
 				receipts.Name = "Receipt";
 				receipts.InvDialCLSID = "C64AA001E5A74E5BAFF74FEB0FDC02A3";
@@ -34,8 +34,10 @@ namespace Tests
 					((ISharePersistObj)seriesB).Update();
 					receipts.AddSeries(seriesB);
 				}
+				Steps.Reopen(host);
 				IMeridianMenus menus = Steps.MenuServer();
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					Steps.Eventually(() => menus.GetTextMenuTimestamp(bar) > DateTime.MinValue, "the menu's upload");
@@ -43,17 +45,22 @@ namespace Tests
 				// A menu device takes the bar menu and gives its name.
 				menus.AssignMeridianDeviceTextMenu("tablet-7", "", "Bar", bar);
 				menus.SetMeridianDeviceName("tablet-7", "", "Bar tablet");
-				Guid snacks = new Guid(Steps.NewPriceList("Snacks").MenuID);
 
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					TreeNode device = c.Node("Bar tablet");
 					Assert.NotNull(device);
 					Assert.Equal(new[] { "Bar" }, c.Ui(() => device.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
 
+					// A new menu dropped on the device is assigned to it.
+					Steps.Select(c, "Menus");
+					Steps.Click(c, "NewPriceList_Click");
+					TreeNode snacksNode = c.Ui(() => c.Form.ProductsTree.SelectedNode);
+					Guid snacks = new Guid(Steps.MenuOf(snacksNode).MenuID);
 					Steps.Eventually(() => menus.GetTextMenuTimestamp(snacks) > DateTime.MinValue, "the new menu's upload");
-					Drop(c, c.Node("Snacks"), device);
+					Drop(c, snacksNode, device);
 					Assert.Equal(new[] { bar, snacks }.OrderBy(id => id), AssignedMenus(menus));
 
 					Steps.Select(c, "Bar tablet");
@@ -68,7 +75,7 @@ namespace Tests
 					TreeNode barOnDevice = c.Ui(() => device.Nodes.Cast<TreeNode>().First(n => n.Text == "Bar"));
 					c.Ui(() => c.Form.ProductsTree.SelectedNode = barOnDevice);
 					Steps.Click(c, "DeleteMenu_Click");
-					Assert.Equal(new[] { "Snacks" }, c.Ui(() => device.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+					Assert.Equal(new[] { "New Menu" }, c.Ui(() => device.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
 					Assert.Equal(new[] { snacks }, AssignedMenus(menus));
 					// The menu itself stays, here and on the server.
 					Assert.NotNull(c.Node("Bar"));

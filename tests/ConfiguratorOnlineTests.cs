@@ -32,12 +32,14 @@ namespace Tests
 		[Fact]
 		public void MenusAndHallsUploadAndADeletedMenuLeavesTheServer()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				PriceListEx dinner = Steps.NewPriceList("Dinner");
-				Guid menuID = new Guid(dinner.MenuID);
+				string dinner = Steps.NewPriceList("Dinner");
+				Guid menuID = new Guid(dinner);
 				Guid hallID = Steps.NewHall("Garden");
+				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					IMeridianMenus menus = Steps.MenuServer();
@@ -62,12 +64,14 @@ namespace Tests
 		[Fact]
 		public void EditingAMenuStaysRefusedWithoutALicence()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				PriceListEx lunch = Steps.NewPriceList("Lunch");
-				Guid menuID = new Guid(lunch.MenuID);
-				Steps.NewGraphicMenu("Lunch board", lunch.MenuID);
+				string lunch = Steps.NewPriceList("Lunch");
+				Guid menuID = new Guid(lunch);
+				Steps.NewGraphicMenu("Lunch board", lunch);
+				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					IMeridianMenus menus = Steps.MenuServer();
@@ -82,7 +86,7 @@ namespace Tests
 					Assert.Null(c.Node("Lunch- Edit"));
 					Assert.Null(c.Node("Lunch board - Edit"));
 					Assert.Null(Steps.Menu(menus, menuID).EditMenuHttpPath);
-					Assert.Null(Steps.PriceListAction(server, lunch.MenuID));
+					Assert.Null(Steps.PriceListAction(server, lunch));
 				}
 			}
 		}
@@ -90,12 +94,14 @@ namespace Tests
 		[Fact]
 		public void SharingAMenuOpensEditCopiesThatCommitToTheServer()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				PriceListEx lunch = Steps.NewPriceList("Lunch");
-				Guid menuID = new Guid(lunch.MenuID);
-				Guid boardID = Steps.NewGraphicMenu("Lunch board", lunch.MenuID);
+				string lunch = Steps.NewPriceList("Lunch");
+				Guid menuID = new Guid(lunch);
+				Guid boardID = Steps.NewGraphicMenu("Lunch board", lunch);
+				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					IMeridianMenus menus = Steps.MenuServer();
@@ -107,13 +113,13 @@ namespace Tests
 					Assert.NotNull(c.Node("Lunch board - Edit"));
 					Assert.NotNull(Steps.Menu(menus, menuID).EditMenuHttpPath);
 					Assert.Equal("anna@example.org", menus.GetGraphicMenuGrandAccessUser(boardID));
-					Assert.Equal("Edit", Steps.PriceListAction(server, lunch.MenuID));
+					Assert.Equal("Edit", Steps.PriceListAction(server, lunch));
 
 					Steps.Select(c, "Lunch");
 					Steps.Click(c, "CommitChangesMenu_Click");
 					Assert.Null(c.Node("Lunch- Edit"));
 					Assert.Null(Steps.Menu(menus, menuID).EditMenuHttpPath);
-					Assert.Equal("Commit", Steps.PriceListAction(server, lunch.MenuID));
+					Assert.Equal("Commit", Steps.PriceListAction(server, lunch));
 
 					Steps.Select(c, "Lunch board");
 					Steps.Click(c, "CommitChangesMenu_Click");
@@ -129,12 +135,14 @@ namespace Tests
 		[Fact]
 		public void ASharedEditCopyTakesTheNewerCopyAndAnAbortKeepsTheMenu()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				PriceListEx lunch = Steps.NewPriceList("Lunch");
-				Guid menuID = new Guid(lunch.MenuID);
-				Steps.NewGraphicMenu("Lunch board", lunch.MenuID);
+				string lunch = Steps.NewPriceList("Lunch");
+				Guid menuID = new Guid(lunch);
+				Steps.NewGraphicMenu("Lunch board", lunch);
+				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					IMeridianMenus menus = Steps.MenuServer();
@@ -142,19 +150,19 @@ namespace Tests
 					Steps.Share(c, "Lunch board", "anna@example.org");
 
 					Guid anna = menus.RegisterUser("anna@example.org", "secret", "Anna's", "", "");
-					XDocument copy = XDocument.Parse(c.Ui(() => Steps.PriceListEx(c.Node("Lunch- Edit")).PriceListXML));
+					XDocument copy = XDocument.Parse(c.Ui(() => Steps.MenuOf(c.Node("Lunch- Edit")).PriceListXML));
 					copy.Root.Add(new XElement("Category", new XAttribute("Name", "Desserts")));
 					byte[] zipped = Steps.Zip(copy.ToString());
 					Assert.Equal("", menus.StartUpdateTextMenu(menuID, "", "annas-device", "", anna, zipped));
 					Assert.Equal("", menus.FinalUpdateTextMenu(menuID, "Lunch", "", "annas-device", "", anna, new byte[0], DateTime.UtcNow.AddMinutes(1)));
 
-					c.WaitFor(() => Steps.PriceListEx(c.Node("Lunch- Edit")).PriceListXML.Contains("Desserts"), "the newer copy");
+					c.WaitFor(() => Steps.MenuOf(c.Node("Lunch- Edit")).PriceListXML.Contains("Desserts"), "the newer copy");
 
 					Steps.Select(c, "Lunch board");
 					Steps.Click(c, "AbortChangesMenu_Click");
 
 					Assert.Null(c.Node("Lunch- Edit"));
-					Assert.DoesNotContain("Desserts", c.Ui(() => Steps.PriceListEx(c.Node("Lunch")).PriceListXML));
+					Assert.DoesNotContain("Desserts", c.Ui(() => Steps.MenuOf(c.Node("Lunch")).PriceListXML));
 					Assert.Null(Steps.Menu(menus, menuID).EditMenuHttpPath);
 					Assert.DoesNotContain("Desserts", Steps.Published(server, "meridiantextmenus", menuID));
 				}
@@ -166,17 +174,19 @@ namespace Tests
 		[Fact]
 		public void MenusAreSentForTranslationOnceALanguageIsChosen()
 		{
-			using (new HostDatabases())
+			using (var host = new HostDatabases())
 			{
-				PriceListEx lunch = Steps.NewPriceList("Lunch");
-				Guid menuID = new Guid(lunch.MenuID);
+				string lunch = Steps.NewPriceList("Lunch");
+				Guid menuID = new Guid(lunch);
+				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
 				{
 					Steps.WaitForTree(c);
 					IMeridianMenus menus = Steps.MenuServer();
 					Steps.Eventually(() => menus.GetTextMenuTimestamp(menuID) > DateTime.MinValue, "the menu's upload");
 					string log = Path.Combine(server.DataFolder, "translations.log");
-					Func<string[]> requests = () => File.Exists(log) ? File.ReadAllLines(log).Where(l => l.Contains(lunch.MenuID)).ToArray() : new string[0];
+					Func<string[]> requests = () => File.Exists(log) ? File.ReadAllLines(log).Where(l => l.Contains(lunch)).ToArray() : new string[0];
 
 					Steps.Select(c, "Menus");
 					Steps.Click(c, "TranslateMenu_Click", form => Steps.Press(form, "OK"));
@@ -195,15 +205,42 @@ namespace Tests
 	// the user's selections and clicks on the window's thread, and looks at the replacement server.
 	internal static class Steps
 	{
-		public static PriceListEx NewPriceList(string name)
+		// A price list as the host keeps one, with its menu; its menu ID. The menu object made
+		// here belongs to the test's thread: it neither syncs nor stays open (the window makes its
+		// own, see Reopen).
+		public static string NewPriceList(string name)
 		{
-			var priceList = new RESTAURANTLib.RPriceList();
-			priceList.Name = name;
-			var extension = (PriceListEx)priceList.PriceListEx;
-			extension.UpDate("");
-			extension.Name = name;
-			((ISharePersistObj)priceList).Update();
-			return extension;
+			PriceListEx.BlockPriceListSynch = true;
+			try
+			{
+				var priceList = new RESTAURANTLib.RPriceList();
+				priceList.Name = name;
+				var extension = (PriceListEx)priceList.PriceListEx;
+				extension.UpDate("");
+				extension.Name = name;
+				((ISharePersistObj)priceList).Update();
+				extension.SynchroForm.Close();
+				return extension.MenuID;
+			}
+			finally
+			{
+				PriceListEx.BlockPriceListSynch = false;
+			}
+		}
+
+		// The host's databases as the configurator finds them when it starts: read from their
+		// files, so that the window makes its own objects of the rows made above.
+		public static void Reopen(HostDatabases host)
+		{
+			var databases = new DBmanipulatorClass();
+			foreach (string alias in new[] { "OrderServer", "salesappreg" })
+			{
+				string file = Path.Combine(host.Folder, alias + ".xml");
+				string opened = Path.Combine(host.Folder, alias + "-opened.xml");
+				if (File.Exists(file))
+					File.Copy(file, opened);
+				databases.SetDbPath(alias, opened, "", "", "");
+			}
 		}
 
 		// A graphic menu as the host keeps one: its layout, linked to the text menu its products
@@ -231,6 +268,46 @@ namespace Tests
 			hall.RoomViews = new XElement("Room", new XAttribute("RoomID", id), new XAttribute("RoomName", name)).ToString();
 			((ISharePersistObj)hall).Update();
 			return id;
+		}
+
+		// Ends the syncing of the window's menus, graphic menus and halls when the test is done
+		// with it (use it inside the window's using), as the end of the program does: their sync
+		// threads stop with the first open form, which in this test process may be a form left by
+		// an earlier window.
+		public static IDisposable Syncing(RunningConfigurator c)
+		{
+			return new Ending(() => c.Ui(() =>
+			{
+				foreach (TreeNode node in RunningConfigurator.Walk(c.Form.ProductsTree.Nodes))
+				{
+					if (node is ProductsUI.CategoryTreeNode && ((ProductsUI.CategoryTreeNode)node).PriceList != null)
+						MenuOf(node).StopSynchronization = true;
+					if (node is ProductsUI.GraphicMenuTreeNode)
+						((ProductsUI.GraphicMenuTreeNode)node).GraphicMenuEx.StopSynchronization = true;
+					if (node is ProductsUI.RoomTreeNode)
+						((ProductsUI.RoomTreeNode)node).RestaurantRoom.StopSynchronization = true;
+				}
+				foreach (string list in new[] { "PriceLists", "GraphicMenus", "RestaurantRooms" })
+					foreach (object item in (System.Collections.IEnumerable)typeof(ProductsUI).GetField(list, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c.Form) ?? new object[0])
+						item.GetType().GetField("StopSynchronization").SetValue(item, true);
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != c.Form && !f.InvokeRequired).ToList())
+					form.Close();
+			}));
+		}
+
+		private sealed class Ending : IDisposable
+		{
+			private readonly Action end;
+
+			public Ending(Action end)
+			{
+				this.end = end;
+			}
+
+			public void Dispose()
+			{
+				end();
+			}
 		}
 
 		public static void WaitForTree(RunningConfigurator c)
@@ -291,7 +368,7 @@ namespace Tests
 			}
 		}
 
-		public static PriceListEx PriceListEx(TreeNode node)
+		public static PriceListEx MenuOf(TreeNode node)
 		{
 			return (PriceListEx)((ProductsUI.CategoryTreeNode)node).PriceList.PriceListEx;
 		}
