@@ -151,7 +151,7 @@ namespace Tests
 
 					Guid anna = menus.RegisterUser("anna@example.org", "secret", "Anna's", "", "");
 					XDocument copy = XDocument.Parse(c.Ui(() => Steps.MenuOf(c.Node("Lunch- Edit")).PriceListXML));
-					copy.Root.Add(new XElement("Category", new XAttribute("Name", "Desserts")));
+					copy.Root.Add(new XElement("Category", new XAttribute("OID", "2"), new XElement("name", "Desserts")));
 					byte[] zipped = Steps.Zip(copy.ToString());
 					Assert.Equal("", menus.StartUpdateTextMenu(menuID, "", "annas-device", "", anna, zipped));
 					Assert.Equal("", menus.FinalUpdateTextMenu(menuID, "Lunch", "", "annas-device", "", anna, new byte[0], DateTime.UtcNow.AddMinutes(1)));
