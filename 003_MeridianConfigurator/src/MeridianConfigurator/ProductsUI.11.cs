@@ -15,6 +15,12 @@ namespace MeridianConfigurator
 {
     public partial class ProductsUI : Form, UIACTIVEXLib.IDialog, UIACTIVEXLib.IGuestView, WinFormUserIterface.IMenuCommadImage
     {
+        private void NewIngredientChooser()
+        {
+            this.IngredientChooser = new DorviZa.PopUpCtrl();
+            (this.OrderItemViewHost.Controls[0] as System.Windows.Forms.Integration.ElementHost).Child = this.IngredientChooser;
+        }
+
         private void LoadPriceListWebMenu(XmlDocument priceListDoc)
         {
 #if Without_Comments_On_Fake_Popup
@@ -27,8 +33,14 @@ namespace MeridianConfigurator
             {
                 this.CurrentGraphicMenuEx.Save(true);
             }
-            this.IngredientChooser = new DorviZa.PopUpCtrl();
-            (this.OrderItemViewHost.Controls[0] as System.Windows.Forms.Integration.ElementHost).Child = this.IngredientChooser;
+            // The ingredient chooser preview needs WPF; where it is missing the web menu still loads.
+            try
+            {
+                this.NewIngredientChooser();
+            }
+            catch (Exception)
+            {
+            }
             this.LastCategoryName = "";
             this.PhotoMargin.Enabled = false;
             try

@@ -81,22 +81,15 @@ namespace MeridianConfigurator
                 this.OnShowPageData = true;
                 if (pageElement != null)
                 {
-                    // The order block, ingredient chooser and offer balloon previews are built
-                    // from the whole menu document, not from the page, so they are rebuilt on
-                    // every call.
-                    this.orderBlock.Show(pageElement.OwnerDocument);
-                    this.IngredientChooser.Show(pageElement.OwnerDocument);
-
-                    // A new WPF balloon and host are made each time, and the old host is removed
-                    // from the panel first so that only one preview is shown.
-                    this.OfferBaloon = new DorviZa.BaloonTooltip();
-                    this.OfferBallonViewHost.Controls.Clear();
-                    System.Windows.Forms.Integration.ElementHost el = new System.Windows.Forms.Integration.ElementHost();
-                    el.Dock = System.Windows.Forms.DockStyle.Fill;
-                    el.Size = this.OfferBallonViewHost.Size;
-                    el.Child = this.OfferBaloon;
-                    this.OfferBaloon.Show(pageElement.OwnerDocument);
-                    this.OfferBallonViewHost.Controls.Add(el);
+                    // The previews need WPF; where it is missing the page's controls are still
+                    // filled below.
+                    try
+                    {
+                        this.ShowPreviews(pageElement);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 // The controls and lists are refilled only when another page is chosen. Showing
                 // the same page again only redraws the preview below.
@@ -123,7 +116,10 @@ namespace MeridianConfigurator
                     {
                         StretchMode.SelectedIndex = 0;
                     }
-                    StretchMode.SelectedItem = stretchType;
+                    else
+                    {
+                        StretchMode.SelectedItem = stretchType;
+                    }
 
                     // An empty margin attribute is shown as "0", which is also what the
                     // TextChanged handlers store for text that does not parse.
@@ -502,21 +498,15 @@ namespace MeridianConfigurator
                     }
                 }
 
-                // The window's Locale sets the preview's default culture. The TranslationLanguage
-                // setting picks the culture that is actually rendered. With either box blank, the
-                // current thread culture is used.
-                menuView.DefaultCulture = System.Globalization.CultureInfo.CurrentCulture;
-                if (!string.IsNullOrWhiteSpace(this.Locale.Text))
+                // The book page preview needs WPF; where it is missing the page is still saved
+                // below.
+                try
                 {
-                    menuView.DefaultCulture = cinfo[this.Locale.Text];
+                    this.ShowBookPage();
                 }
-                System.Globalization.CultureInfo actualCulture = System.Globalization.CultureInfo.CurrentCulture;
-                if (!string.IsNullOrWhiteSpace(this.TranslationLanguage.Text))
+                catch (Exception)
                 {
-                    actualCulture= (cinfo[this.TranslationLanguage.Text]);
                 }
-                // LoadData may set LastCategoryName through ref to the last category it drew.
-                menuView.LoadData(CurrentPageElement, ProductPrices, actualCulture, ref LastCategoryName);
                 {
                     // For the second page of a pair the carried value is put back, so showing that
                     // page again starts from the same category.
@@ -530,7 +520,7 @@ namespace MeridianConfigurator
                 // file and so has a BaseURI to save to.
                 if (CurrentWebMenu != null && !string.IsNullOrEmpty(CurrentWebMenu.BaseURI))
                 {
-                    CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+                    CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
                 }
                 return;
             }
@@ -541,6 +531,46 @@ namespace MeridianConfigurator
             {
                 this.OnShowPageData = false;
             }
+        }
+
+        /// <summary>
+        /// The order block, ingredient chooser and offer balloon previews are built from the whole
+        /// menu document, not from the page, so they are rebuilt on every call.
+        /// </summary>
+        private void ShowPreviews(XmlElement pageElement)
+        {
+            this.orderBlock.Show(pageElement.OwnerDocument);
+            this.IngredientChooser.Show(pageElement.OwnerDocument);
+
+            // A new WPF balloon and host are made each time, and the old host is removed
+            // from the panel first so that only one preview is shown.
+            this.OfferBaloon = new DorviZa.BaloonTooltip();
+            this.OfferBallonViewHost.Controls.Clear();
+            System.Windows.Forms.Integration.ElementHost el = new System.Windows.Forms.Integration.ElementHost();
+            el.Dock = System.Windows.Forms.DockStyle.Fill;
+            el.Size = this.OfferBallonViewHost.Size;
+            el.Child = this.OfferBaloon;
+            this.OfferBaloon.Show(pageElement.OwnerDocument);
+            this.OfferBallonViewHost.Controls.Add(el);
+        }
+
+        private void ShowBookPage()
+        {
+            // The window's Locale sets the preview's default culture. The TranslationLanguage
+            // setting picks the culture that is actually rendered. With either box blank, the
+            // current thread culture is used.
+            menuView.DefaultCulture = System.Globalization.CultureInfo.CurrentCulture;
+            if (!string.IsNullOrWhiteSpace(this.Locale.Text))
+            {
+                menuView.DefaultCulture = cinfo[this.Locale.Text];
+            }
+            System.Globalization.CultureInfo actualCulture = System.Globalization.CultureInfo.CurrentCulture;
+            if (!string.IsNullOrWhiteSpace(this.TranslationLanguage.Text))
+            {
+                actualCulture= (cinfo[this.TranslationLanguage.Text]);
+            }
+            // LoadData may set LastCategoryName through ref to the last category it drew.
+            menuView.LoadData(CurrentPageElement, ProductPrices, actualCulture, ref LastCategoryName);
         }
 
         private void button1_Click_1(object sender, EventArgs e)

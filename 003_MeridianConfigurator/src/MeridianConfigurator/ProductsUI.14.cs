@@ -474,6 +474,18 @@ namespace MeridianConfigurator
         }
         private void PriceLabelFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChoosePriceLabelFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChoosePriceLabelFont(object sender, EventArgs e)
+        {
             Cursor = Cursors.WaitCursor;
             Label r_label_Font = PriceLabelFont;
             FontChooser.FontChooser fontChooser = new FontChooser.FontChooser();
@@ -570,6 +582,18 @@ namespace MeridianConfigurator
         }
 
         private void PriceFontBtn_Click(object sender, EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChoosePriceFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChoosePriceFont(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
             Label r_label_Font = PriceFont;

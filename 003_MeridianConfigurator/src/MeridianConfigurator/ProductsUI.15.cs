@@ -166,6 +166,18 @@ namespace MeridianConfigurator
 		/// </summary>
 		private void CommentsFontBtn_Click(object sender, EventArgs e)
 		{
+			// The font dialog needs WPF; where it is missing the click changes nothing.
+			try
+			{
+				ChooseCommentsFont(sender, e);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void ChooseCommentsFont(object sender, EventArgs e)
+		{
 			// The cursor is reset after the dialog, even when saving fails, because the catch
 			// below absorbs the error.
 			this.Cursor = Cursors.WaitCursor;
@@ -504,6 +516,18 @@ namespace MeridianConfigurator
 		/// </summary>
 		private void ProductFontBtn_Click(object sender, EventArgs e)
 		{
+			// The font dialog needs WPF; where it is missing the click changes nothing.
+			try
+			{
+				ChooseProductFont(sender, e);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void ChooseProductFont(object sender, EventArgs e)
+		{
 			this.Cursor = Cursors.WaitCursor;
 
 			var label = ProductFont;
@@ -583,6 +607,18 @@ namespace MeridianConfigurator
 		/// divided by 1.7.
 		/// </summary>
 		private void CategoryFontBtn_Click(object sender, EventArgs e)
+		{
+			// The font dialog needs WPF; where it is missing the click changes nothing.
+			try
+			{
+				ChooseCategoryFont(sender, e);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void ChooseCategoryFont(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
 

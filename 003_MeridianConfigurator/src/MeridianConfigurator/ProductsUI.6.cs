@@ -185,33 +185,14 @@ namespace MeridianConfigurator
             MeridanConfingBtn.Visible = false;
             try
             {
-                this.menuView = new DorviZa.MainPage();
-                this.orderBlock = new DorviZa.OrderBlock();
-                this.IngredientChooser = new DorviZa.PopUpCtrl();
-                this.OfferBaloon = new DorviZa.BaloonTooltip();
-                ElementHost bookPageElementHost = new ElementHost();
-                bookPageElementHost.Dock = DockStyle.Fill;
-                bookPageElementHost.Size = BookPageHost.Size;
-                bookPageElementHost.Child = this.menuView;
-                BookPageHost.Controls.Add(bookPageElementHost);
-
-                ElementHost OrderBlockElementHost = new ElementHost();
-                OrderBlockElementHost.Dock = DockStyle.Fill;
-                OrderBlockElementHost.Size = OrderBlockHost.Size;
-                OrderBlockElementHost.Child = this.orderBlock;
-                OrderBlockHost.Controls.Add(OrderBlockElementHost);
-
-                ElementHost IngredientChooserElementHost = new ElementHost();
-                IngredientChooserElementHost.Dock = DockStyle.Fill;
-                IngredientChooserElementHost.Size = OrderItemViewHost.Size;
-                IngredientChooserElementHost.Child = this.IngredientChooser;
-                OrderItemViewHost.Controls.Add(IngredientChooserElementHost);
-
-                ElementHost OfferBallonViewElementHost = new ElementHost();
-                OfferBallonViewElementHost.Dock = DockStyle.Fill;
-                OfferBallonViewElementHost.Size = OfferBallonViewHost.Size;
-                OfferBallonViewElementHost.Child = this.OfferBaloon;
-                OfferBallonViewHost.Controls.Add(OfferBallonViewElementHost);
+                // The previews need WPF; where it is missing they are left out and the set-up goes on.
+                try
+                {
+                    HostPreviews();
+                }
+                catch (Exception)
+                {
+                }
 
 
                 // If creating the client fails, the error is swallowed and ZoomMarketSrv stays
@@ -268,6 +249,40 @@ namespace MeridianConfigurator
             {
                 MessageBox.Show(exc.Message + "  " + exc.StackTrace);
             }
+        }
+
+        /// <summary>
+        /// Hosts the four WPF views in their WinForms panels through ElementHost.
+        /// </summary>
+        private void HostPreviews()
+        {
+            this.menuView = new DorviZa.MainPage();
+            this.orderBlock = new DorviZa.OrderBlock();
+            this.IngredientChooser = new DorviZa.PopUpCtrl();
+            this.OfferBaloon = new DorviZa.BaloonTooltip();
+            ElementHost bookPageElementHost = new ElementHost();
+            bookPageElementHost.Dock = DockStyle.Fill;
+            bookPageElementHost.Size = BookPageHost.Size;
+            bookPageElementHost.Child = this.menuView;
+            BookPageHost.Controls.Add(bookPageElementHost);
+
+            ElementHost OrderBlockElementHost = new ElementHost();
+            OrderBlockElementHost.Dock = DockStyle.Fill;
+            OrderBlockElementHost.Size = OrderBlockHost.Size;
+            OrderBlockElementHost.Child = this.orderBlock;
+            OrderBlockHost.Controls.Add(OrderBlockElementHost);
+
+            ElementHost IngredientChooserElementHost = new ElementHost();
+            IngredientChooserElementHost.Dock = DockStyle.Fill;
+            IngredientChooserElementHost.Size = OrderItemViewHost.Size;
+            IngredientChooserElementHost.Child = this.IngredientChooser;
+            OrderItemViewHost.Controls.Add(IngredientChooserElementHost);
+
+            ElementHost OfferBallonViewElementHost = new ElementHost();
+            OfferBallonViewElementHost.Dock = DockStyle.Fill;
+            OfferBallonViewElementHost.Size = OfferBallonViewHost.Size;
+            OfferBallonViewElementHost.Child = this.OfferBaloon;
+            OfferBallonViewHost.Controls.Add(OfferBallonViewElementHost);
         }
 
         private void WebMenuConfigForm_PriceListLoaded(XmlDocument priceListDoc)
