@@ -320,9 +320,9 @@ namespace MeridianConfigurator
 
         private void IntroClear_Click(object sender, EventArgs e)
         {
-            // BaseURI is turned into a local path by stripping the file scheme. The intro images
+            // BaseURI is turned into the local path of the menu file. The intro images
             // are expected next to the menu file, with the same name and a .jpg or .png extension.
-            System.IO.FileInfo fi = new System.IO.FileInfo(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+            System.IO.FileInfo fi = new System.IO.FileInfo(new Uri(CurrentWebMenu.BaseURI).LocalPath);
             try
             {
                 // A failed delete, for example because the file does not exist, is ignored so that

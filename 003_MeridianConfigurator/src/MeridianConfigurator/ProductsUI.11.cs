@@ -57,13 +57,13 @@ namespace MeridianConfigurator
                     priceListDoc.DocumentElement.SetAttribute("MeridianPriceListOID", Guid.NewGuid().ToString());
                     if (!string.IsNullOrEmpty(priceListDoc.BaseURI))
                     {
-                        string path = priceListDoc.BaseURI.Replace("file:///", "");
+                        string path = new Uri(priceListDoc.BaseURI).LocalPath;
                         priceListDoc.Save(path);
                     }
                 }
                 if (!string.IsNullOrEmpty(priceListDoc.BaseURI))
                 {
-                    foreach (FileInfo xmlFile in new FileInfo(priceListDoc.BaseURI.Replace("file:///", "")).Directory.GetFiles("*.xml", SearchOption.TopDirectoryOnly))
+                    foreach (FileInfo xmlFile in new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath).Directory.GetFiles("*.xml", SearchOption.TopDirectoryOnly))
                     {
                         try
                         {
@@ -84,7 +84,7 @@ namespace MeridianConfigurator
                     }
                     if (this.CurrentFoodServerData == null)
                     {
-                        FileInfo fileInfo    = new FileInfo(priceListDoc.BaseURI.Replace("file:///", ""));
+                        FileInfo fileInfo    = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
                         string   fileNumbest = "";
                         for (int filenumber = 0; File.Exists(fileInfo.Directory.FullName + "\\FoodServerData" + fileNumbest + ".xml");)
                         {
@@ -115,7 +115,7 @@ namespace MeridianConfigurator
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("WedOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("WedOpen"));
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("ThuOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("ThuOpen"));
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("FriOpen"));
-                            this.CurrentFoodServerData.DocumentElement.SetAttribute("SutOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("SutOpen"));
+                            this.CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("SatOpen"));
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", this.CurrentWebMenu.DocumentElement.GetAttribute("SunOpen"));
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", this.CurrentWebMenu.DocumentElement.GetAttribute("MonFrom"));
                             this.CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", this.CurrentWebMenu.DocumentElement.GetAttribute("MonTo"));
@@ -136,7 +136,7 @@ namespace MeridianConfigurator
                                 XmlElement polygonPoints = this.CurrentFoodServerData.DocumentElement.AppendChild(this.CurrentFoodServerData.CreateElement("PolygonPoints")) as XmlElement;
                                 polygonPoints.InnerXml = this.CurrentWebMenu.DocumentElement.SelectSingleNode("PolygonPoints").InnerXml;
                             }
-                            this.CurrentFoodServerData.Save(this.CurrentFoodServerData.BaseURI.Replace("file:///", ""));
+                            this.CurrentFoodServerData.Save(new Uri(this.CurrentFoodServerData.BaseURI).LocalPath);
                         }
                     }
                 }
@@ -173,7 +173,7 @@ namespace MeridianConfigurator
                     if (!string.IsNullOrEmpty(this.CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontName")) && string.IsNullOrEmpty(this.CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontFileName")))
                     {
                         this.CurrentWebMenu.DocumentElement.SetAttribute("CommentsFontFileName", this.CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontName"));
-                        this.CurrentWebMenu.Save(this.CurrentWebMenu.BaseURI.Replace("file:///", ""));
+                        this.CurrentWebMenu.Save(new Uri(this.CurrentWebMenu.BaseURI).LocalPath);
                     }
                     decimal orderItemFontRatio = decimal.One;
                     decimal.TryParse(this.CurrentWebMenu.DocumentElement.GetAttribute("OrderItemFontSizeRation"), NumberStyles.Any, CultureInfo.GetCultureInfo(1033), out orderItemFontRatio);
@@ -622,7 +622,7 @@ namespace MeridianConfigurator
                         this.LoadWebMenuCategories(this.CurrentWebMenu.DocumentElement.SelectSingleNode("Categories") as XmlElement);
                     }
                     this.IntroPicture.Image = null;
-                    FileInfo introFile      = new FileInfo(this.CurrentWebMenu.BaseURI.Replace("file:///", ""));
+                    FileInfo introFile      = new FileInfo(new Uri(this.CurrentWebMenu.BaseURI).LocalPath);
                     if (File.Exists(introFile.FullName.Replace(introFile.Extension, ".png")))
                     {
                         Stream stream = File.OpenRead(introFile.FullName.Replace(introFile.Extension, ".png"));
@@ -661,7 +661,7 @@ namespace MeridianConfigurator
                     this.CurrentWebMenu.DocumentElement.SetAttribute("MeridianPriceListOID", priceListDoc.DocumentElement.GetAttribute("MeridianPriceListOID"));
                     string       fileSuffix  = "";
                     int          fileIndex   = 0;
-                    FileInfo     webMenuFile = new FileInfo(priceListDoc.BaseURI.Replace("file:///", ""));
+                    FileInfo     webMenuFile = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
                     while (File.Exists(webMenuFile.Directory.FullName + "\\WebMenu" + fileSuffix + ".xml"))
                     {
                         fileIndex++;
@@ -802,7 +802,7 @@ namespace MeridianConfigurator
                 string webMenuPath = "";
                 if (this.CurrentWebMenu != null)
                 {
-                    webMenuPath = this.CurrentWebMenu.BaseURI.Replace("file:///", "");
+                    webMenuPath = new Uri(this.CurrentWebMenu.BaseURI).LocalPath;
                     this.FileName.Text = webMenuPath.Replace("/", "\\");
                 }
             }

@@ -392,8 +392,8 @@ namespace MeridianConfigurator
                                             (psf.ProductSelection.SelectedItem as ProductElement).Product.UID = Guid.NewGuid();
                                             (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.SetAttribute("UID", (psf.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
                                             el.SetAttribute("UID", (psf.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
-                                            el.OwnerDocument.Save(el.OwnerDocument.BaseURI.Replace("file:///", ""));
-                                            (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save((psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                                            el.OwnerDocument.Save(new Uri(el.OwnerDocument.BaseURI).LocalPath);
+                                            (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save(new Uri((psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI).LocalPath);
                                         }
                                     }
                                 }
@@ -462,8 +462,8 @@ namespace MeridianConfigurator
                                         (psf.ProductSelection.SelectedItem as ProductElement).Product.UID = Guid.NewGuid();
                                         (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.SetAttribute("UID", (psf.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
                                         el.SetAttribute("UID", (psf.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
-                                        el.OwnerDocument.Save(el.OwnerDocument.BaseURI.Replace("file:///", ""));
-                                        (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save((psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                                        el.OwnerDocument.Save(new Uri(el.OwnerDocument.BaseURI).LocalPath);
+                                        (psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save(new Uri((psf.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI).LocalPath);
                                     }
                                 }
                             }

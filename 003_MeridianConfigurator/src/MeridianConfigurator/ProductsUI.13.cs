@@ -82,8 +82,8 @@ namespace MeridianConfigurator
                 if (OnlistView1SelectionIndexChanged || OnLoadMenu || OnShowPageData)
                     return;
 
-                CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///", ""));
-                CurrentFoodServerData.Save(CurrentFoodServerData.BaseURI.Replace("file:///", ""));
+                CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
+                CurrentFoodServerData.Save(new Uri(CurrentFoodServerData.BaseURI).LocalPath);
                 ShowPage();
             }
         }

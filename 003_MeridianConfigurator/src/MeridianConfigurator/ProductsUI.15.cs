@@ -129,8 +129,10 @@ namespace MeridianConfigurator
 			{
 				// Marks that hours were confirmed in this session.
 				WorkingHoursChecked = true;
-				CurrentFoodServerData.DocumentElement.SetAttribute("GenFrom", form.GeneralFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("GenTo", form.GeneralTo.Text);
+				// The times are read from the pickers' values: a closed dialog's picker can have lost
+				// its text with its handle.
+				CurrentFoodServerData.DocumentElement.SetAttribute("GenFrom", form.GeneralFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("GenTo", form.GeneralTo.Value.ToLongTimeString());
 				// bool.ToString gives "True" or "False", the exact strings the open-day checks
 				// above compare against.
 				CurrentFoodServerData.DocumentElement.SetAttribute("MonOpen", form.Monday.Checked.ToString());
@@ -140,20 +142,20 @@ namespace MeridianConfigurator
 				CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", form.Friday.Checked.ToString());
 				CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", form.Saterday.Checked.ToString());
 				CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", form.Sunday.Checked.ToString());
-				CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("TueFrom", form.TuesdayFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("TueTo", form.TueTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("WedFrom", form.WedFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("WedTo", form.WedTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("ThuFrom", form.ThuFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("ThuTo", form.ThuTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("FriFrom", form.FriFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("FriTo", form.FriTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("SatFrom", form.SatFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("SatTo", form.SatTo.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("SunFrom", form.SunFrom.Text);
-				CurrentFoodServerData.DocumentElement.SetAttribute("SunTo", form.SunTo.Text);
+				CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("TueFrom", form.TuesdayFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("TueTo", form.TueTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("WedFrom", form.WedFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("WedTo", form.WedTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("ThuFrom", form.ThuFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("ThuTo", form.ThuTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("FriFrom", form.FriFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("FriTo", form.FriTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("SatFrom", form.SatFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("SatTo", form.SatTo.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("SunFrom", form.SunFrom.Value.ToLongTimeString());
+				CurrentFoodServerData.DocumentElement.SetAttribute("SunTo", form.SunTo.Value.ToLongTimeString());
 
 				// Saves the whole menu at once after all day attributes are set.
 				this.SaveWebMenu();
@@ -305,7 +307,7 @@ namespace MeridianConfigurator
 				// The base URI is turned into a local path. The copy keeps the menu's name with
 				// the picture's extension, for example menu.xml becomes menu.jpg, and overwrites
 				// any earlier copy.
-				System.IO.FileInfo menuFile = new System.IO.FileInfo(this.CurrentWebMenu.BaseURI.Replace("file:///", ""));
+				System.IO.FileInfo menuFile = new System.IO.FileInfo(new Uri(this.CurrentWebMenu.BaseURI).LocalPath);
 				// Copy failures are ignored; the picture is still shown and the menu saved.
 				try
 				{
@@ -495,7 +497,7 @@ namespace MeridianConfigurator
 					fontFile.ParentNode.RemoveChild(fontFile);
 			// A document loaded from memory has an empty BaseURI and is not written to disk.
 			if (!string.IsNullOrEmpty(xmlElement.OwnerDocument.BaseURI))
-				xmlElement.OwnerDocument.Save(xmlElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+				xmlElement.OwnerDocument.Save(new Uri(xmlElement.OwnerDocument.BaseURI).LocalPath);
 
 			// Same file name means the same embedded data is already present; adding it again
 			// would duplicate it.
@@ -507,7 +509,7 @@ namespace MeridianConfigurator
 			// Base64 keeps the binary font inside an XML attribute.
 			res.SetAttribute("FontData", Convert.ToBase64String(buffer));
 			if (!string.IsNullOrEmpty(xmlElement.OwnerDocument.BaseURI))
-				xmlElement.OwnerDocument.Save(xmlElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+				xmlElement.OwnerDocument.Save(new Uri(xmlElement.OwnerDocument.BaseURI).LocalPath);
 		}
 
 		/// <summary>

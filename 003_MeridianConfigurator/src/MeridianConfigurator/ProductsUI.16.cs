@@ -187,9 +187,9 @@ namespace MeridianConfigurator
                     rootCategory.Name = productsDocument.DocumentElement.GetAttribute("PriceListName");
                     CategoryTreeNode rootCategoryTreeNode = new CategoryTreeNode(rootCategory, HostingForm);
                     Nodes.Add(rootCategoryTreeNode);
-                    // BaseURI is turned into a local path by dropping the file scheme prefix; a
+                    // BaseURI is turned into the local path of its file; a
                     // document not loaded from a file has no usable path here.
-                    productsDocument.Save(productsDocument.BaseURI.Replace("file:///", ""));
+                    productsDocument.Save(new Uri(productsDocument.BaseURI).LocalPath);
                 }
 
                 ImageIndex = 0;

@@ -210,9 +210,9 @@ namespace MeridianConfigurator
 
                 try
                 {
-                    // The work folder lives under the user's Documents folder and is created on
-                    // first use.
-                    FileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ArionSoftware\Configurator";
+                    // The work folder is the menus' folder under the user's Documents folder, where
+                    // the layouts are saved next to their price lists; it is created on first use.
+                    FileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ZaldavexSoftware\Configurator";
 
 
                     if (!Directory.Exists(FileFolder))

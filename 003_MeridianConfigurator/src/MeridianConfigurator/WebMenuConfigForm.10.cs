@@ -670,7 +670,7 @@ namespace MeridianConfigurator
                     fontFile.ParentNode.RemoveChild(fontFile);
             // A document loaded from memory has an empty BaseURI and is not written to disk.
             if (!string.IsNullOrEmpty(xmlElement.OwnerDocument.BaseURI))
-                xmlElement.OwnerDocument.Save(xmlElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                xmlElement.OwnerDocument.Save(new Uri(xmlElement.OwnerDocument.BaseURI).LocalPath);
 
             foreach (XmlElement fontFile in xmlElement.SelectNodes("FontFile"))
                 if (fontFile.GetAttribute("Name") == fontFileName)
@@ -679,7 +679,7 @@ namespace MeridianConfigurator
             res.SetAttribute("Name", fontFileName);
             res.SetAttribute("FontData", Convert.ToBase64String(buffer));
             if (!string.IsNullOrEmpty(xmlElement.OwnerDocument.BaseURI))
-                xmlElement.OwnerDocument.Save(xmlElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                xmlElement.OwnerDocument.Save(new Uri(xmlElement.OwnerDocument.BaseURI).LocalPath);
         }
         #endregion
 
@@ -810,7 +810,7 @@ namespace MeridianConfigurator
                 // The copy keeps the menu's name with the picture's extension, for example
                 // menu.xml becomes menu.jpg, and overwrites any earlier copy. IntroClear_Click
                 // deletes these copies.
-                FileInfo menuFile = new FileInfo(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+                FileInfo menuFile = new FileInfo(new Uri(CurrentWebMenu.BaseURI).LocalPath);
                 try
                 {
                     File.Copy(fileName, menuFile.FullName.Replace(menuFile.Extension, di.Extension), true);

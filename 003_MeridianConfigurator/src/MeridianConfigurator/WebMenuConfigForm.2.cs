@@ -15,6 +15,12 @@ namespace MeridianConfigurator
 {
 	public partial class WebMenuConfigForm : System.Windows.Forms.Form
 	{
+		private void NewIngredientChooser()
+		{
+			IngredientChooser = new PopUpCtrl();
+			(OrderItemViewHost.Controls[0] as System.Windows.Forms.Integration.ElementHost).Child = IngredientChooser;
+		}
+
 		/// <summary>
 		/// Finds or creates the web menu layout and the shop data file that belong to the given
 		/// price list, then fills the form from them. The price list, the layout and the shop data
@@ -39,8 +45,13 @@ namespace MeridianConfigurator
 			// A new chooser replaces the WPF child of the first hosted control on every load, so
 			// nothing from the previous menu stays in it. This assumes Controls[0] is an
 			// ElementHost; any other control makes the cast yield null and the assignment throws.
-			IngredientChooser = new PopUpCtrl();
-			(OrderItemViewHost.Controls[0] as System.Windows.Forms.Integration.ElementHost).Child = IngredientChooser;
+			try
+			{
+				NewIngredientChooser();
+			}
+			catch (Exception)
+			{
+			}
 
 			LastCategoryName = "";
 
@@ -70,10 +81,10 @@ namespace MeridianConfigurator
 				if (string.IsNullOrEmpty(priceListDoc.DocumentElement.GetAttribute("MeridianPriceListOID")))
 				{
 					priceListDoc.DocumentElement.SetAttribute("MeridianPriceListOID", System.Guid.NewGuid().ToString());
-					priceListDoc.Save(priceListDoc.BaseURI.Replace("file:///", ""));
+					priceListDoc.Save(new Uri(priceListDoc.BaseURI).LocalPath);
 				}
 
-				FileInfo currentPriceList = new FileInfo(priceListDoc.BaseURI.Replace("file:///", ""));
+				FileInfo currentPriceList = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
 
 				// Only the price list's own folder is scanned here, not subfolders. A file that
 				// cannot be parsed as XML is skipped silently. When several files match, the last
@@ -109,7 +120,7 @@ namespace MeridianConfigurator
 				// FoodServerData.xml, then FoodServerData1.xml, FoodServerData2.xml, and so on.
 				if (CurrentFoodServerData == null)
 				{
-					FileInfo activeFInfo = new FileInfo(priceListDoc.BaseURI.Replace("file:///", ""));
+					FileInfo activeFInfo = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
 					string num = "";
 					int num1 = 0;
 					while (File.Exists(activeFInfo.Directory.FullName + "\\FoodServerData" + num + ".xml"))
@@ -178,7 +189,7 @@ namespace MeridianConfigurator
 							newNode.InnerXml = CurrentWebMenu.DocumentElement.SelectSingleNode("PolygonPoints").InnerXml;
 						}
 
-						CurrentFoodServerData.Save(CurrentFoodServerData.BaseURI.Replace("file:///", ""));
+						CurrentFoodServerData.Save(new Uri(CurrentFoodServerData.BaseURI).LocalPath);
 					}
 				}
 				
@@ -220,7 +231,7 @@ namespace MeridianConfigurator
 					if (!string.IsNullOrEmpty(CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontName")) && string.IsNullOrEmpty(CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontFileName")))
 					{
 						CurrentWebMenu.DocumentElement.SetAttribute("CommentsFontFileName", CurrentWebMenu.DocumentElement.GetAttribute("CommentsFontName"));
-						CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+						CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
 					}
 
 
@@ -761,7 +772,7 @@ namespace MeridianConfigurator
 						}
 
 						IntroPicture.Image = null;
-						FileInfo info = new FileInfo(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+						FileInfo info = new FileInfo(new Uri(CurrentWebMenu.BaseURI).LocalPath);
 						// The intro picture sits next to the layout under the same name. The .png
 						// file is preferred over the .jpg. It is read fully into memory and the
 						// file is closed, so the image does not keep the file locked.
@@ -811,7 +822,7 @@ namespace MeridianConfigurator
 					CurrentWebMenu.LoadXml("<Main ProductFontFamilyName=\"Microsoft Sans Serif\"  _ProductNextOID=\"1\" OID=\"1\" CategoryFontFamilyName=\"Microsoft Sans Serif\" CategoryFontSize=\"7.05882352941176\" CategoryFontColor=\"-16777216\" CategoryFontHeigh=\"7.99\" PriceFontFamilyName=\"Microsoft Sans Serif\" PriceFontSize=\"7.05882352941176\" PriceFontColor=\"-16777216\" PriceFontHeigh=\"7.99\" ProductFontSize=\"7.05882352941176\" ProductFontColor=\"-16777216\" ProductFontHeigh=\"7.99\" CommentsFontFamilyName=\"Microsoft Sans Serif\" CommentsFontSize=\"7.05882352941176\" CommentsFontColor=\"-16777216\" CommentsFontHeigh=\"7.99\"><Page><FirstColumn/><SecondColumn/></Page></Main>");
 					CurrentWebMenu.DocumentElement.SetAttribute("ProductFontFamilyName", "Microsoft Sans Serif");
 					CurrentWebMenu.DocumentElement.SetAttribute("MeridianPriceListOID", priceListDoc.DocumentElement.GetAttribute("MeridianPriceListOID"));
-					FileInfo priceListFInfo = new FileInfo(priceListDoc.BaseURI.Replace("file:///", ""));
+					FileInfo priceListFInfo = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
 					string num = "";
 					int num1 = 0;
 					// The first free name is used: WebMenu.xml, then WebMenu1.xml, and so on. The
@@ -977,7 +988,7 @@ namespace MeridianConfigurator
 				// the BaseURI access here throws and replaces any earlier exception.
 				ShowPage();
 				string path = "";
-				path = CurrentWebMenu.BaseURI.Replace("file:///", "");
+				path = new Uri(CurrentWebMenu.BaseURI).LocalPath;
 
 				FileName.Text = path.Replace("/", "\\");
 			}

@@ -159,8 +159,10 @@ namespace MeridianConfigurator
                 {                   
                     // This flag records that hours were edited in this session.
                     WorkingHoursChecked = true;
-                    CurrentFoodServerData.DocumentElement.SetAttribute("GenFrom", form.GeneralFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("GenTo", form.GeneralTo.Text);
+                    // The times are read from the pickers' values: a closed dialog's picker can have lost
+                    // its text with its handle.
+                    CurrentFoodServerData.DocumentElement.SetAttribute("GenFrom", form.GeneralFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("GenTo", form.GeneralTo.Value.ToLongTimeString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("MonOpen", form.Monday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("TueOpen", form.Tuesday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("WedOpen", form.Wednesday.Checked.ToString());
@@ -168,20 +170,20 @@ namespace MeridianConfigurator
                     CurrentFoodServerData.DocumentElement.SetAttribute("FriOpen", form.Friday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("SatOpen", form.Saterday.Checked.ToString());
                     CurrentFoodServerData.DocumentElement.SetAttribute("SunOpen", form.Sunday.Checked.ToString());
-                    CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("TueFrom", form.TuesdayFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("TueTo", form.TueTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("WedFrom", form.WedFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("WedTo", form.WedTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("ThuFrom", form.ThuFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("ThuTo", form.ThuTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("FriFrom", form.FriFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("FriTo", form.FriTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SatFrom", form.SatFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SatTo", form.SatTo.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SunFrom", form.SunFrom.Text);
-                    CurrentFoodServerData.DocumentElement.SetAttribute("SunTo", form.SunTo.Text);
+                    CurrentFoodServerData.DocumentElement.SetAttribute("MonFrom", form.MondayFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("MonTo", form.MondayTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("TueFrom", form.TuesdayFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("TueTo", form.TueTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("WedFrom", form.WedFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("WedTo", form.WedTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("ThuFrom", form.ThuFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("ThuTo", form.ThuTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("FriFrom", form.FriFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("FriTo", form.FriTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SatFrom", form.SatFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SatTo", form.SatTo.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SunFrom", form.SunFrom.Value.ToLongTimeString());
+                    CurrentFoodServerData.DocumentElement.SetAttribute("SunTo", form.SunTo.Value.ToLongTimeString());
                     // Persists the menu right after the attributes are updated.
                     SaveWebMenu();
                 }
@@ -224,19 +226,15 @@ namespace MeridianConfigurator
                 // exception.
                 if (pageElement != null)
                 {
-                    orderBlock.Show(pageElement.OwnerDocument);
-                    IngredientChooser.Show(pageElement.OwnerDocument);
-                    OfferBaloon = new BaloonTooltip();
-                    // The old host is removed before the new one is added, so the panel never
-                    // holds more than one balloon view. The WPF control is wrapped in an
-                    // ElementHost because the panel is a WinForms container.
-                    OfferBallonViewHost.Controls.Clear();
-                    var host = new System.Windows.Forms.Integration.ElementHost();
-                    host.Dock = DockStyle.Fill;
-                    host.Size = OfferBallonViewHost.Size;
-                    host.Child = OfferBaloon;
-                    OfferBaloon.Show(pageElement.OwnerDocument);
-                    OfferBallonViewHost.Controls.Add(host);
+                    // The helper views need WPF; where it is missing the page's fields are still
+                    // loaded below.
+                    try
+                    {
+                        ShowPreviews(pageElement);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }                
                 if (CurrentPageElement != pageElement)
                 {
@@ -256,7 +254,10 @@ namespace MeridianConfigurator
                     {
                         StretchMode.SelectedIndex = 0;
                     }
-                    StretchMode.SelectedItem = stretchType;
+                    else
+                    {
+                        StretchMode.SelectedItem = stretchType;
+                    }
                     if (string.IsNullOrEmpty(LeftColumnLeftMargin.Text) )
                     {
                         LeftColumnLeftMargin.Text = "0";
@@ -540,8 +541,8 @@ namespace MeridianConfigurator
                                         (selector.ProductSelection.SelectedItem as ProductElement).Product.UID = Guid.NewGuid();
                                         (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.SetAttribute("UID", (selector.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
                                         productElement.SetAttribute("UID", (selector.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
-                                        productElement.OwnerDocument.Save(productElement.OwnerDocument.BaseURI.Replace("file:///", ""));
-                                        (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save((selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                                        productElement.OwnerDocument.Save(new Uri(productElement.OwnerDocument.BaseURI).LocalPath);
+                                        (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save(new Uri((selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI).LocalPath);
 
                                     }
 
@@ -608,8 +609,8 @@ namespace MeridianConfigurator
                                     (selector.ProductSelection.SelectedItem as ProductElement).Product.UID = Guid.NewGuid();
                                     (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.SetAttribute("UID", (selector.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
                                     productElement.SetAttribute("UID", (selector.ProductSelection.SelectedItem as ProductElement).Product.UID.ToString());
-                                    productElement.OwnerDocument.Save(productElement.OwnerDocument.BaseURI.Replace("file:///", ""));
-                                    (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save((selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+                                    productElement.OwnerDocument.Save(new Uri(productElement.OwnerDocument.BaseURI).LocalPath);
+                                    (selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.Save(new Uri((selector.ProductSelection.SelectedItem as ProductElement).Product.ProductElement.OwnerDocument.BaseURI).LocalPath);
 
                                 }
 
@@ -636,14 +637,21 @@ namespace MeridianConfigurator
                 {
                     LastCategoryName = "";
                 }                
-                menuView.LoadData(CurrentPageElement, ProductPrices, culture,ref LastCategoryName);
+                // The preview needs WPF; where it is missing the page is still saved below.
+                try
+                {
+                    ShowBookPage(culture);
+                }
+                catch (Exception)
+                {
+                }
                 if (Pages.SelectedIndex % 2 != 0)
                 {
                     LastCategoryName = old;
                 }
                 // The web menu is written to disk on every show, including any image re-encoding
                 // done above.
-                CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///", ""));
+                CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
             }
             catch (Exception ex)
             {
@@ -653,6 +661,28 @@ namespace MeridianConfigurator
             {
                 OnShowPageData = false;
             }            
+        }
+
+        private void ShowPreviews(XmlElement pageElement)
+        {
+            orderBlock.Show(pageElement.OwnerDocument);
+            IngredientChooser.Show(pageElement.OwnerDocument);
+            OfferBaloon = new BaloonTooltip();
+            // The old host is removed before the new one is added, so the panel never
+            // holds more than one balloon view. The WPF control is wrapped in an
+            // ElementHost because the panel is a WinForms container.
+            OfferBallonViewHost.Controls.Clear();
+            var host = new System.Windows.Forms.Integration.ElementHost();
+            host.Dock = DockStyle.Fill;
+            host.Size = OfferBallonViewHost.Size;
+            host.Child = OfferBaloon;
+            OfferBaloon.Show(pageElement.OwnerDocument);
+            OfferBallonViewHost.Controls.Add(host);
+        }
+
+        private void ShowBookPage(CultureInfo culture)
+        {
+            menuView.LoadData(CurrentPageElement, ProductPrices, culture,ref LastCategoryName);
         }
 
         private void button1_Click(object sender, EventArgs e)

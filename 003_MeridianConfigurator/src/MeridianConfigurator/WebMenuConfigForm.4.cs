@@ -256,8 +256,8 @@ namespace MeridianConfigurator
                 return;
             // The menu is saved before the food server data, and both are saved before the page is
             // redrawn.
-            CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///",""));
-            CurrentFoodServerData.Save(CurrentFoodServerData.BaseURI.Replace("file:///", ""));
+            CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
+            CurrentFoodServerData.Save(new Uri(CurrentFoodServerData.BaseURI).LocalPath);
             ShowPage();
         }
 

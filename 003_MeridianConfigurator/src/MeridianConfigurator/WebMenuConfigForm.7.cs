@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows;
@@ -648,11 +649,11 @@ namespace MeridianConfigurator
                 // files under fresh names.
                 if (_CurrentWebMenu != null && DownloadWebMenuDocument.DocumentElement.GetAttribute("ShopCode") == CurrentWebMenu.DocumentElement.GetAttribute("ShopCode"))
                 {
-                    if (System.Windows.MessageBox.Show("There is already Webmenu with the same name in this location", "Lorvizo.gr",
-                        MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.No) == MessageBoxResult.Yes)
+                    // The question is a WPF box; where WPF is missing the catch below ends the download.
+                    if (AskReplaceWebMenu())
                     {
-                        DownloadWebMenuDocument.Save(_CurrentWebMenu.BaseURI.Replace("file:///", ""));
-                        DownloadPricelistDocument.Save(CurrentpriceList.BaseURI.Replace("file:///", ""));
+                        DownloadWebMenuDocument.Save(new Uri(_CurrentWebMenu.BaseURI).LocalPath);
+                        DownloadPricelistDocument.Save(new Uri(CurrentpriceList.BaseURI).LocalPath);
                         // Once the files are replaced, the tree node showing the old price list is
                         // rebuilt from the downloaded document, so the tree and the editor use the
                         // same data.
@@ -733,9 +734,9 @@ namespace MeridianConfigurator
                     TreeView theProductsTree = (WebMenuConfig.Panel1.Controls[0].Controls["ProductsTree"] as TreeView);
 
                     CompanyTreeNode aRootTreeNode = null;
-                    // Root nodes of the tree are company nodes, matched by their display text
-                    // against the downloaded CompanyName.
-                    foreach (CompanyTreeNode aTreeNode in theProductsTree.Nodes)
+                    // The company nodes among the tree's root nodes are matched by their display
+                    // text against the downloaded CompanyName.
+                    foreach (CompanyTreeNode aTreeNode in theProductsTree.Nodes.OfType<CompanyTreeNode>())
                     {
                         if (aTreeNode.Text == aCompanyName)
                         {
@@ -765,10 +766,16 @@ namespace MeridianConfigurator
                 // keeps the typed name.
                 DownLoadShop.Text = "";
             }
-            catch (Exception)
+            catch (Exception dbgx) { Console.Error.WriteLine("DBG GetMenu " + dbgx); }
             {
 
             }
+        }
+
+        private static bool AskReplaceWebMenu()
+        {
+            return System.Windows.MessageBox.Show("There is already Webmenu with the same name in this location", "Lorvizo.gr",
+                MessageBoxButton.YesNo, MessageBoxImage.Asterisk, MessageBoxResult.No) == MessageBoxResult.Yes;
         }
 
         /// <summary>

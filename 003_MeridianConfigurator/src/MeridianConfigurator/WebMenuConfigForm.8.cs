@@ -234,7 +234,14 @@ namespace MeridianConfigurator
                 {
                     PublishImages(CurrentWebMenu, new DirectoryInfo(folderBrowserDialog.SelectedPath));
                     String argument = "/select, " + path;
-                    System.Diagnostics.Process.Start("explorer.exe", argument);
+                    // Where there is no explorer.exe the pictures are extracted all the same.
+                    try
+                    {
+                        System.Diagnostics.Process.Start("explorer.exe", argument);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                 }
             }

@@ -489,29 +489,14 @@ namespace MeridianConfigurator
             {
                 this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 
-                 menuView = new DorviZa.MainPage();
-                orderBlock = new DorviZa.OrderBlock();
-                IngredientChooser = new DorviZa.PopUpCtrl();
-
-                OfferBaloon = new DorviZa.BaloonTooltip();
-
-
-                // Each WPF preview is placed inside its own ElementHost, docked to fill a WinForms
-                // panel. The ZoomMarketHost variable is reused, and each new host is added to its
-                // panel before the variable is overwritten.
-                System.Windows.Forms.Integration.ElementHost ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
-                { Dock = DockStyle.Fill, Size = this.BookPageHost.Size, Child = menuView };
-                BookPageHost.Controls.Add(ZoomMarketHost); 
-                ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
-                { Dock = DockStyle.Fill, Size = this.OrderBlockHost.Size, Child = orderBlock };
-                OrderBlockHost.Controls.Add(ZoomMarketHost);
-                ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
-                { Dock = DockStyle.Fill, Size = this.OrderItemViewHost.Size, Child = IngredientChooser };
-                OrderItemViewHost.Controls.Add(ZoomMarketHost);
-
-                ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
-                { Dock = DockStyle.Fill, Size = this.OfferBallonViewHost.Size, Child = OfferBaloon };
-                OfferBallonViewHost.Controls.Add(ZoomMarketHost);
+                // The previews need WPF; where it is missing they are left out and the set-up goes on.
+                try
+                {
+                    HostPreviews();
+                }
+                catch (Exception)
+                {
+                }
 
                 // The price-list control is the first control added to WebMenuConfig.Panel1. The
                 // event wiring further down finds it again through Controls[0], so it has to stay
@@ -532,10 +517,11 @@ namespace MeridianConfigurator
                 #region FileFolder
                 try
                 {
-                    // Per-user working folder under Documents. CreateDirectory runs only when the
+                    // Per-user working folder under Documents: the menus' folder, where the layouts
+                    // are saved next to their price lists. CreateDirectory runs only when the
                     // folder is missing. Failures are shown to the user and set-up continues with
                     // FileFolder possibly unset.
-                    FileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ArionSoftware\Configurator";
+                    FileFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ZaldavexSoftware\Configurator";
 
                     if (!System.IO.Directory.Exists(FileFolder))
                     {
@@ -571,6 +557,36 @@ namespace MeridianConfigurator
             }
         }
         #endregion
+
+        /// <summary>
+        /// Each WPF preview is placed inside its own ElementHost, docked to fill a WinForms panel.
+        /// </summary>
+        private void HostPreviews()
+        {
+             menuView = new DorviZa.MainPage();
+            orderBlock = new DorviZa.OrderBlock();
+            IngredientChooser = new DorviZa.PopUpCtrl();
+
+            OfferBaloon = new DorviZa.BaloonTooltip();
+
+
+            // Each WPF preview is placed inside its own ElementHost, docked to fill a WinForms
+            // panel. The ZoomMarketHost variable is reused, and each new host is added to its
+            // panel before the variable is overwritten.
+            System.Windows.Forms.Integration.ElementHost ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
+            { Dock = DockStyle.Fill, Size = this.BookPageHost.Size, Child = menuView };
+            BookPageHost.Controls.Add(ZoomMarketHost); 
+            ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
+            { Dock = DockStyle.Fill, Size = this.OrderBlockHost.Size, Child = orderBlock };
+            OrderBlockHost.Controls.Add(ZoomMarketHost);
+            ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
+            { Dock = DockStyle.Fill, Size = this.OrderItemViewHost.Size, Child = IngredientChooser };
+            OrderItemViewHost.Controls.Add(ZoomMarketHost);
+
+            ZoomMarketHost = new System.Windows.Forms.Integration.ElementHost()
+            { Dock = DockStyle.Fill, Size = this.OfferBallonViewHost.Size, Child = OfferBaloon };
+            OfferBallonViewHost.Controls.Add(ZoomMarketHost);
+        }
 
         #region Properties
         /// <summary>
