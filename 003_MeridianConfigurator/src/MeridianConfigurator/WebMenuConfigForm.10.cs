@@ -581,6 +581,18 @@ namespace MeridianConfigurator
 
         private void CategoryFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseCategoryFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseCategoryFont(object sender, EventArgs e)
+        {
             if (CurrentWebMenu == null)
             {
                 return;

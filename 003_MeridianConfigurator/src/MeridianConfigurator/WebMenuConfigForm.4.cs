@@ -695,6 +695,18 @@ namespace MeridianConfigurator
         /// </summary>
         private void ProductFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseProductFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseProductFont(object sender, EventArgs e)
+        {
             this.Cursor = Cursors.WaitCursor;
             Label PresentationFont = ProductFont;
             FontChooser.FontChooser dlg = new FontChooser.FontChooser();

@@ -21,6 +21,18 @@ namespace MeridianConfigurator
     {
         private void PriceFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChoosePriceFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChoosePriceFont(object sender, EventArgs e)
+        {
             this.Cursor = Cursors.WaitCursor;
             Label PriceFontLabel = (Label)PriceFont;
             FontChooser.FontChooser fontChooser = new FontChooser.FontChooser();
@@ -126,6 +138,18 @@ namespace MeridianConfigurator
             ShowPage();
         }
         private void CommentsFontBtn_Click(object sender, EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseCommentsFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseCommentsFont(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             Label CommentsFontLabel = (Label)CommentsFont;

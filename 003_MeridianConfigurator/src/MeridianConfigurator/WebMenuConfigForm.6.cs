@@ -28,6 +28,18 @@ namespace MeridianConfigurator
         /// </summary>
         private void IngredientsLabeFontBtn_Click(System.Object sender, System.EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseIngredientsLabeFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseIngredientsLabeFont(System.Object sender, System.EventArgs e)
+        {
 
             // Nothing is read or written without a loaded menu, so the wait cursor is never set in
             // that case.
@@ -172,6 +184,18 @@ namespace MeridianConfigurator
         /// </summary>
         private void CandidateIngrsLabeFontBtn_Click(System.Object sender, System.EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseCandidateIngrsLabeFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseCandidateIngrsLabeFont(System.Object sender, System.EventArgs e)
+        {
 
             if (this.CurrentWebMenu == null)
             {
@@ -282,6 +306,18 @@ namespace MeridianConfigurator
         /// call ShowPage afterwards.
         /// </summary>
         private void SendOrderFontBtn_Click(System.Object sender, System.EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseSendOrderFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseSendOrderFont(System.Object sender, System.EventArgs e)
         {
 
             if (this.CurrentWebMenu == null)
@@ -592,6 +628,18 @@ namespace MeridianConfigurator
         /// </summary>
         private void ItemPriceFontBtn_Click(System.Object sender, System.EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseItemPriceFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseItemPriceFont(System.Object sender, System.EventArgs e)
+        {
 
             if (this.CurrentWebMenu == null)
             {
@@ -699,6 +747,18 @@ namespace MeridianConfigurator
         /// Same steps under the "OrderItemIngrs" prefix.
         /// </summary>
         private void IngredientsFontBtn_Click(System.Object sender, System.EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseIngredientsFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseIngredientsFont(System.Object sender, System.EventArgs e)
         {
 
             if (this.CurrentWebMenu == null)

@@ -198,6 +198,18 @@ namespace MeridianConfigurator
         /// </summary>
         private void SingleSelectionLabelBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseSingleSelectionLabel(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseSingleSelectionLabel(object sender, EventArgs e)
+        {
             if (CurrentWebMenu == null)
             {
                 return;
@@ -315,6 +327,18 @@ namespace MeridianConfigurator
         /// attribute prefix.
         /// </summary>
         private void OfferTitleBtn_Click(object sender, EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseOfferTitle(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseOfferTitle(object sender, EventArgs e)
         {
             if (CurrentWebMenu == null)
             {
@@ -489,6 +513,18 @@ namespace MeridianConfigurator
         /// prefix.
         /// </summary>
         private void OfferBtn_Click(object sender, EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseOffer(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseOffer(object sender, EventArgs e)
         {
             if (CurrentWebMenu == null)
             {

@@ -69,6 +69,18 @@ namespace MeridianConfigurator
 
         private void PriceLabelFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChoosePriceLabelFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChoosePriceLabelFont(object sender, EventArgs e)
+        {
             // The wait cursor is reset after the dialog whether it was confirmed, cancelled or
             // ended in an error, because the catch block handles exceptions.
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
