@@ -802,7 +802,7 @@ namespace MeridianConfigurator
                 // keeps the typed name.
                 DownLoadShop.Text = "";
             }
-            catch (Exception dbgx) { Console.Error.WriteLine("DBG GetMenu " + dbgx); }
+            catch (Exception)
             {
 
             }
