@@ -75,19 +75,24 @@ namespace Tests
 			return (T)form.Controls.Find(name, true).Single();
 		}
 
-		// A drop on a column, as Windows Forms raises it at the end of a drag from the tree.
-		private static void Drop(Control column, object dragged)
+		// A drop on a column, as Windows Forms raises it at the end of a drag from the tree or
+		// from a folder.
+		private static void Drop(Control column, DataObject dragged)
 		{
 			typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(column, new object[] { new DragEventArgs(new DataObject(dragged), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+				.Invoke(column, new object[] { new DragEventArgs(dragged, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
 		}
 
 		[Fact]
-		public void ABookPageGetsPagesColumnsAndMarginsAndIsSavedToItsFile()
+		public void ABookPageGetsPagesColumnsAPictureAndMarginsAndIsSavedToItsFile()
 		{
 			using (new HostDatabases())
 			{
 				Guid id = MakeMenus();
+				string picture = Path.Combine(Path.GetTempPath(), id.ToString("N"), "dish.png");
+				Directory.CreateDirectory(Path.GetDirectoryName(picture));
+				using (var image = new System.Drawing.Bitmap(8, 6))
+					image.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
 				try
 				{
 					using (var c = new RunningConfigurator())
@@ -102,12 +107,13 @@ namespace Tests
 							// The font dialog needs WPF, which is missing here: the click changes nothing.
 							Find<Button>(form, "ProductFontBtn").PerformClick();
 							Find<ComboBox>(form, "Pages").SelectedIndex = 0;
-							Drop(Find<ListView>(form, "listView1"), ((ProductsUI.ProductTreeNode)c.Node("Soup")).Product);
-							Drop(Find<ListView>(form, "listView2"), ((ProductsUI.CategoryTreeNode)c.Node("Drinks")).Category);
+							Drop(Find<ListView>(form, "listView1"), new DataObject(((ProductsUI.ProductTreeNode)c.Node("Soup")).Product));
+							Drop(Find<ListView>(form, "listView2"), new DataObject(((ProductsUI.CategoryTreeNode)c.Node("Drinks")).Category));
+							Drop(Find<ListView>(form, "listView1"), new DataObject(DataFormats.FileDrop, new[] { picture }));
 							Find<TextBox>(form, "LeftColumnLeftMargin").Text = "12";
 							Find<ComboBox>(form, "Pages").SelectedIndex = 1;
 							Find<Button>(form, "DeletePageBtn").PerformClick();
-							Assert.Equal("Soup", Find<ListView>(form, "listView1").Items.Cast<ListViewItem>().Single().Text);
+							Assert.Equal(new[] { "Soup", "dish.png" }, Find<ListView>(form, "listView1").Items.Cast<ListViewItem>().Select(i => i.Text));
 						});
 					}
 					var saved = new XmlDocument();
@@ -116,6 +122,7 @@ namespace Tests
 					Assert.Single(saved.DocumentElement.SelectNodes("Page"));
 					Assert.Equal("12", page.GetAttribute("LeftColumnLeftMargin"));
 					Assert.Equal("Soup", ((XmlElement)page.SelectSingleNode("FirstColumn/Product")).GetAttribute("Name"));
+					Assert.NotEqual("", ((XmlElement)page.SelectSingleNode("FirstColumn/Image[@Name='dish.png']")).GetAttribute("ImageData"));
 					var category = (XmlElement)page.SelectSingleNode("SecondColumn/Product");
 					Assert.Equal("Drinks", category.GetAttribute("CategoryName"));
 					Assert.Equal(true.ToString(), category.GetAttribute("Category"));
@@ -125,6 +132,7 @@ namespace Tests
 				{
 					File.Delete(MenuFile(id, ""));
 					File.Delete(MenuFile(id, "_edit"));
+					Directory.Delete(Path.GetDirectoryName(picture), true);
 				}
 			}
 		}
