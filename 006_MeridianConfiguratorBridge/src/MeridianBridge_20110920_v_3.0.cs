@@ -383,8 +383,8 @@ namespace MeridianConfiguratorBridge
                 
                 priceListCategory.Add(category_PriceList_Equivalance as COMPOSITEINTRFLib.IComponent);
 
-                priceListCategory.the_RSaleProdCategory = MeridianSubCategory;
-                priceListCategory.printingOrder = category.PrintOrder;
+                category_PriceList_Equivalance.the_RSaleProdCategory = MeridianSubCategory;
+                category_PriceList_Equivalance.printingOrder = child.PrintOrder;
                 
                 AddSubCategory(child,MeridianSubCategory as ORDERSERVERLib.SaleProdCategory,category_PriceList_Equivalance);
                 AddCategoryProduct(child, MeridianSubCategory as ORDERSERVERLib.SaleProdCategory, category_PriceList_Equivalance);

@@ -102,7 +102,8 @@ namespace MeridianConfiguratorBridge
             }
             else
             {
-                ipHost = Dns.Resolve(Dns.GetHostName());
+                // The devices reach the host at the address of its name, or at the host program's setting MeridianBridgeAddress.
+                ipHost = Dns.Resolve(System.Configuration.ConfigurationManager.AppSettings["MeridianBridgeAddress"] ?? Dns.GetHostName());
             }
             
             IPAddress ipAddr = ipHost.AddressList[0];
