@@ -178,6 +178,13 @@ namespace RESTAURANTLib
             set { Set("MoveDate", value); }
         }
 
+        /// <summary>The amount of the line already paid (a part of the bill).</summary>
+        internal double Paid
+        {
+            get { return Get<double>("Paid"); }
+            set { Set("Paid", value); }
+        }
+
         /// <summary>The ingredients chosen for this line.</summary>
         public RIngredAccompProdColl GetIngredAccompColl()
         {
@@ -221,8 +228,20 @@ namespace RESTAURANTLib
 
         public void AddOrder(RMaterialOrder order)
         {
-            List<OrderList>("Orders").Add(order);
+            Orders.Add(order);
             StoreIfStored();
+        }
+
+        internal OrderList Orders
+        {
+            get { return List<OrderList>("Orders"); }
+        }
+
+        /// <summary>The sitting is over (its table was closed); its orders no longer make the table's bill.</summary>
+        internal bool Closed
+        {
+            get { return Get<bool>("Closed"); }
+            set { Set("Closed", value); }
         }
     }
 

@@ -148,15 +148,39 @@ namespace RESTAURANTLib
             StoreIfStored();
         }
 
-        /// <summary>Ends the open sitting, if any (now), and frees the table.</summary>
+        /// <summary>Ends the open sittings, if any (now when they have no end), and frees the table.</summary>
         public void CloseCurrentOccupant()
         {
-            foreach (ROccupantClass occupant in Occupants.Items.OfType<ROccupantClass>())
+            foreach (ROccupantClass occupant in OpenOccupants())
+            {
                 if (occupant.OccupantDateOut == default(DateTime))
-                {
                     occupant.OccupantDateOut = DateTime.Now;
-                    occupant.StoreIfStored();
+                occupant.Closed = true;
+                occupant.StoreIfStored();
+            }
+            SetState(State.Available);
+            StoreIfStored();
+        }
+
+        /// <summary>The sittings not yet closed: the table's current guests.</summary>
+        internal ROccupantClass[] OpenOccupants()
+        {
+            return Occupants.Items.OfType<ROccupantClass>().Where(o => !o.Closed).ToArray();
+        }
+
+        /// <summary>Moves the open sittings to another table; this one is freed.</summary>
+        internal void MoveOpenOccupantsTo(RTableClass other)
+        {
+            foreach (ROccupantClass occupant in OpenOccupants())
+            {
+                Occupants.Remove(occupant);
+                other.AddOccupant(occupant);
+                foreach (RMaterialOrderClass order in occupant.Orders.Items.OfType<RMaterialOrderClass>())
+                {
+                    order.tableNumber = other.resNumber;
+                    order.StoreIfStored();
                 }
+            }
             SetState(State.Available);
             StoreIfStored();
         }
