@@ -256,8 +256,8 @@ namespace MeridianConfigurator
                 return;
             // The menu is saved before the food server data, and both are saved before the page is
             // redrawn.
-            CurrentWebMenu.Save(CurrentWebMenu.BaseURI.Replace("file:///",""));
-            CurrentFoodServerData.Save(CurrentFoodServerData.BaseURI.Replace("file:///", ""));
+            CurrentWebMenu.Save(new Uri(CurrentWebMenu.BaseURI).LocalPath);
+            CurrentFoodServerData.Save(new Uri(CurrentFoodServerData.BaseURI).LocalPath);
             ShowPage();
         }
 
@@ -694,6 +694,18 @@ namespace MeridianConfigurator
         /// text height uses that scaled size too.
         /// </summary>
         private void ProductFontBtn_Click(object sender, EventArgs e)
+        {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChooseProductFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChooseProductFont(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             Label PresentationFont = ProductFont;

@@ -69,6 +69,18 @@ namespace MeridianConfigurator
 
         private void PriceLabelFontBtn_Click(object sender, EventArgs e)
         {
+            // The font dialog needs WPF; where it is missing the click changes nothing.
+            try
+            {
+                ChoosePriceLabelFont(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void ChoosePriceLabelFont(object sender, EventArgs e)
+        {
             // The wait cursor is reset after the dialog whether it was confirmed, cancelled or
             // ended in an error, because the catch block handles exceptions.
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -234,7 +246,14 @@ namespace MeridianConfigurator
                 {
                     PublishImages(CurrentWebMenu, new DirectoryInfo(folderBrowserDialog.SelectedPath));
                     String argument = "/select, " + path;
-                    System.Diagnostics.Process.Start("explorer.exe", argument);
+                    // Where there is no explorer.exe the pictures are extracted all the same.
+                    try
+                    {
+                        System.Diagnostics.Process.Start("explorer.exe", argument);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                 }
             }
