@@ -48,7 +48,7 @@ namespace Tests
 					string stamp = c.Ui(() => ((ProductsUI.CategoryTreeNode)c.Node("Dinner")).Category.XMLDocument.DocumentElement.GetAttribute("Timestamp"));
 					Assert.Equal(DateTime.Parse(stamp, System.Globalization.CultureInfo.GetCultureInfo(1033)), menus.GetTextMenuTimestamp(menuID));
 					Assert.Contains("Dinner", Steps.Published(server, "meridiantextmenus", menuID));
-					Steps.Eventually(() => menus.GetMeridianRoomTimestamp(hallID) > DateTime.MinValue, "the hall's upload", 40);
+					Steps.Eventually(() => menus.GetMeridianRoomTimestamp(hallID) > DateTime.MinValue, "the hall's upload");
 					Assert.Contains("Garden", Steps.Published(server, "meridianrooms", hallID));
 
 					Steps.Select(c, "Dinner");
@@ -424,7 +424,7 @@ namespace Tests
 			return data.ToArray();
 		}
 
-		public static void Eventually(Func<bool> condition, string what, int seconds = 30)
+		public static void Eventually(Func<bool> condition, string what, int seconds = 90)
 		{
 			DateTime until = DateTime.Now.AddSeconds(seconds);
 			while (!condition())

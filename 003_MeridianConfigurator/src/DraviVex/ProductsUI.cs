@@ -18,10 +18,6 @@ namespace MeridianConfigurator
 			// The layout's MeridianPriceListOID is compared with each price list twice: once
 			// exactly against GOID and once ignoring case against OrgMenuID. The loop does not
 			// stop, so every match loads, and a list matching both tests loads twice.
-			// The price list's web-menu views are WPF; where WPF cannot load, the layout below
-			// still loads.
-			try
-			{
 			foreach (PriceListEx priceList in this.PriceLists)
 			{
 				if (graphicMenu.GraphicMenuDoc.DocumentElement.GetAttribute("MeridianPriceListOID") == priceList.GOID)
@@ -33,9 +29,6 @@ namespace MeridianConfigurator
 					this.LoadPriceListWebMenu(priceList.MenuCategory.CategoryElement.OwnerDocument);
 				}
 			}
-			}
-			catch (System.IO.FileNotFoundException) { }
-			catch (TypeLoadException) { }
 			// Set again after the loop. All the reads below go through CurrentWebMenu.
 			CurrentGraphicMenuEx = graphicMenu;
 			this._CurrentWebMenu = graphicMenu.GraphicMenuDoc;

@@ -27,13 +27,7 @@ namespace MeridianConfigurator
                 return;
             }
 
-            // The page's previews are WPF; where WPF cannot load, the page is not shown.
-            try
-            {
-                ShowPage(CurrentPageElement);
-            }
-            catch (FileNotFoundException) { }
-            catch (TypeLoadException) { }
+            ShowPage(CurrentPageElement);
             if (!columnsSpliterInited)
             {
                 // The column splitter is centred only the first time a page is shown, so any later
@@ -683,12 +677,7 @@ namespace MeridianConfigurator
                         LastCategoryName = prodCatEl.GetAttribute("CategoryName");
                     }
                 }
-                try
-                {
-                    this.ShowPage((Pages.SelectedItem as PageItem).Element);
-                }
-                catch (FileNotFoundException) { }
-                catch (TypeLoadException) { }
+                this.ShowPage((Pages.SelectedItem as PageItem).Element);
             }
         }
         #region Offer Baloon edit preview

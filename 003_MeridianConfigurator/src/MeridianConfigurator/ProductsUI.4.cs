@@ -151,6 +151,12 @@ namespace MeridianConfigurator
 
         public ProductsUI()
         {
+            // The window's server calls (menu server, menu storage) are synchronous. Under Mono
+            // they complete through the thread's synchronization context, which a Windows Forms
+            // thread runs only after the call has returned, so each call waited out its whole
+            // timeout: the window's thread runs without the Windows Forms context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             int k = 0;
             PriceListsPath = "";
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CurrentCulture;

@@ -13,18 +13,6 @@ namespace MeridianConfigurator
     /// </summary>
     public partial class ProductsUI
     {
-        /// <summary>
-        /// The window's thread makes its server calls (menu server, menu storage) synchronously.
-        /// Under Mono those calls complete through the thread's synchronization context, which a
-        /// Windows Forms thread only runs once the call has returned, so a call waited out its
-        /// whole timeout. Set before the first control exists, the window's thread keeps no
-        /// Windows Forms context and the calls complete.
-        /// </summary>
-        static ProductsUI()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-        }
-
         #region Shared with the other classes
         /// <summary>
         /// Per menu document, the categories, products and ingredients read from it by OID, so
