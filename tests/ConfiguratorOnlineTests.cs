@@ -373,8 +373,13 @@ namespace Tests
 			return (PriceListEx)((ProductsUI.CategoryTreeNode)node).PriceList.PriceListEx;
 		}
 
+		// The test's own calls to the menu server stand for another program's (a menu device, the
+		// user a menu is shared with). They run outside xunit's synchronization context: Mono's
+		// client completes its calls through the calling thread's context, which xunit runs on
+		// the test's own thread.
 		public static IMeridianMenus MenuServer()
 		{
+			SynchronizationContext.SetSynchronizationContext(null);
 			var binding = new BasicHttpBinding { MaxReceivedMessageSize = 1 << 24 };
 			return new MeridianMenusClient(binding, new EndpointAddress(ConfigurationManager.AppSettings["MeridianMenuServerURL"]));
 		}
