@@ -152,9 +152,9 @@ namespace MeridianConfigurator
         public ProductsUI()
         {
             // The window's server calls (menu server, menu storage) are synchronous. Under Mono
-            // they complete through the thread's synchronization context, which a Windows Forms
-            // thread runs only after the call has returned, so each call waited out its whole
-            // timeout: the window's thread runs without the Windows Forms context.
+            // they may complete through the thread's synchronization context, which a Windows
+            // Forms thread runs only after the call has returned, so such a call waited out its
+            // whole timeout: the window's thread runs without the Windows Forms context.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             int k = 0;
