@@ -23,7 +23,16 @@ namespace Tests
 
 		public void Dispose()
 		{
+			// Forms made on the test's thread while it set up the databases (a price list's hidden
+			// sync form): the menus' sync threads stop when the first open form closes.
+			CloseFormsOfThisThread();
 			try { Directory.Delete(Folder, true); } catch (IOException) { }
+		}
+
+		public static void CloseFormsOfThisThread()
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+				form.Close();
 		}
 	}
 
@@ -44,6 +53,7 @@ namespace Tests
 					Form = new ProductsUI();
 					Form.Load += (s, e) => loaded.Set();
 					Application.Run(Form);
+					HostDatabases.CloseFormsOfThisThread();
 				}
 				catch (Exception ex)
 				{
