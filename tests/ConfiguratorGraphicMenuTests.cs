@@ -15,21 +15,8 @@ namespace Tests
 	// the host's database is given a menu whose edit copy is already open (as a licensed edit
 	// leaves it): its two stored rows and their files in the configurator's folder.
 	[Collection("Replacement server")]
-	public class ConfiguratorGraphicMenuTests : IDisposable
+	public class ConfiguratorGraphicMenuTests
 	{
-		public ConfiguratorGraphicMenuTests()
-		{
-			// Mono's service client, called on a window's thread that has the Windows Forms
-			// synchronization context, now and then waits for its whole timeout: the window
-			// runs without that context here.
-			WindowsFormsSynchronizationContext.AutoInstall = false;
-		}
-
-		public void Dispose()
-		{
-			WindowsFormsSynchronizationContext.AutoInstall = true;
-		}
-
 		private const string Layout = "<Main ProductFontFamilyName=\"Microsoft Sans Serif\" _ProductNextOID=\"1\" OID=\"1\" CategoryFontFamilyName=\"Microsoft Sans Serif\" PriceFontFamilyName=\"Microsoft Sans Serif\" CommentsFontFamilyName=\"Microsoft Sans Serif\"><Page><FirstColumn/><SecondColumn/></Page></Main>";
 
 		private static string MenuFile(Guid id, string suffix)

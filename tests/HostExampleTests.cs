@@ -118,9 +118,6 @@ namespace Tests
 				// The host's own thread makes the price list and its extension, then opens the dialog.
 				var host = new Thread(() =>
 				{
-					// As in the example: no Windows Forms synchronization context on the host's thread (Mono's
-					// HTTP client can post the end of the window's server calls to it while the call waits).
-					WindowsFormsSynchronizationContext.AutoInstall = false;
 					// Closes the dialog from its own thread once it shows, as the user does.
 					var timer = new System.Windows.Forms.Timer { Interval = 200 };
 					timer.Tick += (s, e) =>
@@ -142,10 +139,6 @@ namespace Tests
 					catch (Exception ex)
 					{
 						failure = ex;
-					}
-					finally
-					{
-						WindowsFormsSynchronizationContext.AutoInstall = true;
 					}
 				}) { IsBackground = true };
 				host.SetApartmentState(ApartmentState.STA);

@@ -28,10 +28,6 @@ namespace Tests
 
 		public WebMenuConfigTests(ReplacementServer server)
 		{
-			// Mono's service client, called on a window's thread that has the Windows Forms
-			// synchronization context, now and then waits for its whole timeout: the window
-			// runs without that context here.
-			WindowsFormsSynchronizationContext.AutoInstall = false;
 			this.server = server;
 			Directory.CreateDirectory(menus);
 			filesBefore = Directory.GetFiles(menus);
@@ -47,7 +43,6 @@ namespace Tests
 		{
 			foreach (string file in Directory.GetFiles(menus).Except(filesBefore))
 				File.Delete(file);
-			WindowsFormsSynchronizationContext.AutoInstall = true;
 		}
 
 		private static byte[] Zip(string xml)

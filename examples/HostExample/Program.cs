@@ -17,10 +17,6 @@ namespace HostExample
         [STAThread]
         static void Main(string[] args)
         {
-            // No Windows Forms synchronization context on the host's thread: under Mono the HTTP client
-            // can post the end of the configurator's server calls (made on this thread) to it while the
-            // call waits for them.
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             string folder = args.Length == 2 && args[0] == "--data" ? args[1] : Path.Combine(Path.GetTempPath(), "HostExample");
             Directory.CreateDirectory(folder);
             DBmanipulatorClass databases = new DBmanipulatorClass();
