@@ -15,27 +15,13 @@ namespace Tests
 {
 	// What the tests of the configurator's window share: the host's data as the host keeps it, the
 	// window started as the user sees it, and the user's clicks, drops and answers to dialogs.
-	public abstract class ConfiguratorWindowTests : IDisposable
+	public abstract class ConfiguratorWindowTests
 	{
-		// Each window of these tests runs on a UI thread of its own, which ends with the window. Under
-		// Mono a pooled web connection can keep work posted to the Windows Forms context of a UI thread
-		// that has ended, and the next window's service call then waits on it for good; without that
-		// context on the windows' threads (as for a program's only window, whose thread lives on) the
-		// calls come back.
-		protected ConfiguratorWindowTests()
-		{
-			WindowsFormsSynchronizationContext.AutoInstall = false;
-		}
-
-		public void Dispose()
-		{
-			WindowsFormsSynchronizationContext.AutoInstall = true;
-		}
-
-		// A committed menu "Lunch ..." (a name of its own: the shared server brings earlier tests' menus
-		// too) as the host stores it: Pizzas / Margherita at 12.40 with 24% VAT, with basil (1.24) in
-		// it and the note given; its ids are those given, or new ones. Gives the menu's name. The host is then opened afresh, so the window makes its own
-		// objects of the menu, as it does on a start.
+		// A committed menu "Lunch ..." (a name of its own: the shared server brings earlier tests'
+		// menus too) as the host stores it: Pizzas / Margherita at 12.40 with 24% VAT, with basil
+		// (1.24) in it and the note given; its ids are those given, or new ones. Gives the menu's
+		// name. The host is then opened afresh, so the window makes its own objects of the menu, as
+		// it does on a start.
 		internal static string MakeMenu(HostDatabases db, string note = "", Guid menuID = default(Guid), Guid productUID = default(Guid))
 		{
 			var priceList = new RPriceList();
@@ -49,21 +35,8 @@ namespace Tests
 				"</product></Category></Menu>");
 			((ISharePersistObj)priceList).Update();
 			menu.SynchroForm.Dispose();
-			Reopen(db);
+			Steps.Reopen(db);
 			return priceList.Name;
-		}
-
-		// The host opens its databases again (as a new session of the host does).
-		internal static void Reopen(HostDatabases db)
-		{
-			string suffix = Guid.NewGuid().ToString("N");
-			foreach (string alias in new[] { "OrderServer", "salesappreg" })
-			{
-				string path = Path.Combine(db.Folder, alias + ".xml"), copy = Path.Combine(db.Folder, alias + suffix + ".xml");
-				if (File.Exists(path))
-					File.Copy(path, copy);
-				new DBmanipulatorClass().SetDbPath(alias, copy, "", "", "");
-			}
 		}
 
 		// A click on a menu item or button of the main window: its connected handler on the window's thread.
@@ -225,6 +198,7 @@ namespace Tests
 				Guid menuID = Guid.NewGuid();
 				string menu = MakeMenu(db, "", menuID);
 				using (var c = Start())
+				using (Steps.Syncing(c))
 				{
 					Select(c, "Production Places");
 					Click(c, "NewProductionPlace_Click");
@@ -264,6 +238,7 @@ namespace Tests
 				}
 				// On the next start the device is listed; the place dropped on it serves it.
 				using (var c = Start())
+				using (Steps.Syncing(c))
 				{
 					TreeNode device = c.Node("Bar " + tablet);
 					Drop(c, c.Node("Kitchen"), device);
@@ -350,6 +325,7 @@ namespace Tests
 				terrace.AddCommitedResource((RResource)one);
 				((ISharePersistObj)terrace).Update();
 				using (var c = Start())
+				using (Steps.Syncing(c))
 				{
 					TreeNode halls = Select(c, "Halls");
 					TreeNode[] before = c.Ui(() => halls.Nodes.Cast<TreeNode>().ToArray());
@@ -380,6 +356,7 @@ namespace Tests
 			{
 				string menu = MakeMenu(db);
 				using (var c = Start())
+				using (Steps.Syncing(c))
 				{
 					Product margherita = ((ProductsUI.ProductTreeNode)Select(c, menu, "Margherita")).Product;
 					Task answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), f =>

@@ -84,6 +84,7 @@ namespace Tests
 				((ISharePersistObj)waiter).Update();
 				string menuName = MakeMenu(db, new string('x', 40000));
 				using (var c = Start())
+				using (Steps.Syncing(c))
 				{
 					string address = Encoding.Unicode.GetString(Ask(49146, "GetServerAddress", false));
 					Assert.Equal(Dns.Resolve(Dns.GetHostName()).AddressList[0].ToString(), address);

@@ -108,6 +108,7 @@ namespace Tests
 				try
 				{
 					using (var c = Start())
+					using (Steps.Syncing(c))
 					{
 						// No shop address: nothing is sent.
 						Update(c, graphicMenu);
