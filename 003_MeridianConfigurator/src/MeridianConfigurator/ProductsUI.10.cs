@@ -19,7 +19,8 @@ namespace MeridianConfigurator
             if (this.ProductsTree.SelectedNode is WaiterNode)
             {
                 RWaiter rw = (this.ProductsTree.SelectedNode as WaiterNode).RWaiter;
-                f.Edit(rw);
+                if (f.Edit(rw) == 1)
+                    ProductsTree.SelectedNode.Text = (rw as PRESISTENTCOMLib.ISharePersistObj).Name;
             }
         }
 
@@ -89,10 +90,13 @@ namespace MeridianConfigurator
 
         private void DeletePos_Click(object sender, EventArgs e)
         {
-            // Pos.Delete is only called when running on the commerce platform. The tree node is
-            // not removed here.
+            // Pos.Delete is only called when running on the commerce platform; the node goes with
+            // the stored terminal.
             if (this.ProductsTree.SelectedNode is PosTreeNode && !OutOfCommercePlatform)
+            {
                 (this.ProductsTree.SelectedNode as PosTreeNode).Pos.Delete(1);
+                this.ProductsTree.SelectedNode.Remove();
+            }
         }
 
         private void EditPos_Click(object sender, EventArgs e)
