@@ -1,4 +1,4 @@
-﻿namespace MeridianConfigurator
+namespace MeridianConfigurator
 {
     using System;
     using System.Collections.Generic;
