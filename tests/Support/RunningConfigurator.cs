@@ -110,11 +110,25 @@ namespace Tests
 			}
 		}
 
+		// Closes the window's dialogs and boxes, newest first, then the window, until its thread
+		// ends: a window left running shares the display with the next test's window.
 		public void Dispose()
 		{
-			if (Form != null && Form.IsHandleCreated)
-				Form.BeginInvoke(new Action(() => Form.Close()));
-			thread.Join(TimeSpan.FromSeconds(20));
+			for (int i = 0; i < 20 && Form != null && Form.IsHandleCreated && thread.IsAlive; i++)
+			{
+				try
+				{
+					Form.BeginInvoke(new Action(() =>
+					{
+						foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Reverse().ToList())
+							form.Close();
+					}));
+				}
+				catch (InvalidOperationException)
+				{
+				}
+				thread.Join(TimeSpan.FromSeconds(1));
+			}
 		}
 	}
 }
