@@ -44,6 +44,10 @@ namespace Tests
 
 		public RunningConfigurator()
 		{
+			// Forms that earlier tests left on threads that no longer run them (a menu's hidden sync
+			// form): the window's syncing ends with the first open form, which must be the window.
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				form.Dispose();
 			var loaded = new ManualResetEvent(false);
 			Exception failure = null;
 			thread = new Thread(() =>
@@ -110,10 +114,13 @@ namespace Tests
 			}
 		}
 
-		// Closes the window's dialogs and boxes, newest first, then the window, until its thread
-		// ends: a window left running shares the display with the next test's window.
+		// Ends the window's syncing, then closes its dialogs and boxes, newest first, and the
+		// window, until its thread ends: a window left running shares the display with the next
+		// test's window.
 		public void Dispose()
 		{
+			if (Form != null && Form.IsHandleCreated && thread.IsAlive)
+				Steps.Syncing(this).Dispose();
 			for (int i = 0; i < 20 && Form != null && Form.IsHandleCreated && thread.IsAlive; i++)
 			{
 				try
