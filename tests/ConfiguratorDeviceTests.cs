@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MeridianConfigurator;
 using MeridianConfigurator.WebMeridianMenusService;
@@ -60,7 +58,7 @@ namespace Tests
 					TreeNode snacksNode = c.Ui(() => c.Form.ProductsTree.SelectedNode);
 					Guid snacks = new Guid(Steps.MenuOf(snacksNode).MenuID);
 					Steps.Eventually(() => menus.GetTextMenuTimestamp(snacks) > DateTime.MinValue, "the new menu's upload");
-					Drop(c, snacksNode, device);
+					ConfiguratorWindowTests.Drop(c, ((ProductsUI.CategoryTreeNode)snacksNode).Category, device);
 					Assert.Equal(new[] { bar, snacks }.OrderBy(id => id), AssignedMenus(menus));
 
 					Steps.Select(c, "Bar tablet");
@@ -82,21 +80,6 @@ namespace Tests
 					Assert.True(menus.GetTextMenuTimestamp(bar) > DateTime.MinValue);
 				}
 			}
-		}
-
-		// Drops a node on another as the tree's drag and drop does: a menu is dragged as its
-		// category.
-		private static void Drop(RunningConfigurator c, TreeNode node, TreeNode target)
-		{
-			c.Ui(() =>
-			{
-				target.EnsureVisible();
-				var tree = c.Form.ProductsTree;
-				Point at = tree.PointToScreen(new Point(target.Bounds.X + 2, target.Bounds.Y + 2));
-				var data = new DataObject(((ProductsUI.CategoryTreeNode)node).Category);
-				typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(tree, new object[] { new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
-			});
 		}
 
 		private static Guid[] AssignedMenus(IMeridianMenus menus)

@@ -39,13 +39,6 @@ namespace Tests
 			return priceList.Name;
 		}
 
-		// A click on a menu item or button of the main window: its connected handler on the window's thread.
-		internal static void Click(RunningConfigurator c, string handler)
-		{
-			MethodInfo method = typeof(ProductsUI).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-			c.Ui(() => method.Invoke(c.Form, new object[] { null, EventArgs.Empty }));
-		}
-
 		// The window as the user first sees it: the tree that timer1 fills once the window is up.
 		internal static RunningConfigurator Start()
 		{
@@ -61,14 +54,6 @@ namespace Tests
 			Assert.NotNull(node);
 			foreach (string text in path)
 				node = c.Ui(() => RunningConfigurator.Walk(node.Nodes).First(n => n.Text == text));
-			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
-			return node;
-		}
-
-		internal static TreeNode Select(RunningConfigurator c, string text)
-		{
-			TreeNode node = c.Node(text);
-			Assert.NotNull(node);
 			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
 			return node;
 		}
@@ -121,17 +106,6 @@ namespace Tests
 			});
 		}
 
-		// Every control of a window, at any depth.
-		internal static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-		{
-			foreach (Control control in parent.Controls)
-			{
-				yield return control;
-				foreach (Control child in Controls(control))
-					yield return child;
-			}
-		}
-
 		internal static T[] Rows<T>(IPersistentSet set)
 		{
 			IPsetItemCol rows = set.GetPsetItemCol();
@@ -159,7 +133,7 @@ namespace Tests
 			using (var c = Start())
 			{
 				Select(c, "Τερματικά Pos");
-				Click(c, "NewPos_Click");
+				Steps.Click(c, "NewPos_Click");
 				SALESAPPREGLib.Pos pos = Rows<SALESAPPREGLib.Pos>(new SALESAPPREGLib.PosFactory() as IPersistentSet).Single();
 				Assert.Equal("Τερματικό POS", ((ISharePersistObj)pos).Name);
 
@@ -173,18 +147,18 @@ namespace Tests
 					f.Controls["Timeout"].Text = "thirty";
 					((Button)f.Controls["SaveBtn"]).PerformClick();
 				});
-				Click(c, "EditPos_Click");
+				Steps.Click(c, "EditPos_Click");
 				answered.Wait();
 				Assert.Equal("Bar", c.Ui(() => c.Form.ProductsTree.SelectedNode.Text));
 				Assert.Equal(new object[] { "Bar", "127.0.0.1", "23", "VivaWallet", 0 }, new object[] { ((ISharePersistObj)pos).Name, pos.PosIP, pos.PosPort, pos.Type, pos.Timeout });
 
 				// Closed without Save: nothing changes.
 				answered = Answer(c, f => f is PosForm, f => { f.Controls["NameED"].Text = "Cellar"; f.Close(); });
-				Click(c, "EditPos_Click");
+				Steps.Click(c, "EditPos_Click");
 				answered.Wait();
 				Assert.Equal("Bar", ((ISharePersistObj)pos).Name);
 
-				Click(c, "DeletePos_Click");
+				Steps.Click(c, "DeletePos_Click");
 				Assert.Empty(Rows<SALESAPPREGLib.Pos>(new SALESAPPREGLib.PosFactory() as IPersistentSet));
 				Assert.DoesNotContain("Bar", c.TreeTexts());
 			}
@@ -201,7 +175,7 @@ namespace Tests
 				using (Steps.Syncing(c))
 				{
 					Select(c, "Production Places");
-					Click(c, "NewProductionPlace_Click");
+					Steps.Click(c, "NewProductionPlace_Click");
 					Select(c, "Παρασκευαστήριο");
 					Task answered = Answer(c, f => f is ProductionPlaceForm, f =>
 					{
@@ -209,7 +183,7 @@ namespace Tests
 						((CheckBox)f.Controls["PrintOrderItemForIngredient"]).Checked = true;
 						((Button)f.Controls["SaveBtn"]).PerformClick();
 					}).ContinueWith(t => Answer(c, f => f.Text == "Kitchen", f => ((Button)f.AcceptButton).PerformClick())).Unwrap();
-					Click(c, "EditProductionPlace_Click");
+					Steps.Click(c, "EditProductionPlace_Click");
 					answered.Wait();
 					TreeNode kitchen = c.Node("Kitchen");
 					Assert.IsType<ProductsUI.ProductionPlaceNode>(kitchen);
@@ -274,20 +248,20 @@ namespace Tests
 				{
 					Select(c, "Waiters");
 					Task answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), EditField("Name", "Maria"));
-					Click(c, "NewWaiter_Click");
+					Steps.Click(c, "NewWaiter_Click");
 					answered.Wait();
 					Assert.Contains("Maria", c.Ui(() => c.Node("Waiters").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
 
 					Select(c, "Maria");
 					answered = Answer(c, f => f.Text == "Maria", EditField("Name", "Maria K."));
-					Click(c, "EditWaiter_Click");
+					Steps.Click(c, "EditWaiter_Click");
 					answered.Wait();
 					Assert.Equal("Maria K.", c.Ui(() => c.Form.ProductsTree.SelectedNode.Text));
 
 					// A new waiter whose editor is cancelled is not made.
 					Select(c, "Waiters");
 					answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), f => ((Button)f.CancelButton).PerformClick());
-					Click(c, "NewWaiter_Click");
+					Steps.Click(c, "NewWaiter_Click");
 					answered.Wait();
 					Assert.Equal(new[] { "Maria K.", "Nikos" }, Rows<ISharePersistObj>(new RWaiterFactory() as IPersistentSet).Select(w => w.Name).OrderBy(n => n).ToArray());
 
@@ -298,7 +272,7 @@ namespace Tests
 						shown = f.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[0].Text, i.SubItems[3].Text, 16.12.ToString("N2") }).ToArray();
 						f.Close();
 					});
-					Click(c, "WaiterOrders_Click");
+					Steps.Click(c, "WaiterOrders_Click");
 					answered.Wait();
 					Assert.Equal("Table 4", shown[0][0]);
 					Assert.Equal(shown[0][2], shown[0][1]);
@@ -329,11 +303,11 @@ namespace Tests
 				{
 					TreeNode halls = Select(c, "Halls");
 					TreeNode[] before = c.Ui(() => halls.Nodes.Cast<TreeNode>().ToArray());
-					Click(c, "NewRoom_Click");
+					Steps.Click(c, "NewRoom_Click");
 					var hallNode = (ProductsUI.RoomTreeNode)c.Ui(() => halls.Nodes.Cast<TreeNode>().Except(before).Single());
 					Assert.Equal("Hall", hallNode.Text);
 					c.Ui(() => c.Form.ProductsTree.SelectedNode = hallNode);
-					Button addTable = c.Ui(() => Controls(c.Form).OfType<Button>().Single(b => b.Text == "Add table"));
+					Button addTable = c.Ui(() => Steps.Controls(c.Form).OfType<Button>().Single(b => b.Text == "Add table"));
 					c.Ui(() => addTable.PerformClick());
 					ListView tables = c.Ui(() => addTable.Parent.Parent.Controls.OfType<ListView>().Single());
 					Assert.Equal("Table 1", c.Ui(() => tables.Items.Cast<ListViewItem>().Single().SubItems[1].Text));
@@ -364,7 +338,7 @@ namespace Tests
 						Assert.Equal("Margherita", f.Text);
 						((Button)f.AcceptButton).PerformClick();
 					});
-					Click(c, "MoreMenu_Click");
+					Steps.Click(c, "MoreMenu_Click");
 					answered.Wait();
 
 					var stored = (new RMaterialProductFactory() as IPersistentSet).StrSeek("WHERE GOID = '" + margherita.PRODUID + "'");
@@ -390,7 +364,7 @@ namespace Tests
 					// the same host product changes; nothing is added twice.
 					c.Ui(() => margherita.Price = 18.6);
 					answered = Answer(c, f => f.Controls.OfType<DataGridView>().Any(), f => ((Button)f.AcceptButton).PerformClick());
-					Click(c, "MoreMenu_Click");
+					Steps.Click(c, "MoreMenu_Click");
 					answered.Wait();
 					Assert.Equal(15.0, Rows<RMaterialProduct>(new RMaterialProductFactory() as IPersistentSet).Single(p => ((ISharePersistObj)p).Name == "Margherita").Price, 6);
 					Assert.Equal(1, product.theIngredAccompProds.Count);

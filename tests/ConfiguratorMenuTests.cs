@@ -151,19 +151,6 @@ namespace Tests
 			return titles;
 		}
 
-		private static void Press(Control dialog, string text)
-		{
-			foreach (Control control in dialog.Controls)
-			{
-				if (control is Button && control.Text == text)
-				{
-					((Button)control).PerformClick();
-					return;
-				}
-				Press(control, text);
-			}
-		}
-
 		// The start as the program makes it: SingletonApp takes the instance mutex and runs the main
 		// window. (Named mutexes are process-local under Mono, so a second process always starts.)
 		[Fact]
@@ -333,8 +320,8 @@ namespace Tests
 					// The category's name: Change All; the first product's name is then corrected
 					// without asking; at the second product's note the user stops.
 					var dialogs = WhenDialogsOpen(c,
-						dialog => { Press(dialog, "Change All"); return DialogResult.None; },
-						dialog => { Press(dialog, "Stop"); return DialogResult.None; });
+						dialog => { Steps.Press(dialog, "Change All"); return DialogResult.None; },
+						dialog => { Steps.Press(dialog, "Stop"); return DialogResult.None; });
 					ClickMenu(c, EditNode(c), "Spell Check");
 
 					Assert.Equal(2, dialogs.Count);

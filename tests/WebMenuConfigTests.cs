@@ -34,8 +34,8 @@ namespace Tests
 			string oid = Guid.NewGuid().ToString();
 			string folder = Path.Combine(server.DataFolder, "foodservers", shop);
 			Directory.CreateDirectory(folder);
-			File.WriteAllBytes(Path.Combine(folder, "pricelist.zpl"), Zip("<Menu PriceListName=\"Dinner\" CompanyName=\"" + shop + "\" MeridianPriceListOID=\"" + oid + "\" OID=\"1\" _ProductNextOID=\"10\"><Category OID=\"2\"><name>Grill</name><product OID=\"4\" Price=\"9\" UID=\"" + Guid.NewGuid() + "\"><name>Souvlaki</name></product></Category></Menu>"));
-			File.WriteAllBytes(Path.Combine(folder, "webmenu.zpl"), Zip("<Main ProductFontFamilyName=\"Microsoft Sans Serif\" MeridianPriceListOID=\"" + oid + "\" ShopCode=\"" + shop + "\" ShopName=\"Tavern\" ShopAddress=\"1 Harbour Road\" ShopRange=\"3\"><Page BackGroundImageID=\"bg\"><FirstColumn><Product Name=\"Souvlaki\" CategoryName=\"Grill\"/></FirstColumn><SecondColumn/></Page><ImageData ImageID=\"bg\" ImageFormat=\"Png\" ImageData=\"" + Convert.ToBase64String(new byte[] { 137, 80, 78, 71 }) + "\"/></Main>"));
+			File.WriteAllBytes(Path.Combine(folder, "pricelist.zpl"), Steps.Zip("<Menu PriceListName=\"Dinner\" CompanyName=\"" + shop + "\" MeridianPriceListOID=\"" + oid + "\" OID=\"1\" _ProductNextOID=\"10\"><Category OID=\"2\"><name>Grill</name><product OID=\"4\" Price=\"9\" UID=\"" + Guid.NewGuid() + "\"><name>Souvlaki</name></product></Category></Menu>"));
+			File.WriteAllBytes(Path.Combine(folder, "webmenu.zpl"), Steps.Zip("<Main ProductFontFamilyName=\"Microsoft Sans Serif\" MeridianPriceListOID=\"" + oid + "\" ShopCode=\"" + shop + "\" ShopName=\"Tavern\" ShopAddress=\"1 Harbour Road\" ShopRange=\"3\"><Page BackGroundImageID=\"bg\"><FirstColumn><Product Name=\"Souvlaki\" CategoryName=\"Grill\"/></FirstColumn><SecondColumn/></Page><ImageData ImageID=\"bg\" ImageFormat=\"Png\" ImageData=\"" + Convert.ToBase64String(new byte[] { 137, 80, 78, 71 }) + "\"/></Main>"));
 			File.WriteAllLines(Path.Combine(server.DataFolder, "restcategories.txt"), new[] { "Grill", "Pizza" });
 		}
 
@@ -43,18 +43,6 @@ namespace Tests
 		{
 			foreach (string file in Directory.GetFiles(menus).Except(filesBefore))
 				File.Delete(file);
-		}
-
-		private static byte[] Zip(string xml)
-		{
-			var output = new MemoryStream();
-			using (var zip = new ZipOutputStream(output))
-			{
-				zip.PutNextEntry(new ZipEntry("data"));
-				byte[] data = Encoding.UTF8.GetBytes(xml);
-				zip.Write(data, 0, data.Length);
-			}
-			return output.ToArray();
 		}
 
 		private static string Unzip(string path)

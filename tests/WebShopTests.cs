@@ -95,7 +95,7 @@ namespace Tests
 					// the node is selected all the same (a user gets the error and goes on).
 				}
 			});
-			Click(c, "WoocommerceUpdateMenu_Click");
+			Steps.Click(c, "WoocommerceUpdateMenu_Click");
 		}
 
 		[Fact]

@@ -1,5 +1,3 @@
-using System;
-using System.Xml;
 using MeridianConfigurator;
 
 namespace MeridianConfiguratorBridge
@@ -48,69 +46,12 @@ namespace MeridianConfiguratorBridge
         }
 
         /// <summary>
-        /// The price list that the hand-held devices get: the list of the given room (or the given
-        /// list, else the basic price list) with the host's waiters and the room's tables.
+        /// The host asks for the hand-held devices' price list of a room or list. The bridge's
+        /// devices get theirs through TransferPriceList, and PriceListEx.UpDatePDAPriceList, the
+        /// configurator's side of this call, keeps nothing of the list it builds: nothing to do.
         /// </summary>
         public void UpDatePDAPriceList(object _object)
         {
-            RESTAURANTLib.RPriceList rPriceList = _object as RESTAURANTLib.RPriceList;
-            RESTAURANTLib.RRoom theRoom = _object as RESTAURANTLib.RRoom;
-
-            try
-            {
-                PRESISTENTCOMLib.IPersistentSet ThePriceListsSet = new RESTAURANTLib.RPriceListFactoryClass() as PRESISTENTCOMLib.IPersistentSet;
-
-                if (theRoom != null && theRoom.theRPriceListCollection != null &&
-                    theRoom.theRPriceListCollection.GetAt(1) != null)
-                {
-                    rPriceList = theRoom.theRPriceListCollection.GetAt(1);
-                }
-
-                if (rPriceList == null)
-                {
-                    rPriceList = ThePriceListsSet.StrSeek("WHERE Name = '" + Resources.BasicPricelist.Replace("'", "''") + "'").Item(1) as RESTAURANTLib.RPriceList;
-                }
-
-                XmlDocument xDoc = new XmlDocument();
-                xDoc.LoadXml("<Menu/>");
-                xDoc.DocumentElement.SetAttribute("CompanyName", Resources.ZaldavexSoftware);
-                xDoc.DocumentElement.SetAttribute("PriceListName", rPriceList.Name);
-                Category rootCategory = new Category(xDoc.DocumentElement, rPriceList.GetRootCategory(), null, rPriceList);
-
-                xDoc.DocumentElement.SetAttribute("_ProductNextOID", Product.maxOID.ToString());
-                xDoc.DocumentElement.SetAttribute("OID", Product.maxOID.ToString());
-                xDoc.DocumentElement.SetAttribute("MeridianPriceListOID", rPriceList.IntOID.ToString());
-
-                PRESISTENTCOMLib.IPersistentSet TheWaiterSet = new RESTAURANTLib.RWaiterFactoryClass() as PRESISTENTCOMLib.IPersistentSet;
-                PRESISTENTCOMLib.IPersistentSet TheTableSet = new RESTAURANTLib.RTableFactoryClass() as PRESISTENTCOMLib.IPersistentSet;
-
-                XmlElement theUpdateModeWaitersNode = xDoc.DocumentElement.AppendChild(xDoc.CreateElement("Waiters")) as XmlElement;
-                PRESISTENTCOMLib.IPsetItemCol waiterCollection = TheWaiterSet.GetPsetItemCol();
-                for (int i = 0; i != waiterCollection.Count(); ++i)
-                {
-                    theUpdateModeWaitersNode.AppendChild(xDoc.CreateElement("Waiter")).InnerText = waiterCollection.Item(i + 1).Name;
-                }
-
-                XmlElement theUpdateModeTablesNode = xDoc.DocumentElement.AppendChild(xDoc.CreateElement("RestaurantTables")) as XmlElement;
-                if (theRoom != null)
-                {
-                    for (int i = 0; i != theRoom.CommitedResources.Count; ++i)
-                    {
-                        theUpdateModeTablesNode.AppendChild(xDoc.CreateElement("Table")).InnerText = (theRoom.CommitedResources.GetAt((short)(i + 1)) as RESTAURANTLib.RTable).resNumber.ToString();
-                    }
-                }
-                else
-                {
-                    PRESISTENTCOMLib.IPsetItemCol tableCollection = TheTableSet.GetPsetItemCol();
-                    for (int i = 0; i != tableCollection.Count(); ++i)
-                    {
-                        theUpdateModeTablesNode.AppendChild(xDoc.CreateElement("Table")).InnerText = (tableCollection.Item(i + 1) as RESTAURANTLib.RTable).resNumber.ToString();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-            }
         }
     }
 }
