@@ -19,15 +19,15 @@ namespace Tests
 	public class PriceListServerTests : ConfiguratorWindowTests
 	{
 		// The server takes one command per connection and then listens afresh (a connection made
-		// before that is refused or reset, and is made again). It listens on this machine's address,
-		// which is 127.0.0.1 here.
+		// before that is refused or reset, and is made again). It listens on the address of this
+		// machine's name.
 		private static byte[] Ask(int port, string command, bool endsWithEof = true)
 		{
 			for (int attempt = 0; ; attempt++)
 			{
 				try
 				{
-					using (var client = new TcpClient("127.0.0.1", port))
+					using (var client = new TcpClient(Dns.Resolve(Dns.GetHostName()).AddressList[0].ToString(), port))
 					{
 						NetworkStream stream = client.GetStream();
 						byte[] request = Encoding.Unicode.GetBytes(command + "<data_end>");
