@@ -32,6 +32,10 @@ namespace Tests
 					((ISharePersistObj)seriesB).Update();
 					receipts.AddSeries(seriesB);
 				}
+				// A card terminal made with the tree's new-terminal item and never assigned.
+				var till = new SALESAPPREGLib.Pos();
+				till.Name = "Till";
+				till.Update();
 				Steps.Reopen(host);
 				IMeridianMenus menus = Steps.MenuServer();
 				using (var c = new RunningConfigurator())

@@ -124,6 +124,40 @@ namespace Tests
 			}
 		}
 
+		// The order check's product font size is kept on the layout and shown again on the next start.
+		[Fact]
+		public void TheOrderChecksProductFontSizeIsShownAgainAfterARestart()
+		{
+			using (new HostDatabases())
+			{
+				Guid id = MakeMenus();
+				try
+				{
+					Func<RunningConfigurator, NumericUpDown> box = c =>
+					{
+						c.WaitFor(() => c.Node("Book - Edit") != null, "the graphic menus in the tree");
+						c.Ui(() => c.Form.ProductsTree.SelectedNode = c.Node("Book - Edit"));
+						return c.Ui(() => Find<NumericUpDown>(c.Form, "OrderBlockProductFontSize"));
+					};
+					using (var c = new RunningConfigurator())
+					{
+						NumericUpDown size = box(c);
+						c.Ui(() => size.Value = 1.25m);
+					}
+					using (var c = new RunningConfigurator())
+					{
+						NumericUpDown size = box(c);
+						Assert.Equal(1.25m, c.Ui(() => size.Value));
+					}
+				}
+				finally
+				{
+					File.Delete(MenuFile(id, ""));
+					File.Delete(MenuFile(id, "_edit"));
+				}
+			}
+		}
+
 		// Only the open edit copy can be changed, and its last page cannot be deleted.
 		[Fact]
 		public void TheMenuItselfIsLockedAndTheEditCopyKeepsItsLastPage()

@@ -196,6 +196,7 @@ namespace Tests
 						Control<TextBox>(c, "CategoryName").Text = "Soups";
 						Control<TextBox>(c, "PrintOrder").Text = "two";
 						Control<CheckBox>(c, "HideInternet").Checked = true;
+						Control<TextBox>(c, "CategoryDiscount").Text = "10";
 					});
 					Select(c, EditNode(c, "Soups", "Tomato soup", "Croutons"));
 					c.Ui(() =>
@@ -215,6 +216,7 @@ namespace Tests
 					var category = (XmlElement)stored.SelectSingleNode("/Menu/Category[name='Soups']");
 					Assert.Equal("True", category.GetAttribute("HideOnInternet"));
 					Assert.Equal("0", category.GetAttribute("PrintOrder"));
+					Assert.Equal("10", category.GetAttribute("Discount"));
 					var product = (XmlElement)category.SelectSingleNode("product[name='Tomato soup']");
 					Assert.Equal(5.5, double.Parse(product.GetAttribute("Price")));
 					Assert.Equal("hot", product.GetAttribute("Note"));
@@ -223,6 +225,39 @@ namespace Tests
 					Assert.NotNull(category.SelectSingleNode("GroupAttribute[@Name='Bowl']"));
 					// The original menu is not touched by its copy's edits.
 					Assert.NotNull(StoredMenu(databases, MenuID).SelectSingleNode("/Menu/Category/product[name='Soup']"));
+				}
+			}
+		}
+
+		// On the platform the VAT box is read-only: "..." chooses one of the host's VAT categories.
+		[Fact]
+		public void AVatCategoryChosenWithTheButtonIsStoredWithTheProduct()
+		{
+			using (var databases = new HostDatabases())
+			{
+				StoreLunchWithEditCopy();
+				var vatCategories = new[] { 13.0, 24.0 }.Select(percentage =>
+				{
+					var vat = new ORDERSERVERLib.VatCategory();
+					vat.VatPerc = percentage;
+					vat.Update();
+					return vat;
+				}).ToArray();
+				using (var c = Start())
+				{
+					Select(c, EditNode(c, "Starters", "Soup"));
+					WhenDialogsOpen(c, dialog =>
+					{
+						((PriceSelectionList)dialog).ListBox.SelectedIndex = 1;
+						return DialogResult.None;
+					});
+					c.Ui(() => Control<Button>(c, "SelectVATBtn").PerformClick());
+					Assert.Equal("24", c.Ui(() => Control<TextBox>(c, "Vat").Text));
+					Select(c, EditNode(c, "Starters"));
+
+					var product = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("//product[name='Soup']");
+					Assert.Equal("24", product.GetAttribute("Vat"));
+					Assert.Equal(vatCategories[1].IntOID.ToString(), product.GetAttribute("VatCategoryID"));
 				}
 			}
 		}

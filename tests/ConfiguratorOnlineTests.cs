@@ -37,6 +37,7 @@ namespace Tests
 				string dinner = Steps.NewPriceList("Dinner");
 				Guid menuID = new Guid(dinner);
 				Guid hallID = Steps.NewHall("Garden");
+				Guid newMenuID;
 				Steps.Reopen(host);
 				using (var c = new RunningConfigurator())
 				using (Steps.Syncing(c))
@@ -51,12 +52,39 @@ namespace Tests
 					Steps.Eventually(() => menus.GetMeridianRoomTimestamp(hallID) > DateTime.MinValue, "the hall's upload");
 					Assert.Contains("Garden", Steps.Published(server, "meridianrooms", hallID));
 
-					Steps.Select(c, "Dinner");
-					Steps.Click(c, "DeleteMenu_Click", form => Steps.Press(form, "Yes"));
-
-					Assert.Null(c.Node("Dinner"));
-					Assert.Equal(DateTime.MinValue, menus.GetTextMenuTimestamp(menuID));
-					Assert.Null(Steps.Published(server, "meridiantextmenus", menuID));
+					// A menu from the host and one made in this session are deleted.
+					Steps.Select(c, "Menus");
+					Steps.Click(c, "NewPriceList_Click");
+					TreeNode newMenu = c.Ui(() => c.Form.ProductsTree.SelectedNode);
+					newMenuID = new Guid(c.Ui(() => Steps.MenuOf(newMenu).MenuID));
+					Steps.Eventually(() => menus.GetTextMenuTimestamp(newMenuID) > DateTime.MinValue, "the new menu's upload");
+					foreach (TreeNode menu in new[] { c.Node("Dinner"), newMenu })
+					{
+						c.Ui(() => c.Form.ProductsTree.SelectedNode = menu);
+						Steps.Click(c, "DeleteMenu_Click", form => Steps.Press(form, "Yes"));
+						Assert.Null(c.Ui(() => menu.TreeView));
+					}
+					Thread.Sleep(3000);
+					foreach (Guid id in new[] { menuID, newMenuID })
+					{
+						Assert.Equal(DateTime.MinValue, menus.GetTextMenuTimestamp(id));
+						Assert.Null(Steps.Published(server, "meridiantextmenus", id));
+					}
+					string hostRows = File.ReadAllText(Path.Combine(host.Folder, "OrderServer-opened.xml"));
+					Assert.DoesNotContain(menuID.ToString(), hostRows);
+					Assert.DoesNotContain(newMenuID.ToString(), hostRows);
+				}
+				// They stay deleted when the configurator starts again.
+				Steps.Reopen(host, "-opened");
+				using (var c = new RunningConfigurator())
+				using (Steps.Syncing(c))
+				{
+					Steps.WaitForTree(c);
+					c.WaitFor(() => c.Node("Garden") != null, "the hall");
+					string[] menuIDs = c.Ui(() => RunningConfigurator.Walk(c.Form.ProductsTree.Nodes).OfType<ProductsUI.CategoryTreeNode>()
+						.Where(n => n.PriceList != null).Select(n => Steps.MenuOf(n).MenuID).ToArray());
+					Assert.DoesNotContain(menuID.ToString(), menuIDs);
+					Assert.DoesNotContain(newMenuID.ToString(), menuIDs);
 				}
 			}
 		}
@@ -230,13 +258,13 @@ namespace Tests
 
 		// The host's databases as the configurator finds them when it starts: read from their
 		// files, so that the window makes its own objects of the rows made above.
-		public static void Reopen(HostDatabases host)
+		public static void Reopen(HostDatabases host, string from = "")
 		{
 			var databases = new DBmanipulatorClass();
 			foreach (string alias in new[] { "OrderServer", "salesappreg" })
 			{
-				string file = Path.Combine(host.Folder, alias + ".xml");
-				string opened = Path.Combine(host.Folder, alias + "-opened.xml");
+				string file = Path.Combine(host.Folder, alias + from + ".xml");
+				string opened = Path.Combine(host.Folder, alias + from + "-opened.xml");
 				if (File.Exists(file))
 					File.Copy(file, opened);
 				databases.SetDbPath(alias, opened, "", "", "");

@@ -307,6 +307,25 @@ namespace Tests
 			}
 		}
 
+		// A host menu has no file: selecting it in the dialog's configurator looks for no layout.
+		[Fact]
+		public void AHostMenuSelectedInTheDialogsConfiguratorLeavesTheDialogOpen()
+		{
+			using (new HostDatabases())
+			{
+				Steps.NewPriceList("Lunch");
+				using (var c = new RunningConfigurator())
+				{
+					var dialog = OpenDialog(c);
+					var inner = c.Ui(() => dialog.Controls.Find("ProductsTree", true).Select(t => t.FindForm()).OfType<ProductsUI>().Single());
+					c.WaitFor(() => RunningConfigurator.Walk(inner.ProductsTree.Nodes).Any(n => n.Text == "Lunch"), "the menus in the dialog's configurator");
+					c.Ui(() => inner.ProductsTree.SelectedNode = RunningConfigurator.Walk(inner.ProductsTree.Nodes).First(n => n.Text == "Lunch"));
+					Assert.True(c.Ui(() => dialog.Visible));
+					c.Ui(() => dialog.Close());
+				}
+			}
+		}
+
 		// The OK of a folder dialog.
 		private static void Click(Form dialog)
 		{

@@ -36,6 +36,9 @@ namespace MeridianConfigurator
 			// A missing or non-boolean value leaves the box unchecked.
 			bool.TryParse(CurrentWebMenu.DocumentElement.GetAttribute("DiscountVizibleOnMenu"), out flag);
 			this.DiscountVizibleOnMenu.Checked = flag;
+			decimal orderBlockProductFontSize = decimal.One;
+			decimal.TryParse(CurrentWebMenu.DocumentElement.GetAttribute("OrderBlockProductFontSize"), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.GetCultureInfo(1033), out orderBlockProductFontSize);
+			this.OrderBlockProductFontSize.Value = orderBlockProductFontSize == decimal.Zero ? decimal.One : orderBlockProductFontSize;
 			string attribute = CurrentWebMenu.DocumentElement.GetAttribute("ProductFontFamilyName");
 			if (!string.IsNullOrEmpty(attribute))
 			{

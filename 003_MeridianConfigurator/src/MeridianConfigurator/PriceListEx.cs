@@ -505,6 +505,7 @@ namespace MeridianConfigurator
             // MenuID must be a Guid here; an edit copy's "_edit" id makes the constructor throw.
             // Thread must not be null.
             Guid guid = new Guid(this.MenuCategory.XMLDocument.DocumentElement.GetAttribute("MenuID"));
+            Deleted = true;
             Thread.Abort();
 
             MeridianMenus.DeleteTextMenu(guid, "", SoftwareLock.Locker.GetWebDeviceID(), appId, ProductsUI.CredentialID);
@@ -879,8 +880,8 @@ namespace MeridianConfigurator
         {
             // OnTransferTextMenu is static, so while one transfer is running every other price
             // list skips its upload. Edit sets the flag so that UpDate and the saves it calls do
-            // not upload.
-            if (OnTransferTextMenu)
+            // not upload. A deleted list is not uploaded again.
+            if (OnTransferTextMenu || Deleted)
                 return;
 
             try

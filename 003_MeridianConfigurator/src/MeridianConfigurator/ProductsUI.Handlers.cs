@@ -609,6 +609,25 @@ namespace MeridianConfigurator
         }
 
         /// <summary>
+        /// Chooses one of the host's VAT categories for the product; Save stores it.
+        /// </summary>
+        private void SelectVATBtn_Click(object sender, EventArgs e)
+        {
+            PriceSelectionList psl = new PriceSelectionList();
+            psl.ListBox.DisplayMember = "VatPerc";
+            PRESISTENTCOMLib.IPsetItemCol vatCategories = (new ORDERSERVERLib.VatCategoryFactory() as PRESISTENTCOMLib.IPersistentSet).GetPsetItemCol();
+            for (int i = 1; i <= vatCategories.Count(); i++)
+            {
+                psl.ListBox.Items.Add(vatCategories.Item(i));
+            }
+            if (psl.ListBox.Items.Count > 0 && psl.ShowDialog() == DialogResult.OK)
+            {
+                SelvatCategory = psl.ListBox.SelectedItem as ORDERSERVERLib.VatCategory;
+                Vat.Text = SelvatCategory.VatPerc.ToString();
+            }
+        }
+
+        /// <summary>
         /// Save takes the box into the category while the category panel shows.
         /// </summary>
         private void HideInternet_CheckedChanged(object sender, EventArgs e)

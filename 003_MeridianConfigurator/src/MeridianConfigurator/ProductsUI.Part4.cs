@@ -237,6 +237,7 @@ namespace MeridianConfigurator
             this.SelectVATBtn.TabIndex = 1;
             this.SelectVATBtn.Text = "...";
             this.SelectVATBtn.UseVisualStyleBackColor = true;
+            this.SelectVATBtn.Click += new System.EventHandler(this.SelectVATBtn_Click);
             // 
             // label10
             // 

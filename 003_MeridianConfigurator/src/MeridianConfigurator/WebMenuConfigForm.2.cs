@@ -81,7 +81,17 @@ namespace MeridianConfigurator
 				if (string.IsNullOrEmpty(priceListDoc.DocumentElement.GetAttribute("MeridianPriceListOID")))
 				{
 					priceListDoc.DocumentElement.SetAttribute("MeridianPriceListOID", System.Guid.NewGuid().ToString());
-					priceListDoc.Save(new Uri(priceListDoc.BaseURI).LocalPath);
+					if (!string.IsNullOrEmpty(priceListDoc.BaseURI))
+						priceListDoc.Save(new Uri(priceListDoc.BaseURI).LocalPath);
+				}
+
+				// A host menu has no file, so no layout or shop data is looked for beside it.
+				if (string.IsNullOrEmpty(priceListDoc.BaseURI))
+				{
+					this.CurrentpriceList = priceListDoc;
+					foreach (XmlNode product in priceListDoc.DocumentElement.SelectNodes("//product"))
+						ProductPrices[(product as XmlElement).GetAttribute("UID")] = product as XmlElement;
+					return;
 				}
 
 				FileInfo currentPriceList = new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath);
@@ -984,13 +994,14 @@ namespace MeridianConfigurator
 			{
 				this.OnLoadMenu = false;
 
-				// This runs even after a failure. If CurrentWebMenu is still null at that point,
-				// the BaseURI access here throws and replaces any earlier exception.
+				// This runs even after a failure; a menu without a layout shows no file name.
 				ShowPage();
 				string path = "";
-				path = new Uri(CurrentWebMenu.BaseURI).LocalPath;
-
-				FileName.Text = path.Replace("/", "\\");
+				if (CurrentWebMenu != null)
+				{
+					path = new Uri(CurrentWebMenu.BaseURI).LocalPath;
+					FileName.Text = path.Replace("/", "\\");
+				}
 			}
 		}
 	}

@@ -16,6 +16,8 @@ namespace PRESISTENTCOMLib
         internal int OID;
         /// <summary>The row as last stored; null while the object was never stored.</summary>
         internal XElement Stored;
+        /// <summary>Set when the row is deleted: a database's update of a deleted row changes nothing.</summary>
+        private bool Deleted;
 
         /// <summary>The database alias whose file holds rows of this kind.</summary>
         internal virtual string Alias
@@ -38,7 +40,8 @@ namespace PRESISTENTCOMLib
             object value;
             if (Fields.TryGetValue(field, out value) && value is T)
                 return (T)value;
-            return default(T);
+            // A text column that was never filled reads as empty text.
+            return typeof(T) == typeof(string) ? (T)(object)"" : default(T);
         }
 
         protected void Set(string field, object value)
@@ -106,13 +109,15 @@ namespace PRESISTENTCOMLib
 
         /// <summary>
         /// Stores the row (a new row gets its IntOID here). Rows it refers to that were never
-        /// stored are stored with it. Returns 0 (S_OK).
+        /// stored are stored with it; a deleted row stays deleted. Returns 0 (S_OK).
         /// </summary>
         public virtual int Update()
         {
             HostDatabase db = Db;
             lock (db)
             {
+                if (Deleted)
+                    return 0;
                 if (!db.Rows.Contains(this))
                     db.Insert(this);
                 // Marks the row stored before its references, so a cycle stores each row once.
@@ -142,6 +147,7 @@ namespace PRESISTENTCOMLib
                     return 1;
                 db.Remove(this);
                 Stored = null;
+                Deleted = true;
             }
             return 0;
         }
