@@ -418,13 +418,13 @@ namespace Tests
 			return menus.GetAppOwnerMeridianMenus("", "", SoftwareLock.Locker.GetWebDeviceID(), null).Single(m => m.MenuID == id.ToString());
 		}
 
-		// The menu as the menu storage serves it, unzipped; null when it serves none.
-		public static string Published(ReplacementServer server, string folder, Guid id)
+		// The menu (or its copy, "_edit") as the menu storage serves it, unzipped; null when it serves none.
+		public static string Published(ReplacementServer server, string folder, Guid id, string copy = "")
 		{
 			try
 			{
 				using (var client = new WebClient())
-				using (var zip = new ZipInputStream(new MemoryStream(client.DownloadData(ConfigurationManager.AppSettings["MenusStorageURL"] + folder + "/" + id + ".zpl"))))
+				using (var zip = new ZipInputStream(new MemoryStream(client.DownloadData(ConfigurationManager.AppSettings["MenusStorageURL"] + folder + "/" + id + copy + ".zpl"))))
 				{
 					zip.GetNextEntry();
 					return new StreamReader(zip, Encoding.UTF8).ReadToEnd();

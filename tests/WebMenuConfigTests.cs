@@ -98,7 +98,7 @@ namespace Tests
 		// Answers the modal windows a job opens, on the window's thread, as the user would: a
 		// timer looks at the topmost window every 200 ms. A message box is closed and its text
 		// kept; any other window is offered to the answer, whose action is then posted to it.
-		private sealed class Answers : IDisposable
+		internal sealed class Answers : IDisposable
 		{
 			public readonly List<string> Messages = new List<string>();
 			private readonly Form owner;
@@ -179,8 +179,6 @@ namespace Tests
 		[Fact]
 		public void TheShopsNameAddressRangeCategoryAndOpeningHoursAreKeptInItsShopData()
 		{
-			using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\ZaldavexSoftware\\{" + WinFormUserIterface.UserInterfaceTranslator.ProductGuid + "}"))
-				key.DeleteValue("PasswordHash", false);
 			using (new HostDatabases())
 			using (var c = new RunningConfigurator())
 			{
@@ -194,48 +192,7 @@ namespace Tests
 					var categories = Find<ListBox>(dialog, "ListRestCategories");
 					categories.SetSelected(categories.Items.IndexOf("Grill"), true);
 				});
-				// A new password is typed twice: a confirmation that differs is refused first.
-				string confirmation = "px";
-				using (var answers = new Answers(c.Form, f =>
-				{
-					if (f is PasswordForm)
-						return () =>
-						{
-							Find<TextBox>(f, "Password").Text = "pw";
-							Find<TextBox>(f, "ConfirmPassword").Text = confirmation;
-							confirmation = "pw";
-							Find<Button>(f, "OkBtn").PerformClick();
-						};
-					if (f is Form2)
-						return () =>
-						{
-							Find<CheckBox>(f, "Sunday").Checked = false;
-							Find<DateTimePicker>(f, "MondayFrom").Value = new DateTime(2020, 1, 1, 9, 30, 0);
-							Find<Button>(f, "Save").PerformClick();
-						};
-					return null;
-				}))
-				{
-					c.Ui(() => Find<Button>(dialog, "OpenTime").PerformClick());
-					Assert.Equal(new[] { "Check confirm password" }, answers.Messages);
-				}
-				// With a password kept, a wrong one is refused and a cancel changes nothing.
-				bool refused = false;
-				using (var answers = new Answers(c.Form, f =>
-				{
-					if (!(f is PasswordForm))
-						return null;
-					return () =>
-					{
-						Find<TextBox>(f, "Password").Text = "nope";
-						Find<Button>(f, refused ? "CancelBtn" : "OkBtn").PerformClick();
-						refused = true;
-					};
-				}))
-				{
-					c.Ui(() => Find<Button>(dialog, "OpenTime").PerformClick());
-					Assert.Equal(new[] { "Invalid password" }, answers.Messages);
-				}
+				SetOpeningHours(c, c.Ui(() => Find<Button>(dialog, "OpenTime")));
 				c.Ui(() => dialog.Close());
 			}
 			var data = ShopData().DocumentElement;
@@ -323,6 +280,56 @@ namespace Tests
 					Assert.True(c.Ui(() => dialog.Visible));
 					c.Ui(() => dialog.Close());
 				}
+			}
+		}
+
+		// The opening hours behind their password, as a user sets them the first time: a new
+		// password typed twice, Sunday closed and Monday from 9:30; then a wrong password.
+		internal static void SetOpeningHours(RunningConfigurator c, Button openTime)
+		{
+			using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\ZaldavexSoftware\\{" + WinFormUserIterface.UserInterfaceTranslator.ProductGuid + "}"))
+				key.DeleteValue("PasswordHash", false);
+			// A new password is typed twice: a confirmation that differs is refused first.
+			string confirmation = "px";
+			using (var answers = new Answers(c.Form, f =>
+			{
+				if (f is PasswordForm)
+					return () =>
+					{
+						Find<TextBox>(f, "Password").Text = "pw";
+						Find<TextBox>(f, "ConfirmPassword").Text = confirmation;
+						confirmation = "pw";
+						Find<Button>(f, "OkBtn").PerformClick();
+					};
+				if (f is Form2)
+					return () =>
+					{
+						Find<CheckBox>(f, "Sunday").Checked = false;
+						Find<DateTimePicker>(f, "MondayFrom").Value = new DateTime(2020, 1, 1, 9, 30, 0);
+						Find<Button>(f, "Save").PerformClick();
+					};
+				return null;
+			}))
+			{
+				c.Ui(() => openTime.PerformClick());
+				Assert.Equal(new[] { "Check confirm password" }, answers.Messages);
+			}
+			// With a password kept, a wrong one is refused and a cancel changes nothing.
+			bool refused = false;
+			using (var answers = new Answers(c.Form, f =>
+			{
+				if (!(f is PasswordForm))
+					return null;
+				return () =>
+				{
+					Find<TextBox>(f, "Password").Text = "nope";
+					Find<Button>(f, refused ? "CancelBtn" : "OkBtn").PerformClick();
+					refused = true;
+				};
+			}))
+			{
+				c.Ui(() => openTime.PerformClick());
+				Assert.Equal(new[] { "Invalid password" }, answers.Messages);
 			}
 		}
 

@@ -18,13 +18,21 @@ namespace MeridianConfigurator
         /// drag-and-drop.
         /// </summary>
         [STAThread]
-        private static void Main()
+        private static void Main(string[] args)
         {
             // Must come before any resource string is read, so that both the main window and the
             // already-running message use the user's regional language.
             Resources.Culture = System.Globalization.CultureInfo.CurrentCulture;
 
-            Run();
+            // Started with /OutOfCommercePlatform, the configurator works off the commerce platform.
+            if (args.Length == 1 && args[0] == "/OutOfCommercePlatform")
+            {
+                Run(new ProductsUI(true));
+            }
+            else
+            {
+                Run();
+            }
         }
 
         public static void Run()

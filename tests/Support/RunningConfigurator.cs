@@ -36,13 +36,14 @@ namespace Tests
 		}
 	}
 
-	// The main window run as SingletonApp runs it (new ProductsUI(), Application.Run), on a thread of its own.
+	// The main window run as SingletonApp runs it (new ProductsUI(), Application.Run), on a thread of
+	// its own; given arguments, started by SingletonApp.Main with them.
 	public class RunningConfigurator : IDisposable
 	{
 		public ProductsUI Form;
 		private readonly Thread thread;
 
-		public RunningConfigurator()
+		public RunningConfigurator(string[] mainArguments = null, System.Globalization.CultureInfo culture = null)
 		{
 			// Forms that earlier tests left on threads that no longer run them (a menu's hidden sync
 			// form): the window's syncing ends with the first open form, which must be the window.
@@ -54,6 +55,14 @@ namespace Tests
 			{
 				try
 				{
+					if (culture != null)
+						Thread.CurrentThread.CurrentCulture = culture;
+					if (mainArguments != null)
+					{
+						Application.Idle += (s, e) => { Form = Form ?? Application.OpenForms.OfType<ProductsUI>().FirstOrDefault(f => !f.InvokeRequired); loaded.Set(); };
+						typeof(SingletonApp).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { mainArguments });
+						return;
+					}
 					Form = new ProductsUI();
 					Form.Load += (s, e) => loaded.Set();
 					Application.Run(Form);
@@ -69,6 +78,7 @@ namespace Tests
 			thread.Start();
 			Assert.True(loaded.WaitOne(TimeSpan.FromSeconds(60)), "the main window did not load");
 			Assert.Null(failure);
+			Assert.NotNull(Form);
 		}
 
 		// Runs on the window's thread, as the user's clicks do.
@@ -136,6 +146,8 @@ namespace Tests
 				}
 				thread.Join(TimeSpan.FromSeconds(1));
 			}
+			// The platform the window was started for is a static of the program's.
+			ProductsUI.OutOfCommercePlatform = false;
 		}
 	}
 }

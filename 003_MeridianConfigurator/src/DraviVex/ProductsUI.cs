@@ -38,7 +38,10 @@ namespace MeridianConfigurator
 			this.DiscountVizibleOnMenu.Checked = flag;
 			decimal orderBlockProductFontSize = decimal.One;
 			decimal.TryParse(CurrentWebMenu.DocumentElement.GetAttribute("OrderBlockProductFontSize"), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.GetCultureInfo(1033), out orderBlockProductFontSize);
+			// Shown as loaded, not saved as a change.
+			OnLoadMenu = true;
 			this.OrderBlockProductFontSize.Value = orderBlockProductFontSize == decimal.Zero ? decimal.One : orderBlockProductFontSize;
+			OnLoadMenu = false;
 			string attribute = CurrentWebMenu.DocumentElement.GetAttribute("ProductFontFamilyName");
 			if (!string.IsNullOrEmpty(attribute))
 			{

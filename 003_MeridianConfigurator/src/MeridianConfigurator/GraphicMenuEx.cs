@@ -712,7 +712,7 @@ namespace MeridianConfigurator
             {
                 // Outside the platform with no backing object, the document is written back to the
                 // file it was loaded from.
-                GraphicMenuDoc.Save(GraphicMenuDoc.BaseURI.Replace("file:///",""));
+                GraphicMenuDoc.Save(new Uri(GraphicMenuDoc.BaseURI).LocalPath);
             }
          }
 

@@ -32,6 +32,8 @@ namespace MeridianConfigurator
             if (this.CurrentGraphicMenuEx != null)
             {
                 this.CurrentGraphicMenuEx.Save(true);
+                // The text menu's web menu is shown now (LoadGraphicMenu sets its own again).
+                this.CurrentGraphicMenuEx = null;
             }
             // The ingredient chooser preview needs WPF; where it is missing the web menu still loads.
             try
@@ -151,13 +153,15 @@ namespace MeridianConfigurator
                     }
                     return;
                 }
-                foreach (FileInfo menuFile in directoryInfo.GetFiles("*.xml", SearchOption.AllDirectories))
+                // The layouts are kept beside the price list (see below); only the price list's own is shown.
+                foreach (FileInfo menuFile in new FileInfo(new Uri(priceListDoc.BaseURI).LocalPath).Directory.GetFiles("*.xml", SearchOption.AllDirectories))
                 {
                     this.CurrentWebMenu = new XmlDocument();
                     try
                     {
                         this.CurrentWebMenu.Load(menuFile.FullName);
-                        if (this.CurrentWebMenu.DocumentElement.Attributes.GetNamedItem("ProductFontFamilyName") == null)
+                        if (this.CurrentWebMenu.DocumentElement.Attributes.GetNamedItem("ProductFontFamilyName") == null
+                            || this.CurrentWebMenu.DocumentElement.GetAttribute("MeridianPriceListOID") != priceListDoc.DocumentElement.GetAttribute("MeridianPriceListOID"))
                         {
                             this.CurrentWebMenu = null;
                             continue;

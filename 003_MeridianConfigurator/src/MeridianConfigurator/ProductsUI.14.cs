@@ -409,15 +409,15 @@ namespace MeridianConfigurator
             return category;
         }
         /// <summary>
-        /// When the selected node belongs to another price list document, the menu tied to that
-        /// document is loaded first. The product map is always built from the root category so it
-        /// covers the whole tree.
+        /// When the selected node belongs to another price list document, or a graphic menu was
+        /// shown, the menu tied to that document is loaded first. The product map is always built
+        /// from the root category so it covers the whole tree.
         /// </summary>
         private void OnPriceListNodeChaned(object sender, TreeViewEventArgs e)
         {
             if (e.Node is CategoryTreeNode && (e.Node as CategoryTreeNode).Category != null)
             {
-                if ((e.Node as CategoryTreeNode).Category.CategoryElement.OwnerDocument != CurrentpriceList)
+                if ((e.Node as CategoryTreeNode).Category.CategoryElement.OwnerDocument != CurrentpriceList || CurrentGraphicMenuEx != null)
                 {
                     LoadPriceListWebMenu((e.Node as CategoryTreeNode).Category.CategoryElement.OwnerDocument);
                 }
@@ -427,7 +427,7 @@ namespace MeridianConfigurator
             if (e.Node is ProductTreeNode)
             {
                  LoadPriceListProductsMaps(GetRootCategory((e.Node as ProductTreeNode).Product.Category));
-                if ((e.Node as ProductTreeNode).Product.ProductElement.OwnerDocument != CurrentpriceList)
+                if ((e.Node as ProductTreeNode).Product.ProductElement.OwnerDocument != CurrentpriceList || CurrentGraphicMenuEx != null)
                 {
                     LoadPriceListWebMenu((e.Node as ProductTreeNode).Product.ProductElement.OwnerDocument);
                 }
@@ -435,7 +435,7 @@ namespace MeridianConfigurator
 
             if (e.Node is IngredientTreeNode)
             {
-                if ((e.Node as IngredientTreeNode).Ingredient.IngredientElement.OwnerDocument != CurrentpriceList)
+                if ((e.Node as IngredientTreeNode).Ingredient.IngredientElement.OwnerDocument != CurrentpriceList || CurrentGraphicMenuEx != null)
                 {
                     LoadPriceListWebMenu((e.Node as IngredientTreeNode).Ingredient.IngredientElement.OwnerDocument);
                 }

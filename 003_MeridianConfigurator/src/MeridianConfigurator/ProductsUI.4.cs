@@ -189,7 +189,7 @@ namespace MeridianConfigurator
                     MessageBox.Show(msg, "Zaldavex Software :" + Cultures[LanguageSel.SelectedIndex].ThreeLetterISOLanguageName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     LanguageSel.SelectedIndex = CurrentLangSelectionIndex;
                 }
-                var rk = CommerceSuite.AppRegistry.OpenSubKey("Software\\ZaldavexSoftware\\{" + UserInterfaceTranslator.ProductGuid.ToString() + "}");
+                var rk = CommerceSuite.AppRegistry.OpenSubKey("Software\\ZaldavexSoftware\\{" + UserInterfaceTranslator.ProductGuid.ToString() + "}", true);
                 if (rk != null)
                 {
                     rk.SetValue("Language", (new CultureInfo(LanguageSel.Text).ThreeLetterISOLanguageName));
@@ -200,6 +200,9 @@ namespace MeridianConfigurator
 
         public ProductsUI(bool outOfCommercePlatform)
         {
+            // As in ProductsUI(): the window's thread runs without the Windows Forms context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             OutOfCommercePlatform = outOfCommercePlatform;
             bool trial = SoftwareLock.Locker.CurrentAppLocker.IsLocked();
             int r = 0;
@@ -219,6 +222,8 @@ namespace MeridianConfigurator
                 try
                 {
                     LanguageSel.Visible = true;
+                    // Off the platform no sync loop uploads a menu: "Send pricelist" does.
+                    button1.Visible = true;
                     LanguageSel.BackColor = Color.FromArgb(231, 231, 231);
                     int selectedindex = -1;
                     int j = 0;

@@ -639,7 +639,8 @@ namespace MeridianConfigurator
 								xmlDocument = new XmlDocument();
 								xmlDocument.Load(path);
 							}
-							priceListEx.PriceListXML = xmlDocument.OuterXml;
+							// The document read from the file keeps its path for the menu's web menu and shop data.
+							priceListEx.MenuCategory = new Category(xmlDocument, null, priceListEx);
 							priceListEx.FilePath = path;
 							// A menu whose XML yields no category is still added to PriceLists but
 							// gets no tree node.

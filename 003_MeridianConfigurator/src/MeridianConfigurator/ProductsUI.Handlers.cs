@@ -673,6 +673,18 @@ namespace MeridianConfigurator
         }
 
         /// <summary>
+        /// Sends the selected graphic menu to the menu server; the button shows off the platform.
+        /// </summary>
+        private void SendMenuBtn_Click(object sender, EventArgs e)
+        {
+            GraphicMenuTreeNode graphicMenuNode = ProductsTree.SelectedNode as GraphicMenuTreeNode;
+            if (graphicMenuNode != null)
+            {
+                graphicMenuNode.GraphicMenuEx.TransferGraphicMenu();
+            }
+        }
+
+        /// <summary>
         /// Brings the selected menu's products into the host, as the Sync menu does.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)

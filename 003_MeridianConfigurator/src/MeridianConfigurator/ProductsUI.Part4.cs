@@ -734,6 +734,7 @@ namespace MeridianConfigurator
             this.SendMenuBtn.TabIndex = 18;
             this.SendMenuBtn.Text = "Send menu";
             this.SendMenuBtn.UseVisualStyleBackColor = true;
+            this.SendMenuBtn.Click += new System.EventHandler(this.SendMenuBtn_Click);
             // 
             // SignInBtn
             // 
