@@ -112,16 +112,7 @@ namespace Tests
 		private static void ClickMenu(RunningConfigurator c, TreeNode node, string item)
 		{
 			Assert.Contains(item, ContextMenu(c, node));
-			var done = new ManualResetEvent(false);
-			Exception failure = null;
-			c.Form.BeginInvoke(new Action(() =>
-			{
-				try { Control<ContextMenuStrip>(c, "TreeMenu").Items.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick(); }
-				catch (Exception ex) { failure = ex; }
-				finally { done.Set(); }
-			}));
-			Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), item + " did not return");
-			Assert.Null(failure);
+			c.Click(() => Control<ContextMenuStrip>(c, "TreeMenu").Items.OfType<ToolStripMenuItem>().First(i => i.Text == item).PerformClick(), item);
 		}
 
 		// Answers the boxes and dialogs that the window opens next, one answer each in turn, from
@@ -251,7 +242,8 @@ namespace Tests
 						((PriceSelectionList)dialog).ListBox.SelectedIndex = 1;
 						return DialogResult.None;
 					});
-					c.Ui(() => Control<Button>(c, "SelectVATBtn").PerformClick());
+					Button selectVat = Control<Button>(c, "SelectVATBtn");
+					c.Click(() => selectVat.PerformClick(), "\"...\"");
 					Assert.Equal("24", c.Ui(() => Control<TextBox>(c, "Vat").Text));
 					Select(c, EditNode(c, "Starters"));
 

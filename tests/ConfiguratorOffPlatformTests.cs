@@ -170,7 +170,10 @@ namespace Tests
 					Steps.Controls(f).OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
 					Steps.Press(f, "Open");
 				} : (Action)null))
-					c.Ui(() => Find<Button>(c, "ChooseIntro").PerformClick());
+				{
+					Button choose = Find<Button>(c, "ChooseIntro");
+					c.Click(() => choose.PerformClick(), "the intro picture");
+				}
 				Assert.NotNull(c.Ui(() => Find<PictureBox>(c, "IntroPicture").Image));
 
 				WebMenuConfigTests.SetOpeningHours(c, Find<Button>(c, "OpenTime"));

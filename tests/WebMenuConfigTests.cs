@@ -311,7 +311,7 @@ namespace Tests
 				return null;
 			}))
 			{
-				c.Ui(() => openTime.PerformClick());
+				c.Click(() => openTime.PerformClick(), "Opening hours");
 				Assert.Equal(new[] { "Check confirm password" }, answers.Messages);
 			}
 			// With a password kept, a wrong one is refused and a cancel changes nothing.
@@ -328,7 +328,7 @@ namespace Tests
 				};
 			}))
 			{
-				c.Ui(() => openTime.PerformClick());
+				c.Click(() => openTime.PerformClick(), "Opening hours");
 				Assert.Equal(new[] { "Invalid password" }, answers.Messages);
 			}
 		}

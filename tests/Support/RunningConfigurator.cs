@@ -92,6 +92,22 @@ namespace Tests
 			Form.Invoke(work);
 		}
 
+		// A click on the window's thread; a click whose dialog is not answered fails the test
+		// instead of waiting for ever.
+		public void Click(Action click, string what)
+		{
+			var done = new ManualResetEvent(false);
+			Exception failure = null;
+			Form.BeginInvoke(new Action(() =>
+			{
+				try { click(); }
+				catch (Exception ex) { failure = ex; }
+				finally { done.Set(); }
+			}));
+			Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), what + " did not return");
+			Assert.Null(failure);
+		}
+
 		// The tree's nodes, depth first, as their texts.
 		public string[] TreeTexts()
 		{
