@@ -81,12 +81,6 @@ namespace Tests
 			});
 		}
 
-		// A click on a node.
-		private static void Select(RunningConfigurator c, TreeNode node)
-		{
-			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
-		}
-
 		private static T Control<T>(RunningConfigurator c, string name)
 		{
 			return (T)typeof(ProductsUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(c.Form);
@@ -174,14 +168,14 @@ namespace Tests
 				StoreLunchWithEditCopy();
 				using (var c = Start())
 				{
-					Select(c, EditNode(c, "Starters", "Soup"));
+					Steps.Select(c, EditNode(c, "Starters", "Soup"));
 					c.Ui(() =>
 					{
 						Control<TextBox>(c, "ProductName").Text = "Tomato soup ";
 						Control<TextBox>(c, "ProductPrice").Text = "5.5";
 						Control<TextBox>(c, "ProductNote").Text = "hot";
 					});
-					Select(c, EditNode(c, "Starters"));
+					Steps.Select(c, EditNode(c, "Starters"));
 					c.Ui(() =>
 					{
 						Control<TextBox>(c, "CategoryName").Text = "Soups";
@@ -189,19 +183,19 @@ namespace Tests
 						Control<CheckBox>(c, "HideInternet").Checked = true;
 						Control<TextBox>(c, "CategoryDiscount").Text = "10";
 					});
-					Select(c, EditNode(c, "Soups", "Tomato soup", "Croutons"));
+					Steps.Select(c, EditNode(c, "Soups", "Tomato soup", "Croutons"));
 					c.Ui(() =>
 					{
 						Control<TextBox>(c, "IngredientName").Text = "Bread";
 						Control<TextBox>(c, "IngrPrice").Text = "0.7";
 					});
-					Select(c, EditNode(c, "Soups", "Size"));
+					Steps.Select(c, EditNode(c, "Soups", "Size"));
 					c.Ui(() => Control<TextBox>(c, "AttributeName").Text = "Bowl");
 					// With a translation language chosen, the name goes in as the translation.
-					Select(c, EditNode(c, "Soups", "Tomato soup"));
+					Steps.Select(c, EditNode(c, "Soups", "Tomato soup"));
 					c.Ui(() => Control<ComboBox>(c, "TranslationLanguage").SelectedItem = "Greek");
 					c.Ui(() => Control<TextBox>(c, "ProductName").Text = "Σούπα");
-					Select(c, EditNode(c));
+					Steps.Select(c, EditNode(c));
 
 					XmlDocument stored = StoredMenu(databases, MenuID + "_edit");
 					var category = (XmlElement)stored.SelectSingleNode("/Menu/Category[name='Soups']");
@@ -236,7 +230,7 @@ namespace Tests
 				}).ToArray();
 				using (var c = Start())
 				{
-					Select(c, EditNode(c, "Starters", "Soup"));
+					Steps.Select(c, EditNode(c, "Starters", "Soup"));
 					WhenDialogsOpen(c, dialog =>
 					{
 						((PriceSelectionList)dialog).ListBox.SelectedIndex = 1;
@@ -245,7 +239,7 @@ namespace Tests
 					Button selectVat = Control<Button>(c, "SelectVATBtn");
 					c.Click(() => selectVat.PerformClick(), "\"...\"");
 					Assert.Equal("24", c.Ui(() => Control<TextBox>(c, "Vat").Text));
-					Select(c, EditNode(c, "Starters"));
+					Steps.Select(c, EditNode(c, "Starters"));
 
 					var product = (XmlElement)StoredMenu(databases, MenuID + "_edit").SelectSingleNode("//product[name='Soup']");
 					Assert.Equal("24", product.GetAttribute("Vat"));

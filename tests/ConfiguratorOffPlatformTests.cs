@@ -95,11 +95,6 @@ namespace Tests
 			});
 		}
 
-		private static void Select(RunningConfigurator c, TreeNode node)
-		{
-			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
-		}
-
 		private static T Find<T>(RunningConfigurator c, string name) where T : Control
 		{
 			return c.Ui(() => c.Form.Controls.Find(name, true).OfType<T>().First());
@@ -126,13 +121,13 @@ namespace Tests
 		{
 			using (var c = Start())
 			{
-				Select(c, Node(c, "Lunch- Edit", "Starters", "Soup"));
+				Steps.Select(c, Node(c, "Lunch- Edit", "Starters", "Soup"));
 				c.Ui(() =>
 				{
 					c.Form.Controls.Find("ProductName", true)[0].Text = "Fish soup";
 					c.Form.Controls.Find("ProductPrice", true)[0].Text = "6.5";
 				});
-				Select(c, Node(c, "Lunch- Edit"));
+				Steps.Select(c, Node(c, "Lunch- Edit"));
 				Assert.Contains("<name>Fish soup</name>", File.ReadAllText(Path.Combine(Folder, textMenu + "_1.xml")));
 
 				c.Ui(() => Find<Button>(c, "button1").PerformClick());
@@ -153,8 +148,8 @@ namespace Tests
 			using (var c = Start())
 			{
 				// The menu's graphic menu shown first.
-				Select(c, Node(c, "Graphic Menus", "Board - Edit"));
-				Select(c, Node(c, "Lunch- Edit"));
+				Steps.Select(c, Node(c, "Graphic Menus", "Board - Edit"));
+				Steps.Select(c, Node(c, "Lunch- Edit"));
 				c.Ui(() =>
 				{
 					TabPage page = Find<TabPage>(c, "LorvizoInfo");
@@ -194,7 +189,7 @@ namespace Tests
 		{
 			using (var c = Start())
 			{
-				Select(c, Node(c, "Lunch- Edit"));
+				Steps.Select(c, Node(c, "Lunch- Edit"));
 				c.Ui(() =>
 				{
 					Find<TextBox>(c, "OrderBlockLeftMargin").Text = "12";
@@ -206,7 +201,7 @@ namespace Tests
 			Assert.Contains("OrderBlockProductFontSize=\"1.25\"", File.ReadAllText(Path.Combine(Folder, "WebMenu.xml")));
 			using (var c = Start())
 			{
-				Select(c, Node(c, "Lunch- Edit"));
+				Steps.Select(c, Node(c, "Lunch- Edit"));
 				Assert.Equal("12", c.Ui(() => Find<TextBox>(c, "OrderBlockLeftMargin").Text));
 				Assert.Equal("Fill", c.Ui(() => Find<ComboBox>(c, "OrderBlockStretchMode").Text));
 				Assert.Equal(1.25m, c.Ui(() => Find<NumericUpDown>(c, "OrderBlockProductFontSize").Value));
@@ -235,7 +230,7 @@ namespace Tests
 		{
 			using (var c = Start())
 			{
-				Select(c, Node(c, "Graphic Menus", "Board - Edit"));
+				Steps.Select(c, Node(c, "Graphic Menus", "Board - Edit"));
 				c.Ui(() => Find<Button>(c, "AddPageBtn").PerformClick());
 				Assert.True(c.Ui(() => Find<Button>(c, "SendMenuBtn").Visible));
 				c.Ui(() => Find<Button>(c, "SendMenuBtn").PerformClick());

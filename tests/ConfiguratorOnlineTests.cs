@@ -347,7 +347,13 @@ namespace Tests
 		{
 			TreeNode found = c.Node(node);
 			Assert.True(found != null, "no node " + node);
-			c.Ui(() => c.Form.ProductsTree.SelectedNode = found);
+			Select(c, found);
+		}
+
+		// A click on a node.
+		public static void Select(RunningConfigurator c, TreeNode node)
+		{
+			c.Ui(() => c.Form.ProductsTree.SelectedNode = node);
 		}
 
 		// Raises a handler of the window as its menu item does; a dialog it opens is answered by
