@@ -184,6 +184,43 @@ namespace Tests
 			File.Delete(picture);
 		}
 
+		// A second menu of the owner, "Brunch", beside Lunch: each keeps its own shop data.
+		[Fact]
+		public void TwoMenusOfTheOwnerKeepAndShowTheirOwnShopData()
+		{
+			Guid brunch = Guid.NewGuid();
+			Func<string, string> asBrunch = xml => xml.Replace(textMenu.ToString(), brunch.ToString()).Replace("Lunch", "Brunch");
+			Upload(false, brunch, "Brunch", asBrunch(Lunch("", "4")));
+			menus.MakeTextMenuEdit(brunch);
+			Upload(false, brunch, "Brunch- Edit", asBrunch(Lunch("_edit", "4")));
+			string[] names = { "Lunch", "Brunch" };
+			using (var c = Start())
+			{
+				c.WaitFor(() => Node(c, "Brunch- Edit") != null, "the second menu");
+				foreach (string name in names)
+				{
+					Steps.Select(c, Node(c, name + "- Edit"));
+					c.Ui(() =>
+					{
+						TabPage page = Find<TabPage>(c, "LorvizoInfo");
+						((TabControl)page.Parent).SelectedTab = page;
+						Find<TextBox>(c, "ShopName").Text = name + " Corner";
+					});
+				}
+				Steps.Select(c, Node(c, "Lunch- Edit"));
+				Assert.Equal("Lunch Corner", c.Ui(() => Find<TextBox>(c, "ShopName").Text));
+			}
+			var kept = Directory.GetFiles(Folder, "FoodServerData*.xml").Select(f => XDocument.Load(f).Root).ToDictionary(r => (string)r.Attribute("ShopName"), r => (string)r.Attribute("MeridianPriceListOID"));
+			Assert.Equal(new[] { textMenu, brunch }.Select(id => (string)XDocument.Load(Path.Combine(Folder, id + "_1.xml")).Root.Attribute("MeridianPriceListOID")), names.Select(name => kept[name + " Corner"]));
+			using (var c = Start())
+			{
+				c.WaitFor(() => Node(c, "Brunch- Edit") != null, "the second menu");
+				Steps.Select(c, Node(c, "Lunch- Edit"));
+				Steps.Select(c, Node(c, "Brunch- Edit"));
+				Assert.Equal("Brunch Corner", c.Ui(() => Find<TextBox>(c, "ShopName").Text));
+			}
+		}
+
 		[Fact]
 		public void TheOrderCheckSettingsOfAMenusWebMenuAreShownAgain()
 		{

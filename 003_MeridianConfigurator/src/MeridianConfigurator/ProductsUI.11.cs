@@ -51,6 +51,7 @@ namespace MeridianConfigurator
                 this.OnLoadMenu = true;
                 DirectoryInfo directoryInfo = new DirectoryInfo(this.FileFolder);
                 this.CurrentWebMenu = null;
+                this.CurrentFoodServerData = null;
                 this.CurrentPageElement = null;
                 this.StretchMode.SelectedIndex = 0;
                 this.OrderBlockStretchMode.SelectedIndex = 0;
