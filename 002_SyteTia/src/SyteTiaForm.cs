@@ -109,7 +109,10 @@ namespace SyteTia
             }
             fileName = path + @"\" + fileName;
             
-            DownloadFile(url, fileName);
+            if (!DownloadFile(url, fileName))
+            {
+                return;
+            }
             var arguments = $"AppConfigParameter=\"{path + @"\RegisterOnDB.xml"}\"";
             var psi = new ProcessStartInfo(fileName, arguments);
             var pi = Process.Start(psi);
@@ -275,7 +278,10 @@ namespace SyteTia
                 Directory.CreateDirectory(path);
             }
 
-            DownloadFile(url, path + @"\" + fileName);
+            if (!DownloadFile(url, path + @"\" + fileName))
+            {
+                return;
+            }
 
             if (xElement.Attribute("DbCreation") != null && xElement.Attribute("DbCreation").Value == "1")
             {
@@ -315,6 +321,11 @@ namespace SyteTia
                     {
                         Thread.Sleep(100);
                     }
+                    if (DownloadFileFailed)
+                    {
+                        File.Delete(filePath);
+                        return false;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -327,6 +338,7 @@ namespace SyteTia
 
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            DownloadFileFailed = e.Error != null || e.Cancelled;
             WaitFile = false;
         }
         private bool CompareInternetToLocalFile(string webAddress, string saveAs)
@@ -971,6 +983,8 @@ namespace SyteTia
         private XDocument ProductsDocument;
 
         private bool WaitFile;
+
+        private bool DownloadFileFailed;
 
 
         private string CurrentDownloadFileName;
