@@ -703,6 +703,7 @@ namespace MeridianConfigurator
                 CurrentPageElement.OwnerDocument.DocumentElement.SetAttribute("ExitOrderItemViewBackGroundImageID", imageID);
                 ShowPage();
             }
+            SaveWebMenu();
         }
 
         private void label55_Click(object sender, EventArgs e)
@@ -756,6 +757,7 @@ namespace MeridianConfigurator
                 CurrentPageElement.OwnerDocument.DocumentElement.SetAttribute("OrderTheItemBackGroundImageID", imageID);
                 ShowPage();
             }
+            SaveWebMenu();
         }
     }
 
