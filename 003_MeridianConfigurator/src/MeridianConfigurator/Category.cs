@@ -53,9 +53,7 @@ namespace MeridianConfigurator
             {
                 XmlElement discountsElement = CategoryElement.SelectSingleNode("Discounts") as XmlElement;
                 List<XmlElement> ret = new List<XmlElement>();
-                if (discountsElement == null)
-                    return ret;
-
+                if (discountsElement != null)
                 foreach (XmlElement discountEl in discountsElement.ChildNodes)
                 {
                     ret.Add(discountEl);
@@ -102,9 +100,7 @@ namespace MeridianConfigurator
             {
                 XmlElement discountsElement = CategoryElement.SelectSingleNode("Discounts") as XmlElement;
                 List<XmlElement> ret = new List<XmlElement>();
-                if (discountsElement == null)
-                    return ret;
-
+                if (discountsElement != null)
                 foreach (XmlElement discountEl in discountsElement.ChildNodes)
                 {
                     ret.Add(discountEl);
@@ -366,7 +362,7 @@ namespace MeridianConfigurator
                 if (child.Name == "BlueColor")
                     iBlue = int.Parse(child.InnerText);
                 if (child.Name == "name")
-                    Name = child.InnerText;
+                    _Name = child.InnerText;
                 if (child.Name == "product")
                 {
                     Product product = new Product(this, child as XmlElement);
