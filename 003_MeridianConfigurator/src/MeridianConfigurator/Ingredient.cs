@@ -153,7 +153,7 @@ namespace MeridianConfigurator
                     
                     foreach (XmlNode node in IngredientElement.ChildNodes)
                     {
-                        if (node.Name == "name")
+                        if (node.Name == "name" && (LanguageContext.CurrentLanguageName == null || LanguageContext.CurrentLanguageName == IngredientElement.OwnerDocument.DocumentElement.GetAttribute("Locale")))
                         {
                             node.InnerText = value;
                             break;
