@@ -64,6 +64,9 @@ namespace MeridianConfigurator
 
 		private void newToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (_Category == null)
+				return;
+
 			// Adding is refused when some discounts of child categories are not this category's
 			// own, or when a parent category carries discounts this one would inherit.
 			if (_Category.Discounts.Count != _Category.AllDiscountsAndChilds.Count ||	//μερικη εκπτωσης
