@@ -425,6 +425,7 @@ namespace MeridianConfigurator
             {
                 OfferElement.RemoveChild(OfferElement.SelectNodes("OfferSection")[SectionPos]);
                 LoadData();
+                OfferElement.OwnerDocument.Save(OfferElement.OwnerDocument.BaseURI.Replace(@"file:///", ""));
             }
         }
 
@@ -461,10 +462,12 @@ namespace MeridianConfigurator
             {
                 var NewCategory = ((OfferElement.SelectNodes("OfferSection")[CategorySelectors.IndexOf((sender as System.Windows.Forms.Control).Parent as CategorySelectorUC)] as XmlElement).AppendChild(OfferElement.OwnerDocument.CreateElement("Category")) as XmlElement);
                 NewCategory.SetAttribute("Name", (sender as System.Windows.Forms.ComboBox).SelectedItem.ToString());
+                OfferElement.OwnerDocument.Save(OfferElement.OwnerDocument.BaseURI.Replace(@"file:///", ""));
                 return;
             }
 
             Category.SetAttribute("Name", (sender as System.Windows.Forms.ComboBox).SelectedItem.ToString());
+            OfferElement.OwnerDocument.Save(OfferElement.OwnerDocument.BaseURI.Replace(@"file:///", ""));
         }
 
         /// <summary>
@@ -552,13 +555,13 @@ namespace MeridianConfigurator
 
                 // i is now the count of sections. The selector right after the last section is
                 // enabled so a new section can be started there.
-                if(i < 6)
+                if(i < CategorySelectors.Count)
                 {
                     CategorySelectors[i].Enabled = true;
                 }
                 
-                // Selectors after that one, up to index 6, are disabled.
-                while(i < 6)
+                // Selectors after that one, up to the last selector, are disabled.
+                while(i < CategorySelectors.Count - 1)
                 {
                     i++;
                     CategorySelectors[i].Enabled = false;
