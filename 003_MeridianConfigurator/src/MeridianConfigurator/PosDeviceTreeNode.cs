@@ -43,7 +43,10 @@ namespace MeridianConfigurator
         internal void RemoveDevice(string deviceID)
         {
             // Removes every "id;" occurrence, e.g. "A;B;" minus "A" gives "B;".
-            Pos.AssignedDevices = Pos.AssignedDevices.Replace(deviceID + ";", "");
+            string list = ";" + Pos.AssignedDevices;
+            while (list.Contains(";" + deviceID + ";"))
+                list = list.Replace(";" + deviceID + ";", ";");
+            Pos.AssignedDevices = list.Substring(1);
             Pos.Update();
         }
 
