@@ -590,7 +590,7 @@ namespace MeridianConfigurator
                                         // from starting an upload on every pass.
                                         if ((menuTimestamp.ToUniversalTime() - webMenuTimestamp.ToUniversalTime()).TotalSeconds > 2)
                                         {
-                                            webMenuTimestamp = MeridianMenus.GetTextMenuTimestamp(new Guid(this.MenuCategory.XMLDocument.DocumentElement.GetAttribute("MenuID")));
+                                            webMenuTimestamp = MeridianMenus.GetTextMenuTimestamp(new Guid(OrgMenuID));
 
 
                                             this.MenuCategory.XMLDocument.DocumentElement.SetAttribute("Timestamp", DateTime.UtcNow.ToString(CultureInfo.GetCultureInfo(1033)));
@@ -717,7 +717,13 @@ namespace MeridianConfigurator
                                 SynchroForm.SavePriceList(this);
 
 
-                            this.SendReloadPriceList();
+                            try
+                            {
+                                this.SendReloadPriceList();
+                            }
+                            catch (Exception ex)
+                            {
+                            }
                         }
                         CurrentPriceListName = null;
                     }
