@@ -307,6 +307,8 @@ namespace MeridianConfigurator
 			if ( IngredientCategories.Contains( ingredient ) )
 			{
 				IngredientCategories.Remove( ingredient );
+				foreach ( Ingredient i in ingredient.Ingredients )
+					Ingredients.Remove( i );
 				ingredient.CategoryElement.ParentNode.RemoveChild( ingredient.CategoryElement );
 			}
 			ProductChangeTimeStamp = DateTime.UtcNow;
@@ -339,7 +341,7 @@ namespace MeridianConfigurator
 			// Truncates, not rounds, to two decimals: 12.349 becomes 1234.9, then 1234, then
 			// 12.34.
 			this.Price *= 100;
-			int roundPrice = (int)Price;
+			int roundPrice = (int)(decimal)Price;
 			this.Price = roundPrice / 100.0;
 
 			OID = (product as ISharePersistObj).IntOID;
@@ -409,8 +411,8 @@ namespace MeridianConfigurator
                 {
                     IngredientCategory category2 = new IngredientCategory(childElement, this);
                     IngredientCategories.Add(category2);
-                    // Categorised ingredients are also copied into the flat Ingredients list, so
-                    // GetIngredients returns them twice.
+                    // Categorised ingredients are also copied into the flat Ingredients list;
+                    // GetIngredients lists each of them once.
                     Ingredients.AddRange(category2.Ingredients);
                 }
             }
@@ -609,7 +611,8 @@ namespace MeridianConfigurator
 				foreach ( Ingredient i in c.Ingredients )
 				{
 					i.CategoryName = c.Name;
-					ret.Add( i );
+					if ( !ret.Contains( i ) )
+						ret.Add( i );
 				}
 			}
 			return ret;
@@ -750,7 +753,7 @@ namespace MeridianConfigurator
 				// Calling Name re-reads the XML, so while the two names match, GroupName follows
 				// the current translation.
 				if ( _Name == _GroupName && Name != _GroupName )
-					_GroupName = Name;
+					_GroupName = _Name;
 				return _GroupName;
 			}
 			// Always writes the default-language "name" element whatever the current language, and
