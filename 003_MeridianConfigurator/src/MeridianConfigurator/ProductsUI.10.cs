@@ -394,11 +394,10 @@ namespace MeridianConfigurator
                 // Category attribute counts as a product.
                 foreach (var xel in xDoc.Root.Descendants("Product").Where(x => (x.Attribute("Category") == null || x.Attribute("Category").Value != true.ToString())))
                 {
-                        // The dictionary indexer throws KeyNotFoundException when the menu holds a
-                        // UID that the price list lacks. Inside Task.Run that exception ends the
-                        // loop, and the save below never runs.
-                        var products = priceListProducts[xel.Attribute("UID").Value];
-                        if (products.Count > 0)
+                        // A UID that the menu holds but the price list lacks is skipped, so the
+                        // remaining products are still sent and the save below still runs.
+                        List<Product> products;
+                        if (priceListProducts.TryGetValue(xel.Attribute("UID").Value, out products) && products.Count > 0)
                         {
                             // Only the first product of a UID is sent. Any later duplicates of
                             // that UID from other categories are left out.
