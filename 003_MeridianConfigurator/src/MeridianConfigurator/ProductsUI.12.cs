@@ -428,14 +428,15 @@ namespace MeridianConfigurator
                             if (el.Name == "Image")
                             {
                                 Image im = this.ImageFromBase64String(el.GetAttribute("ImageData"));
-                                // The right column re-encodes every "jpg" or "gif" entry, whatever
-                                // its current format. Unlike the left column, a "gif" name is
+                                // The right column re-encodes every "gif" entry, whatever its
+                                // current format, and a "jpg" entry only when it is not already
+                                // JPEG. Unlike the left column, a "gif" name is
                                 // re-encoded as GIF here.
                                 if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "png" && !(im as Bitmap).RawFormat.Equals(ImageFormat.Png))
                                 {
                                     el.SetAttribute("ImageData", this.ImageToBase64String(im, ImageFormat.Png));
                                 }
-                                if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "jpg")
+                                if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "jpg" && !(im as Bitmap).RawFormat.Equals(ImageFormat.Jpeg))
                                 {
                                     el.SetAttribute("ImageData", this.ImageToBase64String(im, ImageFormat.Jpeg));
                                 }
