@@ -306,8 +306,8 @@ namespace MeridianConfigurator
                 }
                 else
                 {
-                    // Appending at the end stores no lg_catname, lg_name or lg_note copies.
-                    // Translations for such entries then fall back to the plain attributes.
+                    // Appending at the end stores the same lg_catname, lg_name and lg_note copies.
+                    // Translations for such entries are then found as for inserted entries.
                     Category categoryElement = MenuProduct.Category;
                     while (categoryElement.HideOnIndernet)
                         categoryElement = categoryElement.ParentCategory;
@@ -318,6 +318,26 @@ namespace MeridianConfigurator
                     element.SetAttribute("UID", MenuProduct.UID.ToString());
                     element.SetAttribute("CategoryName", categoryElement.Name);
                     element.SetAttribute("IngredientDescription", MenuProduct.Note);
+                    if (categoryElement.CategoryElement.SelectSingleNode("lg_name") != null)
+                    {
+                        var lgNameElement = element.OwnerDocument.CreateElement("lg_catname");
+                        lgNameElement.InnerXml = categoryElement.CategoryElement.SelectSingleNode("lg_name").InnerXml;
+                        element.AppendChild(lgNameElement);
+                    }
+                    var nameDescElement = MenuProduct.ProductElement.SelectSingleNode("lg_name") as XmlElement;
+                    if (nameDescElement != null)
+                    {
+                        var lgNameElement = element.OwnerDocument.CreateElement("lg_name");
+                        lgNameElement.InnerXml = nameDescElement.InnerXml;
+                        element.AppendChild(lgNameElement);
+                    }
+                    var ingrDescElement = MenuProduct.ProductElement.SelectSingleNode("lg_note") as XmlElement;
+                    if (ingrDescElement != null)
+                    {
+                        var lgNoteElement = element.OwnerDocument.CreateElement("lg_note");
+                        lgNoteElement.InnerXml = ingrDescElement.InnerXml;
+                        element.AppendChild(lgNoteElement);
+                    }
 
                     listView1.Items.Add(MenuProduct.GroupName).Tag = element;
 
@@ -691,10 +711,11 @@ namespace MeridianConfigurator
             {
                 SuspendProductDescriptionChange = true;
                 var productOriginalMenuId = productElement.OwnerDocument.DocumentElement.GetAttribute("MeridianPriceListOID");
-                // The menu's price list UID must parse as a GUID. The price list whose OrgMenuID
+                // The menu's price list UID is parsed as a GUID. The price list whose OrgMenuID
                 // matches it supplies the original locale. If none matches, orgLanguage stays
                 // empty.
-                var originalLocale = new Guid(productOriginalMenuId);
+                var originalLocale = Guid.Empty;
+                Guid.TryParse(productOriginalMenuId, out originalLocale);
                 string orgLanguage = "";
 
                 foreach (var pl in PriceLists)
