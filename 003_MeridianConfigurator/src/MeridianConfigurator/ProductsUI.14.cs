@@ -113,23 +113,23 @@ namespace MeridianConfigurator
 
             if (offerTree != null)
             {
-                if (listView1.SelectedIndices.Count > 0)
+                if (listView2.SelectedIndices.Count > 0)
                 {
                     newProdElement = CurrentPageElement.ChildNodes[1].InsertBefore(
                                      CurrentWebMenu.CreateElement("Product"),
-                                     CurrentPageElement.ChildNodes[0].ChildNodes[listView1.SelectedIndices[0]]) as XmlElement;
+                                     CurrentPageElement.ChildNodes[1].ChildNodes[listView2.SelectedIndices[0]]) as XmlElement;
                     newProdElement.SetAttribute("Name", offerTree.OfferElement.GetAttribute("Description"));
                     newProdElement.SetAttribute("OID", "0");
                     newProdElement.SetAttribute("UID", offerTree.OfferElement.GetAttribute("UID"));
                     // Offer entries carry OID "0". Offer="True" tells them apart from products,
                     // and they are identified by the offer's UID.
                     newProdElement.SetAttribute("Offer", true.ToString());
-                    listView1.Items.Insert(listView1.SelectedIndices[0], product.GroupName).Tag = newProdElement;
+                    listView2.Items.Insert(listView2.SelectedIndices[0], offerTree.OfferElement.GetAttribute("Description")).Tag = newProdElement;
                 }
                 else
                 {
-                    Category cat = product.Category;
-                    for (; cat.HideOnIndernet; cat = cat.ParentCategory)
+                    Category cat = product?.Category;
+                    for (; cat != null && cat.HideOnIndernet; cat = cat.ParentCategory)
                     { }
 
                     newProdElement = CurrentPageElement.ChildNodes[1].AppendChild(
@@ -139,7 +139,7 @@ namespace MeridianConfigurator
                     newProdElement.SetAttribute("UID", offerTree.OfferElement.GetAttribute("UID"));
                     newProdElement.SetAttribute("Offer", true.ToString());
 
-                    listView1.Items.Add(product.GroupName).Tag = newProdElement;
+                    listView2.Items.Add(offerTree.OfferElement.GetAttribute("Description")).Tag = newProdElement;
 
                 }
 
