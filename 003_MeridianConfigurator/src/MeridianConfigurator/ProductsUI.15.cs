@@ -654,8 +654,8 @@ namespace MeridianConfigurator
 					label.ForeColor = System.Drawing.Color.FromArgb(fontChooser.FontColor.A, fontChooser.FontColor.R, fontChooser.FontColor.G, fontChooser.FontColor.B);
 
 					this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontFamilyName", fontChooser.SelectedFontFamily.Source);
-					// Divided here at write time, for example 17 gives 10. The height measured at
-					// line 550 uses the undivided size.
+					// Divided here at write time, for example 17 gives 10. The height measured
+					// below uses the same divided size.
 					this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontSize", (fontChooser.SelectedFontSize / 1.7).ToString(CultureInfo.GetCultureInfo("en-US").NumberFormat));
 					this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontColor", label.ForeColor.ToArgb().ToString());
 					this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontWeight", fontChooser.SelectedFontWeight.ToOpenTypeWeight().ToString(CultureInfo.GetCultureInfo("en-US").NumberFormat));
@@ -680,7 +680,7 @@ namespace MeridianConfigurator
 						this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontFileName", fileInfo.Name);
 					}
 
-					var fText = new FormattedText("ABC", System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, new System.Windows.Media.Typeface(fontChooser.SelectedFontFamily, fontChooser.SelectedFontStyle, fontChooser.SelectedFontWeight, fontChooser.SelectedFontStretch), fontChooser.SelectedFontSize, new SolidColorBrush(System.Windows.Media.Color.FromArgb(label.ForeColor.A, label.ForeColor.R, label.ForeColor.G, label.ForeColor.B)));
+					var fText = new FormattedText("ABC", System.Globalization.CultureInfo.CurrentCulture, System.Windows.FlowDirection.LeftToRight, new System.Windows.Media.Typeface(fontChooser.SelectedFontFamily, fontChooser.SelectedFontStyle, fontChooser.SelectedFontWeight, fontChooser.SelectedFontStretch), fontChooser.SelectedFontSize / 1.7, new SolidColorBrush(System.Windows.Media.Color.FromArgb(label.ForeColor.A, label.ForeColor.R, label.ForeColor.G, label.ForeColor.B)));
 					this.CurrentWebMenu.DocumentElement.SetAttribute("CategoryFontHeigh", fText.Height.ToString(CultureInfo.GetCultureInfo("en-US").NumberFormat));
 					this.SaveWebMenu();
 				}
