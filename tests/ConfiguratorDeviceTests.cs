@@ -32,9 +32,11 @@ namespace Tests
 					((ISharePersistObj)seriesB).Update();
 					receipts.AddSeries(seriesB);
 				}
-				// A card terminal made with the tree's new-terminal item and never assigned.
+				// A card terminal made with the tree's new-terminal item, assigned only to another
+				// device whose id ends with this device's id.
 				var till = new SALESAPPREGLib.Pos();
 				till.Name = "Till";
+				till.AssignedDevices = "old-tablet-7;";
 				till.Update();
 				Steps.Reopen(host);
 				IMeridianMenus menus = Steps.MenuServer();

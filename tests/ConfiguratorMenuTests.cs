@@ -195,6 +195,8 @@ namespace Tests
 					Steps.Select(c, EditNode(c, "Soups", "Tomato soup"));
 					c.Ui(() => Control<ComboBox>(c, "TranslationLanguage").SelectedItem = "Greek");
 					c.Ui(() => Control<TextBox>(c, "ProductName").Text = "Σούπα");
+					// A price box left empty keeps the product's price.
+					c.Ui(() => Control<TextBox>(c, "ProductPrice").Text = "");
 					Steps.Select(c, EditNode(c));
 
 					XmlDocument stored = StoredMenu(databases, MenuID + "_edit");

@@ -78,8 +78,8 @@ namespace MeridianConfigurator
                 PosDevicesTreeNode aproductionPlaces = null;
 
                 // AssignedDevices is a string of device IDs each followed by ';'. The ID is
-                // matched with its terminator, for example "7;" for device 7.
-                if (node.Pos.AssignedDevices.Contains(meridiantDevice.MeridianDevice.DeviceID + ";"))
+                // matched whole, for example ";7;" for device 7, so "17;" does not match.
+                if ((";" + node.Pos.AssignedDevices).Contains(";" + meridiantDevice.MeridianDevice.DeviceID + ";"))
                 {
                     if (aproductionPlaces == null)
                     {
@@ -141,10 +141,16 @@ namespace MeridianConfigurator
 
             using (HttpClient client = new HttpClient())
             {
-                var response = client.PostAsync(new Uri(Locker.ZaldavexApplicationServerUrl + "menus/TranslateMenus"),new StringContent(Data, Encoding.UTF8, "application/json"));
-                response.Wait();
+                try
+                {
+                    var response = client.PostAsync(new Uri(Locker.ZaldavexApplicationServerUrl + "menus/TranslateMenus"),new StringContent(Data, Encoding.UTF8, "application/json"));
+                    response.Wait();
 
-                var result = response.Result;
+                    var result = response.Result;
+                }
+                catch (Exception ex)
+                {
+                }
             }
         }
 
@@ -351,9 +357,9 @@ namespace MeridianConfigurator
                         double price;
                         int GroupNum;
 
-                        // TryParse is used only for the change test and yields 0 for unparsable
-                        // text. The assignments below use Convert, which throws FormatException on
-                        // the same text. The exception is not caught in Save.
+                        // TryParse yields 0 for unparsable text. The group assignment below uses
+                        // Convert, which throws FormatException on the same text. The exception is
+                        // not caught in Save.
                         double.TryParse(IngrPrice.Text, out price);
                         int.TryParse(GroupBox.Text, out GroupNum);
 
@@ -367,7 +373,7 @@ namespace MeridianConfigurator
 
                             ingredint.Name = IngredientName.Text;
                             item.Text = IngredientName.Text;
-                            ingredint.Price = Convert.ToDouble(IngrPrice.Text);
+                            ingredint.Price = price;
                             item.SubItems[1].Text = ingredint.Price.ToString();
 
                             ingredint.Selected = IngrSelection.Checked;
@@ -424,9 +430,11 @@ namespace MeridianConfigurator
                     {
                         string name = ProductName.Text.Trim();
                         // Price and VAT are converted unconditionally, even when nothing changed.
-                        // Text that is empty or not a number throws here.
-                        double price = Convert.ToDouble(ProductPrice.Text);
-                        double vat = Convert.ToDouble(Vat.Text);
+                        // Text that is empty or not a number keeps the product's current value.
+                        double price;
+                        double vat;
+                        if (!double.TryParse(ProductPrice.Text, out price)) price = prodnode.Product.Price;
+                        if (!double.TryParse(Vat.Text, out vat)) vat = prodnode.Product.Vat;
                         bool blockDiscount = this.BlockDiscount.Checked;
                         string note = this.ProductNote.Text;
 
@@ -734,7 +742,7 @@ namespace MeridianConfigurator
                 }
                 if (ProductsTree.SelectedNode is IngredientTreeNode)
                 {
-                    productsDoc = (PrevSelTreeNode as IngredientTreeNode).Ingredient.IngredientElement.OwnerDocument;
+                    productsDoc = (ProductsTree.SelectedNode as IngredientTreeNode).Ingredient.IngredientElement.OwnerDocument;
                 }
 
                 // When the selected node is none of the listed types, nothing is checked and the
