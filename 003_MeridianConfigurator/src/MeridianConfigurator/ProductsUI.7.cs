@@ -184,7 +184,7 @@ namespace MeridianConfigurator {
                             for (int i = 0; i != RPriceListT.Count(); i++)
                             {
                                 PriceListEx RPriceListN = (RPriceListT.Item(i + 1) as RPriceList).PriceListEx as PriceListEx;
-                                if (RPriceListN != null && RPriceListN.GetProduct(RMaterialProductT.Item(1) as RMaterialProduct) != productObject.Product)
+                                if (RPriceListN != null && RPriceListN.GetProduct(RMaterialProductT.Item(1) as RMaterialProduct) != null && RPriceListN.GetProduct(RMaterialProductT.Item(1) as RMaterialProduct) != productObject.Product)
                                     deleteProduct = false;
                             }
                             if (deleteProduct)
