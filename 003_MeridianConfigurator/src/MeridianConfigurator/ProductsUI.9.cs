@@ -457,7 +457,7 @@ namespace MeridianConfigurator
                     ShareItemForm shareItemForm = new ShareItemForm();
                     shareItemForm.GrandAccessTextBox.Text = grandAccessUser;
 
-                    shareItemForm.ShowDialog();
+                    if (shareItemForm.ShowDialog() == DialogResult.Cancel) return;
 
                     if (!string.IsNullOrWhiteSpace(shareItemForm.GrandAccessTextBox.Text))
                     {
