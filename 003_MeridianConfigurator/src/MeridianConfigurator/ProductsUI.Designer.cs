@@ -416,7 +416,7 @@ namespace MeridianConfigurator
                                 HideInternet.Checked = false;
 
                             }
-                            ProductsDoc = categorynode.Category.CategoryElement.OwnerDocument;
+                            ProductsDoc = categorynode.Category.CategoryElement != null ? categorynode.Category.CategoryElement.OwnerDocument : categorynode.Category.XMLDocument;
                             double discount = 0;
                             double.TryParse(ProductsDoc.DocumentElement.GetAttribute("Discount"), out discount);
 
@@ -541,7 +541,7 @@ namespace MeridianConfigurator
             CategoryTreeNode catnode = PrevSelTreeNode as CategoryTreeNode;
             ProductTreeNode prodnode = PrevSelTreeNode as ProductTreeNode;
 
-            if (catnode != null)
+            if (catnode != null && catnode.Category != null)
             {
                 Category cat = catnode.Category.NewSubCategory();
                 this.CheckOffers();
@@ -578,7 +578,7 @@ namespace MeridianConfigurator
         private void NewProduct_Click(object sender, EventArgs e)
         {
             CategoryTreeNode catnode = PrevSelTreeNode as CategoryTreeNode;
-            if (catnode != null)
+            if (catnode != null && catnode.Category != null)
             {
                 Product prod = catnode.Category.NewProduct();
                 ProductTreeNode newprod = new ProductTreeNode(prod, this);
