@@ -143,6 +143,8 @@ namespace MeridianConfigurator
                 // (12 seconds) since the last pass.
                 if ((System.DateTime.Now - timestamp).TotalMinutes > 0.2)
                 {
+                    if (MeridianRoomDoc.Root == null)
+                        continue;
                     // Before each sync pass, this brings the native tables into line with the
                     // layout.
                     SynchroForm.UpdateNativeTables(this);
@@ -154,6 +156,7 @@ namespace MeridianConfigurator
                         // A room with no Timestamp has never been synced, so it is uploaded
                         // straight away, with no quiet-window check.
                         TransferMeridianRoom();
+                        if (TransferAnswered)
                         try
                         {
                             var stamp = MeridianMenus.GetMeridianRoomTimestamp(new Guid(MeridianRoomDoc.Root.GetAttribute("RoomID")));
@@ -192,6 +195,7 @@ namespace MeridianConfigurator
                             {
                                 TransferMeridianRoom();
 
+                                if (TransferAnswered)
                                 try
                                 {
                                     var stamp2 = MeridianMenus.GetMeridianRoomTimestamp(new Guid(MeridianRoomDoc.Root.GetAttribute("RoomID")));
@@ -255,6 +259,8 @@ namespace MeridianConfigurator
                         {
                             string content = DesignerItem.Element("Content").Value;
                             XElement xelement = (XElement.Parse(DesignerItem.Element("Content").Value));
+                            if (xelement.Attribute("TableNumber") == null)
+                                continue;
                             string tableName = xelement.GetAttribute("TableName");
 
                             int resNumber = int.Parse(xelement.GetAttribute("TableNumber"));
@@ -315,10 +321,12 @@ namespace MeridianConfigurator
         static int bufferLength = 1024 * 16;
 
         static bool OnTransferMeridianRoom;
+        private bool TransferAnswered;
         private void TransferMeridianRoom()
         {
             // This flag is static, so only one room uploads at a time across all instances. A room
             // whose turn is skipped keeps its Timestamp and tries again on a later pass.
+            TransferAnswered = false;
             if (OnTransferMeridianRoom)
                 return;
             try
@@ -372,6 +380,7 @@ namespace MeridianConfigurator
                             if (!String.IsNullOrEmpty(result))
                             {
                                 MessageBox.Show(result);
+                                TransferAnswered = true;
                                 return;
                             }
                             firstBuff = false;
@@ -395,12 +404,14 @@ namespace MeridianConfigurator
                             if (!String.IsNullOrEmpty(result))
                             {
                                 MessageBox.Show(result);
+                                TransferAnswered = true;
                                 return;
                             }
 
 
                             buff = new byte[0];
                             MeridianMenus.FinalUpdateMeridianRoom(guid, this.Name, "", SoftwareLock.Locker.GetWebDeviceID(), LockerAppID, ProductsUI.CredentialID, buff, stamp);
+                            TransferAnswered = true;
                         }
                         else
                         {
@@ -409,6 +420,7 @@ namespace MeridianConfigurator
                             for (int i = 0; i < buff.Length; i++)
                                 buff[i] = fileBytes[totalLength++];
                             var result = MeridianMenus.FinalUpdateMeridianRoom(guid, this.Name, "", SoftwareLock.Locker.GetWebDeviceID(), LockerAppID, ProductsUI.CredentialID, buff, stamp);
+                            TransferAnswered = true;
 
                         }
                     }
@@ -606,7 +618,8 @@ namespace MeridianConfigurator
             var guid = new Guid(MeridianRoomDoc.Root.GetAttribute("RoomID"));
             // The sync thread is stopped first so it cannot upload the room again after it has
             // been deleted.
-            Thread.Abort();
+            if (Thread != null)
+                Thread.Abort();
             (RRoom as ISharePersistObj).Delete(1);
 
             MeridianMenus.DeleteMeridianRoom(guid, "", SoftwareLock.Locker.GetWebDeviceID(), LockerAppID, ProductsUI.CredentialID);
