@@ -86,7 +86,7 @@ namespace MeridianConfigurator
                         InputStr.Add(new_string);
                         // Replace drops every occurrence of the token from the remainder, not only
                         // the leading one.
-                        str = str.Replace(new_string, "");
+                        str = str.Replace(check_str, "");
                     }
                     else
                     {
@@ -143,7 +143,7 @@ namespace MeridianConfigurator
             }
            
             if (InputStr.Count == 0)
-                return str;
+                return NewFullText.Text;
 
             SpellNextWord();
 
