@@ -342,10 +342,13 @@ namespace MeridianConfigurator
                     if (fileList.Length == 1)
                     {
                         FileInfo CustomImageInfo = new FileInfo(fileList[0]);
-                        Image CustomImage = Image.FromFile(CustomImageInfo.FullName);
-                        if (CustomImage != null)
+                        using (FileStream CustomImageStream = File.OpenRead(CustomImageInfo.FullName))
+                        using (Image CustomImage = Image.FromStream(CustomImageStream, false, false))
                         {
-                            e.Effect = DragDropEffects.Copy;
+                            if (CustomImage != null)
+                            {
+                                e.Effect = DragDropEffects.Copy;
+                            }
                         }
                     }
                 }
