@@ -206,7 +206,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AnUnknownShopGetsNoMenuAndARangeThatIsNoNumberIsNotUploaded()
+		public void AnUnknownShopGetsNoMenuAndARangeThatIsNoNumberOrAnAddressNotFoundIsNotUploaded()
 		{
 			using (new HostDatabases())
 			using (var c = new RunningConfigurator())
@@ -227,6 +227,13 @@ namespace Tests
 				{
 					c.Ui(() => Find<Button>(dialog, "UpdateServersBtn").PerformClick());
 					Assert.Contains("Check Range", answers.Messages);
+				}
+				Assert.Equal(before, File.ReadAllBytes(priceList));
+				c.Ui(() => Find<TextBox>(dialog, "ShopAddress").Text = "");
+				using (var answers = new Answers(c.Form, f => null))
+				{
+					c.Ui(() => Find<Button>(dialog, "UpdateServersBtn").PerformClick());
+					Assert.Equal(new[] { "Check Address" }, answers.Messages);
 				}
 				Assert.Equal(before, File.ReadAllBytes(priceList));
 				c.Ui(() => dialog.Close());

@@ -395,6 +395,7 @@ namespace MeridianConfigurator
                 else
                 {
                     MessageBox.Show("Check Address");
+                    return;
                 }
                 MessageBox.Show("Επιτυχής αποστολή δεδομένων");
             }
