@@ -441,7 +441,7 @@ namespace MeridianConfigurator
             // false, and nothing changes.
             F.ShowDialog();
 
-            if (System.IO.File.Exists(F.FileName))
+            if (this.CurrentPageElement != null && System.IO.File.Exists(F.FileName))
             {
 
                 Image Pic = Image.FromFile(F.FileName);
@@ -518,7 +518,7 @@ namespace MeridianConfigurator
             // A cancelled dialog leaves FileName empty, so nothing is stored.
             F.ShowDialog();
 
-            if (System.IO.File.Exists(F.FileName))
+            if (this.CurrentPageElement != null && System.IO.File.Exists(F.FileName))
             {
 
                 Image Pic = Image.FromFile(F.FileName);
@@ -874,10 +874,11 @@ namespace MeridianConfigurator
         {
             if(this.CurrentWebMenu != null)
             { 
-              // The dialog result is not checked, so the stored value is whatever colour the
-              // dialog holds when it closes.
-              this.colorDialog1.ShowDialog();
-              this.CurrentWebMenu.DocumentElement.SetAttribute("ItemIngrViewBkgColor",this.colorDialog1.Color.ToArgb().ToString());
+              // The colour is stored only when the dialog closes with OK.
+              if (this.colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+              {
+                this.CurrentWebMenu.DocumentElement.SetAttribute("ItemIngrViewBkgColor",this.colorDialog1.Color.ToArgb().ToString());
+              };
               this.ShowPage();
             };
         }
