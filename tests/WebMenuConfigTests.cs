@@ -212,12 +212,16 @@ namespace Tests
 			using (var c = new RunningConfigurator())
 			{
 				var dialog = OpenDialog(c);
-				c.Ui(() =>
+				using (var answers = new Answers(c.Form, f => null))
 				{
-					Find<TextBox>(dialog, "DownLoadShop").Text = "nosuch" + shop;
-					Find<Button>(dialog, "GetMenuBtn").PerformClick();
-					Assert.Equal("nosuch" + shop, Find<TextBox>(dialog, "DownLoadShop").Text);
-				});
+					c.Ui(() =>
+					{
+						Find<TextBox>(dialog, "DownLoadShop").Text = "nosuch" + shop;
+						Find<Button>(dialog, "GetMenuBtn").PerformClick();
+						Assert.Equal("nosuch" + shop, Find<TextBox>(dialog, "DownLoadShop").Text);
+					});
+					Assert.Single(answers.Messages);
+				}
 				Assert.False(File.Exists(MenuFile("")));
 				GetMenu(c, dialog);
 				string priceList = Path.Combine(server.DataFolder, "foodservers", shop, "pricelist.zpl");

@@ -802,9 +802,9 @@ namespace MeridianConfigurator
                 // keeps the typed name.
                 DownLoadShop.Text = "";
             }
-            catch (Exception)
+            catch (Exception someEx)
             {
-
+                System.Windows.Forms.MessageBox.Show(someEx.Message);
             }
         }
 
