@@ -42,12 +42,21 @@ namespace MeridianConfigurator {
                     // product.
                     if (int.TryParse(commerceProduct.WCCode, out uid))
                     {
+                            try
+                            {
                             existingWCProduct = await  wc.Product.Get(uid);
                             // A product in the trash counts as missing, so a new product is added
                             // rather than the trashed one being updated.
                             if(existingWCProduct.status== "trash")
                             {
                                 existingWCProduct=null;
+                            }
+                            }
+                            catch (System.Exception)
+                            {
+                                // A product that can no longer be read counts as missing, so a
+                                // new product is added.
+                                existingWCProduct = null;
                             }
                     }
                 }
