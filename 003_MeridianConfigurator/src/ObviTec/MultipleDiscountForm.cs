@@ -70,7 +70,7 @@ namespace ObviTec
             string disDescription = disElement.GetAttribute("Description");
             DiscountList.Items.Add(disDescription).Tag = disElement;
 
-            disElement.OwnerDocument.Save(disElement.OwnerDocument.BaseURI.Replace("file:///", ""));
+            disElement.OwnerDocument.Save(new Uri(disElement.OwnerDocument.BaseURI).LocalPath);
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
