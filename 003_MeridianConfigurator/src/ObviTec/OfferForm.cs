@@ -383,6 +383,7 @@ namespace ObviTec
       {
         OfferElement.RemoveChild(OfferElement.SelectNodes("OfferSection")[index]);
         LoadData();
+        OfferElement.OwnerDocument.Save((OfferElement.OwnerDocument.BaseURI.Replace("file:///","")));
       }
     }
 
@@ -423,6 +424,8 @@ namespace ObviTec
         }
         else
           categoryElement.SetAttribute("Name", (sender as ComboBox).SelectedItem.ToString());
+
+        OfferElement.OwnerDocument.Save((OfferElement.OwnerDocument.BaseURI.Replace("file:///","")));
 
       }
     }
@@ -514,7 +517,7 @@ namespace ObviTec
         // Opens the first empty selector so a new section can be started there. Example: with 2
         // sections, selectors 0 and 1 are bound, selector 2 is enabled, and selectors 3 to 10 are
         // disabled. With no sections, only the first selector is enabled.
-        if (categoryIndex < 6)
+        if (categoryIndex < CategorySelectors.Count)
           CategorySelectors[categoryIndex].Enabled = true;
 
         // Disables every selector after the first empty one. The loop advances before disabling,
