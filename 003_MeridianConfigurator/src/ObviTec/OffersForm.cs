@@ -12,13 +12,12 @@ namespace ObviTec
         public XmlDocument _PriceLsistDocument;
 
         /// <summary>
-        /// Stores the document without filling the list; only the PriceLsistDocument setter fills
-        /// OffersList.
+        /// Stores the document and fills OffersList through the PriceLsistDocument setter.
         /// </summary>
         public OffersForm(XmlDocument priceLsistDocument)
         {
-            _PriceLsistDocument = priceLsistDocument;
             InitializeComponent();
+            PriceLsistDocument = priceLsistDocument;
         }
 
         public OffersForm()
