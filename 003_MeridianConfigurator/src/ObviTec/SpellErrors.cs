@@ -54,7 +54,7 @@ namespace ObviTec
                     if (!string.IsNullOrEmpty(str_temp))
                     {
                         InputStr.Add(str_temp);
-                        str = str.Replace(str_temp, "");
+                        str = str.Substring(Pos);
                     }
                     else
                     {
@@ -117,7 +117,7 @@ namespace ObviTec
 
             if (InputStr.Count == 0)
             {
-                return str;
+                return str_3;
             }
 
 
@@ -146,8 +146,8 @@ namespace ObviTec
         {
             while (true)
             {
-                 // The search starts from the last hit rather than zero, so a repeated word maps
-                 // to its next occurrence in order.
+                 // The search starts after the previous word rather than from zero, so a repeated
+                 // word maps to its next occurrence in order.
                  StringPos = NewFullText.Text.IndexOf(InputStr[WordIndex], StringPos);
 
                 if (Words.ContainsKey(InputStr[WordIndex]))
@@ -158,6 +158,7 @@ namespace ObviTec
                     NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
 
                     NewFullText.Text = NewFullText.Text.Insert(StringPos, SpWord);
+                    StringPos += SpWord.Length;
                     WordIndex++;
                     if (WordIndex >= InputStr.Count) break;
                     continue;
@@ -196,6 +197,7 @@ namespace ObviTec
                         // No suggestions is taken to mean the word is correct, so it is kept as
                         // typed.
                         NewIngrName += InputStr[WordIndex] + " ";
+                        StringPos += InputStr[WordIndex].Length;
                         WordIndex++;
                         if (WordIndex >= InputStr.Count)
                             break;
@@ -255,6 +257,7 @@ namespace ObviTec
             // Remove then Insert at StringPos replaces only this occurrence.
             NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text = NewFullText.Text.Insert(StringPos, toSave);
+            StringPos += toSave.Length;
             NewIngrName +=toSave + " ";
             WordIndex++;
               if (WordIndex >= InputStr.Count)
@@ -279,6 +282,7 @@ namespace ObviTec
             string toSave = Suggestions.SelectedItem.ToString();
             NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text = NewFullText.Text.Insert(StringPos, toSave);
+            StringPos += toSave.Length;
             NewIngrName += toSave +" ";
             WordIndex++;
               if (WordIndex >= InputStr.Count)
@@ -302,6 +306,7 @@ namespace ObviTec
             Suggestions.SelectedIndex = index;
             NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text = NewFullText.Text.Insert(StringPos, word.Text);
+            StringPos += word.Text.Length;
             Words.Add(InputStr[WordIndex],word.Text);
             WordIndex++; 
              if (WordIndex >= InputStr.Count)
