@@ -62,6 +62,31 @@ namespace Tests
 			}
 		}
 
+		// A device whose connection is reset in the middle of a message.
+		private static void Reset()
+		{
+			for (int attempt = 0; ; attempt++)
+			{
+				try
+				{
+					using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+					{
+						socket.Connect("127.0.0.1", 49185);
+						socket.Send(Encoding.Unicode.GetBytes("<PDA"));
+						Thread.Sleep(300);
+						socket.LingerState = new LingerOption(true, 0);
+						socket.Close();
+						Thread.Sleep(300);
+						return;
+					}
+				}
+				catch (SocketException) when (attempt < 100)
+				{
+					Thread.Sleep(100);
+				}
+			}
+		}
+
 		private static string Message(int code, int table)
 		{
 			return "<PDAProperties><Message><PDAName PDAName='pda1'/><MessageCode MessageCode='" + code + "'/>" +
@@ -115,6 +140,8 @@ namespace Tests
 				Table(2).AddOccupant(sitting);
 
 				Assert.Equal("Available", State(1));
+				// The bridge goes on serving after a device's connection is reset.
+				Reset();
 				Assert.Equal("NotAvailable", State(2));
 			}
 		}

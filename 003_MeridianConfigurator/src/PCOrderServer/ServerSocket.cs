@@ -204,6 +204,8 @@ namespace PCOrderServer
                     }
                     ProcessCommand(memData);//read all the data in the memorystream
                     memData.Close();
+                    if (!BroadCastServer)
+                        _socket.Close();
                     _listen.Close();
                     goto Wait;
                 }
