@@ -101,6 +101,28 @@ namespace UIACTIVEXLib
     [Guid("01A66942-2701-4DAB-AC1A-842AAF0E5D8A")]
     public interface ISelDialog : IDialog
     {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new int ViewModal([In] [MarshalAs(UnmanagedType.IUnknown)] object Object);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        new int View([In] [MarshalAs(UnmanagedType.IUnknown)] object Object, [In] int ParentWindow, [In] int ViewInFrame);
+
+        [DispId(3)]
+        new string Caption
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [DispId(3)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [DispId(3)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
         /// <summary>
         /// The selection comes back as raw IUnknown, which may be null when nothing is chosen. Cast
         /// it to the expected interface.
