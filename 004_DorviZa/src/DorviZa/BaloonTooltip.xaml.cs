@@ -50,8 +50,10 @@ namespace DorviZa {
       // caption keeps its earlier look and text.
       if (!string.IsNullOrEmpty(OfferTitleLabelFontFamilyName)) {
         // A fixed culture is used so that decimal separators in the settings do not depend on the
-        // user's locale. On a failed parse TryParse writes 0, replacing the default of 5.
-        double.TryParse(webMenu.DocumentElement.GetAttribute("OfferTitleLabelFontSize"), NumberStyles.Any, CultureInfo.GetCultureInfo(1033), out OfferTitleLabelFontSize);
+        // user's locale. On a failed parse the default of 5 is kept.
+        if (!double.TryParse(webMenu.DocumentElement.GetAttribute("OfferTitleLabelFontSize"), NumberStyles.Any, CultureInfo.GetCultureInfo(1033), out OfferTitleLabelFontSize)) {
+          OfferTitleLabelFontSize = 5;
+        }
         intHlpr = 0;
         int.TryParse(webMenu.DocumentElement.GetAttribute("OfferTitleLabelFontColor"), out intHlpr);
         // The colour attribute is a signed decimal int holding ARGB in 32 bits. For example,
@@ -74,7 +76,9 @@ namespace DorviZa {
           OfferTitleLabelFontStyle = FontStyles.Oblique;
         }
         var OfferTitleLabelFontWeightInt = 0;
-        int.TryParse(webMenu.DocumentElement.GetAttribute("OfferTitleLabelFontWeight"), out OfferTitleLabelFontWeightInt);
+        if (!int.TryParse(webMenu.DocumentElement.GetAttribute("OfferTitleLabelFontWeight"), out OfferTitleLabelFontWeightInt)) {
+          OfferTitleLabelFontWeightInt = FontWeights.Normal.ToOpenTypeWeight();
+        }
 
         Caption.FontFamily = new FontFamily(OfferTitleLabelFontFamilyName);
         // The configured size is scaled by 1.7 for display, so a setting of 10 gives a 17 unit
@@ -82,8 +86,8 @@ namespace DorviZa {
         Caption.FontSize = OfferTitleLabelFontSize * 1.7;
         Caption.FontStyle = OfferTitleLabelFontStyle;
         Caption.Foreground = new SolidColorBrush(OfferTitleLabelFontColorARGB);
-        // FromOpenTypeWeight accepts only 1 to 999. A missing or unparsable weight leaves 0, so
-        // the attribute is expected to always carry a valid weight.
+        // FromOpenTypeWeight accepts only 1 to 999. A missing or unparsable weight falls back to
+        // the normal weight.
         Caption.FontWeight = FontWeight.FromOpenTypeWeight(OfferTitleLabelFontWeightInt);
 
         try {
@@ -122,7 +126,9 @@ namespace DorviZa {
           OfferLabelFontStyle = FontStyles.Oblique;
         }
         int OfferLabelFontWeightInt = 0;
-        int.TryParse(webMenu.DocumentElement.GetAttribute("OfferLabelFontWeight"), out OfferLabelFontWeightInt);
+        if (!int.TryParse(webMenu.DocumentElement.GetAttribute("OfferLabelFontWeight"), out OfferLabelFontWeightInt)) {
+          OfferLabelFontWeightInt = FontWeights.Normal.ToOpenTypeWeight();
+        }
         // Every child of Offers is cast to TextBlock, so any other element type here throws.
         foreach (TextBlock offer in Offers.Children) {
           offer.FontFamily = new FontFamily(OfferLabelFontFamilyName);
