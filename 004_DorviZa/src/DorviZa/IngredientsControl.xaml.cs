@@ -98,7 +98,7 @@ namespace DorviZa
 				if (differY < 0)
 					differY = -differY;
 				// Stops once within 1.2 steps of the target on either axis.
-				if (differX < (1.20 * Xstep) || differY < (1.20 * Ystep))
+				if (differX < (1.20 * Math.Abs(Xstep)) || differY < (1.20 * Math.Abs(Ystep)))
 				{
 					timer.Stop();
 				}
