@@ -566,6 +566,7 @@ namespace DorviZa
                 List<double> maxPriceWidhs = null;
                 Grid grid = null;
 
+            if (firstColumn == null) return;
             XmlElement menuElement = firstColumn.ParentNode as XmlElement;
             int angle = 0;
             int centerx = 0;
@@ -1265,6 +1266,7 @@ namespace DorviZa
                 {
                     Grid imageGrid = new Grid();
                     Image image = ImageFromBase64String(element.GetAttribute("ImageData"));
+                    if (image == null) continue;
 
                     imageGrid.Children.Add(image);
                     column.Children.Add(imageGrid);
