@@ -61,8 +61,10 @@ namespace DorviZa {
 			var MainFontFamilyName = webMenu.DocumentElement.GetAttribute("SingleSelectionLabelFontFamilyName");
 			double MainFontHeigh = 7;
 			if (!string.IsNullOrEmpty(MainFontFamilyName)) {
-				double.TryParse(webMenu.DocumentElement.GetAttribute("SingleSelectionLabelFontSize"),
-					NumberStyles.Any, CultureInfo.GetCultureInfo(1033).NumberFormat, out MainFontSize);
+				if (!double.TryParse(webMenu.DocumentElement.GetAttribute("SingleSelectionLabelFontSize"),
+					NumberStyles.Any, CultureInfo.GetCultureInfo(1033).NumberFormat, out MainFontSize)) {
+					MainFontSize = IngrCtrl.SingleSelectionIngrsLabel.FontSize;
+				}
 				// The colour is stored as a signed 32-bit integer. The bytes from high to low go
 				// to alpha and then the three colour channels in order. For example, -16777216
 				// (0xFF000000) gives an opaque colour with all three channels 0.
@@ -90,10 +92,12 @@ namespace DorviZa {
 					FontSt = FontStyles.Oblique;
 				}
 
-				// An attribute that is missing or fails to parse leaves this at 0. That value is
-				// passed to FontWeight.FromOpenTypeWeight unchanged.
+				// An attribute that is missing or fails to parse gives the normal weight, which is
+				// passed to FontWeight.FromOpenTypeWeight.
 				var FontWe = 0;
-				int.TryParse(webMenu.DocumentElement.GetAttribute("SingleSelectionLabelFontWeight"), out FontWe);
+				if (!int.TryParse(webMenu.DocumentElement.GetAttribute("SingleSelectionLabelFontWeight"), out FontWe)) {
+					FontWe = FontWeights.Normal.ToOpenTypeWeight();
+				}
 
 				IngrCtrl.SingleSelectionIngrsLabel.FontFamily = new FontFamily(MainFontFamilyName);
 				IngrCtrl.SingleSelectionIngrsLabel.FontSize = MainFontSize;
