@@ -53,7 +53,7 @@ namespace DorviZa
 				mTextBlock.Text = Ingredient;
 				mTextBlock.Margin = new Thickness(2, 0, 10, 0);
 				// Each label copies the control's font settings at build time, so later font
-				// changes only show after ShowIngrs runs again.
+				// changes only show after ShowIngrs or ChangeFontSize runs again.
 				mTextBlock.FontSize = this.FontSize; ;
 				mTextBlock.FontWeight = this.FontWeight;
 				mTextBlock.FontStyle = this.FontStyle;
@@ -201,7 +201,14 @@ namespace DorviZa
 
 		internal void ChangeFontSize()
 		{
-			ShowIngrs(new List<string>() { "Μικρή", "Μεσαία", "Γίγας" }, 1);
+			foreach (SelectionIngredientButton SelectionIngredient in SelectionIngredients)
+			{
+				SelectionIngredient.IngredientDiscription.FontSize = this.FontSize;
+				SelectionIngredient.IngredientDiscription.FontWeight = this.FontWeight;
+				SelectionIngredient.IngredientDiscription.FontStyle = this.FontStyle;
+				SelectionIngredient.IngredientDiscription.FontFamily = this.FontFamily;
+				SelectionIngredient.IngredientDiscription.Foreground = this.Foreground;
+			}
 		}
 	}
 }
