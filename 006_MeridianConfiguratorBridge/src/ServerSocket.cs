@@ -109,6 +109,7 @@ namespace MeridianConfiguratorBridge
             IPAddress ipAddr = ipHost.AddressList[0];
             IPEndPoint ipEndpoint = new IPEndPoint(ipAddr, _port);
 
+            Socket active = null;
             try
             {
                 _listen = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -123,7 +124,7 @@ namespace MeridianConfiguratorBridge
 
                 // Accept a connection when one arrives, and store the returning Socket
                 // in the _socket private member of this class.
-                _socket = _listen.Accept();
+                active = _socket = _listen.Accept();
 
                 _listen.Close();
 
@@ -176,6 +177,16 @@ namespace MeridianConfiguratorBridge
             }
             catch (Exception ex)
             {
+                if (active != null && active == _socket)
+                {
+                    RaiseNotifyEvent(NotifyCommand.Error, ex.Message);
+                    Restart();
+                }
+                else if (active == null && _listen != null)
+                {
+                    RaiseNotifyEvent(NotifyCommand.Error, ex.Message);
+                    Stop();
+                }
             }
         }
 
