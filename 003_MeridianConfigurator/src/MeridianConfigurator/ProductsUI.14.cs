@@ -295,7 +295,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName);
+                        using (System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName))
                         if (image != null)
                         {
                             e.Effect = DragDropEffects.Copy;
