@@ -492,7 +492,7 @@ namespace MeridianConfigurator
                     productionPlace.Tag = node;
                     productionPlaces.Nodes.Add(productionPlace);
                 }
-                if (node is PosTreeNode && !(node as PosTreeNode).Pos.AssignedDevices.Contains(deviceID + ";"))
+                if (node is PosTreeNode && !(";" + (node as PosTreeNode).Pos.AssignedDevices).Contains(";" + deviceID + ";"))
                 {
                     (node as PosTreeNode).AddDevice(deviceID);
                     PosDevicesTreeNode posDevices = new PosDevicesTreeNode();
