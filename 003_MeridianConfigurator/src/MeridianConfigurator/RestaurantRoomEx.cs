@@ -223,9 +223,10 @@ namespace MeridianConfigurator
                 {
                     string content = DesignerItem.Element("Content").Value;
                     // The Content element holds escaped XML for the item, so it is parsed
-                    // separately. An item without a TableNumber throws, and the exception
-                    // propagates to the caller.
+                    // separately. An item without a TableNumber is not a table and is skipped.
                     XElement xelement = (XElement.Parse(DesignerItem.Element("Content").Value));
+                    if (xelement.Attribute("TableNumber") == null)
+                        continue;
                     string tableName = xelement.Attribute("TableName").Value;
 
 
