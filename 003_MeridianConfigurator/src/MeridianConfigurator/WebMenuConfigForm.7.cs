@@ -430,15 +430,14 @@ namespace MeridianConfigurator
         }
 
         /// <summary>
-        /// Stores the colour as a signed ARGB integer. The value written is whatever Color the
-        /// dialog holds after it closes.
+        /// Stores the colour as a signed ARGB integer, only when the dialog closes with OK.
         /// </summary>
         private void OfferViewBkgColorBtn_Click(object sender, EventArgs e)
         {
             if (CurrentWebMenu != null)
             {
-                this.colorDialog1.ShowDialog();
-                CurrentWebMenu.DocumentElement.SetAttribute("OfferViewBkgColor", this.colorDialog1.Color.ToArgb().ToString());
+                if (this.colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    CurrentWebMenu.DocumentElement.SetAttribute("OfferViewBkgColor", this.colorDialog1.Color.ToArgb().ToString());
                 ShowPage();
             }
         }
