@@ -179,10 +179,11 @@ namespace MeridianConfigurator
                
                     Words.TryGetValue(InputStr[WordIndex], out new_word);
                     NewIngrName = NewIngrName + new_word + " ";
-                    // Remove then Insert swaps the word in place, and StringPos stays at the start
-                    // of the replacement.
+                    // Remove then Insert swaps the word in place, and StringPos moves past the
+                    // replacement, so the next word is not looked for inside it.
                     NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
                     NewFullText.Text = NewFullText.Text.Insert(StringPos, new_word);
+                    StringPos += new_word.Length;
                    
                     WordIndex = WordIndex + 1;
                     if (WordIndex >= InputStr.Count)
@@ -219,6 +220,7 @@ namespace MeridianConfigurator
                     else
                     {
                         NewIngrName = NewIngrName + InputStr[WordIndex] + " ";
+                        StringPos += InputStr[WordIndex].Length;
                         WordIndex++;
                         if (WordIndex >= InputStr.Count)
                             break;
@@ -273,6 +275,7 @@ namespace MeridianConfigurator
             string selected_word = Suggestions.SelectedItem.ToString();
             NewFullText.Text=  NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text=NewFullText.Text.Insert(StringPos, selected_word);
+            StringPos += selected_word.Length;
             NewIngrName = NewIngrName + selected_word + " ";
             
             
@@ -301,6 +304,7 @@ namespace MeridianConfigurator
             string selected_word = Suggestions.SelectedItem.ToString();
             NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text = NewFullText.Text.Insert(StringPos, selected_word);
+            StringPos += selected_word.Length;
             NewIngrName = NewIngrName + selected_word + " ";
            
             WordIndex = WordIndex + 1;
@@ -331,6 +335,7 @@ namespace MeridianConfigurator
 
             NewFullText.Text = NewFullText.Text.Remove(StringPos, InputStr[WordIndex].Length);
             NewFullText.Text = NewFullText.Text.Insert(StringPos, word.Text);
+            StringPos += word.Text.Length;
             Words.Add(InputStr[WordIndex], word.Text);
 
             WordIndex = WordIndex + 1;
