@@ -48,13 +48,12 @@ namespace MeridianConfigurator
         }
 
         /// <summary>
-        /// Sets the field, not the property, so the list is not filled until PriceLsistDocument is
-        /// assigned.
+        /// Sets the document through PriceLsistDocument, which fills the list.
         /// </summary>
         public OffersForm(XmlDocument priceLsistDocument)
             : this()
         {
-            _PriceLsistDocument = priceLsistDocument;
+            PriceLsistDocument = priceLsistDocument;
             
         }
         public OffersForm()
