@@ -94,7 +94,7 @@ namespace MeridianConfigurator
 			ListViewItem LVI = DiscountList.Items.Add(description);
 			LVI.Tag = emptyDiscount;
 
-			emptyDiscount.OwnerDocument.Save(emptyDiscount.OwnerDocument.BaseURI.Replace("file:///",""));
+			emptyDiscount.OwnerDocument.Save(new Uri(emptyDiscount.OwnerDocument.BaseURI).LocalPath);
 		}
 
 		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace MeridianConfigurator
 
 				DiscountList.Items.Remove(LVI);
 
-				discount.OwnerDocument.Save(discount.OwnerDocument.BaseURI.Replace("file:///", ""));
+				discount.OwnerDocument.Save(new Uri(discount.OwnerDocument.BaseURI).LocalPath);
 			}
 		}
 
