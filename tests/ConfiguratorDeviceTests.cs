@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-	// The menu devices (job 11): the list from the replacement server, a device's invoice series
+	// The menu devices: the list from the replacement server, a device's invoice series
 	// kept in the host, and the menus assigned to a device.
 	[Collection("Replacement server")]
 	public class ConfiguratorDeviceTests

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-	// The text menus of the configurator's tree (jobs 2-4 and 18 of issue 9): on the platform a
+	// The text menus of the configurator's tree: on the platform a
 	// menu is edited through its edit copy, so each test stores a menu "Lunch" with an edit copy
 	// in the host, as a licensed Edit leaves them, and works on the copy as the user does.
 	[Collection("Replacement server")]

@@ -17,8 +17,8 @@ using Xunit;
 
 namespace Tests
 {
-	// The configurator's online menus (job 9) and their online edit, share, commit, abort and
-	// translation (job 10), against the replacement server.
+	// The configurator's online menus and their online edit, share, commit, abort and
+	// translation, against the replacement server.
 	[Collection("Replacement server")]
 	public class ConfiguratorOnlineTests
 	{
