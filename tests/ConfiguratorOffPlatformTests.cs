@@ -251,14 +251,24 @@ namespace Tests
 		[Fact]
 		public void TheLanguageChooserListsTheCulturesAndShowsTheKeptChoice()
 		{
-			using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\ZaldavexSoftware\\{" + WinFormUserIterface.UserInterfaceTranslator.ProductGuid + "}"))
+			string settings = "Software\\ZaldavexSoftware\\{" + WinFormUserIterface.UserInterfaceTranslator.ProductGuid + "}";
+			using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(settings))
 				key.SetValue("Language", CultureInfo.GetCultureInfo("el-GR").ThreeLetterISOLanguageName);
-			using (var c = Start(CultureInfo.GetCultureInfo("el-GR")))
+			try
 			{
-				var chooser = Find<ComboBox>(c, "LanguageSel");
-				Assert.True(c.Ui(() => chooser.Visible));
-				Assert.Equal(new[] { "el-GR" }, c.Ui(() => chooser.Items.Cast<string>().ToArray()));
-				Assert.Equal("el-GR", c.Ui(() => chooser.Text));
+				using (var c = Start(CultureInfo.GetCultureInfo("el-GR")))
+				{
+					var chooser = Find<ComboBox>(c, "LanguageSel");
+					Assert.True(c.Ui(() => chooser.Visible));
+					Assert.Equal(new[] { "el-GR" }, c.Ui(() => chooser.Items.Cast<string>().ToArray()));
+					Assert.Equal("el-GR", c.Ui(() => chooser.Text));
+				}
+			}
+			finally
+			{
+				// The other tests start without a kept language.
+				using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(settings))
+					key.DeleteValue("Language", false);
 			}
 		}
 
