@@ -59,7 +59,9 @@ namespace Tests
 						Thread.CurrentThread.CurrentCulture = culture;
 					if (mainArguments != null)
 					{
-						Application.Idle += (s, e) => { Form = Form ?? Application.OpenForms.OfType<ProductsUI>().FirstOrDefault(f => !f.InvokeRequired); loaded.Set(); };
+						// Under Mono, Application.Idle is raised by every thread's message loop (a box
+						// another thread shows, too); only this thread's idle means the window is up.
+						Application.Idle += (s, e) => { if (Thread.CurrentThread != thread) return; Form = Form ?? Application.OpenForms.OfType<ProductsUI>().FirstOrDefault(f => !f.InvokeRequired); loaded.Set(); };
 						typeof(SingletonApp).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { mainArguments });
 						return;
 					}
