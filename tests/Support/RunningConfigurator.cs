@@ -42,6 +42,8 @@ namespace Tests
 	{
 		public ProductsUI Form;
 		private readonly Thread thread;
+		// A control of the window's thread, through which Dispose can end that thread's loop.
+		private Control ender;
 
 		public RunningConfigurator(string[] mainArguments = null, System.Globalization.CultureInfo culture = null)
 		{
@@ -55,6 +57,8 @@ namespace Tests
 			{
 				try
 				{
+					ender = new Control();
+					ender.CreateControl();
 					if (culture != null)
 						Thread.CurrentThread.CurrentCulture = culture;
 					if (mainArguments != null)
@@ -163,6 +167,13 @@ namespace Tests
 				{
 				}
 				thread.Join(TimeSpan.FromSeconds(1));
+			}
+			// A loop that goes on without its window (disposed from another thread) reads the
+			// display's events that the next window waits for, so it is ended.
+			if (thread.IsAlive && ender != null && ender.IsHandleCreated)
+			{
+				ender.BeginInvoke(new Action(Application.ExitThread));
+				thread.Join(TimeSpan.FromSeconds(5));
 			}
 			// The platform the window was started for is a static of the program's.
 			ProductsUI.OutOfCommercePlatform = false;
