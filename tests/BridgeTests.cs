@@ -75,10 +75,9 @@ namespace Tests
 						socket.Send(Encoding.Unicode.GetBytes("<PDA"));
 						Thread.Sleep(300);
 						socket.LingerState = new LingerOption(true, 0);
-						socket.Close();
-						Thread.Sleep(300);
-						return;
 					}
+					Thread.Sleep(300);
+					return;
 				}
 				catch (SocketException) when (attempt < 100)
 				{

@@ -714,7 +714,7 @@ namespace MeridianConfigurator
                 // The menu's price list UID is parsed as a GUID. The price list whose OrgMenuID
                 // matches it supplies the original locale. If none matches, orgLanguage stays
                 // empty.
-                var originalLocale = Guid.Empty;
+                Guid originalLocale;
                 Guid.TryParse(productOriginalMenuId, out originalLocale);
                 string orgLanguage = "";
 
