@@ -238,6 +238,8 @@ namespace Tests
 					"</TableOrders></Table>");
 
 				Assert.Equal("Register", answer);
+				// A table the host lacks is answered with the error.
+				Assert.StartsWith("<Table TableNumber=\"99\">", Send("<Table TableNumber='99'><TableOrders/></Table>"));
 				var lines = OrderLines().OrderByDescending(l => l.Amount).ToArray();
 				Assert.Equal(new[] { 2.0, -1.0 }, lines.Select(l => l.Amount));
 				Assert.Equal(10.0, lines[0].Price, 6);

@@ -114,6 +114,7 @@ namespace Tests
 			{
 				int answer = 0;
 				string[] tree = null;
+				object locale = null;
 				Exception failure = null;
 				// The host's own thread makes the price list and its extension, then opens the dialog.
 				var host = new Thread(() =>
@@ -127,6 +128,7 @@ namespace Tests
 							return;
 						timer.Stop();
 						tree = RunningConfigurator.Walk(shown.ProductsTree.Nodes).Select(n => n.Text).ToArray();
+						locale = ((ComboBox)shown.Controls.Find("Locale", true).Single()).SelectedItem;
 						shown.Close();
 					};
 					try
@@ -135,6 +137,12 @@ namespace Tests
 						lunch.Menu();
 						timer.Start();
 						answer = ((UIACTIVEXLib.IDialog)new ProductsUI()).ViewModal(lunch.PriceList);
+						// Shown on the price list of a menu made for Greek, the window takes its locale.
+						((PriceListEx)lunch.PriceList.PriceListEx).MenuCategory.CategoryElement.OwnerDocument.DocumentElement.SetAttribute("Locale", "el");
+						var view = new ProductsUI();
+						((UIACTIVEXLib.IDialog)view).View(lunch.PriceList, 0, 0);
+						timer.Start();
+						Application.Run(view);
 					}
 					catch (Exception ex)
 					{
@@ -148,6 +156,7 @@ namespace Tests
 				Assert.Equal(1, answer);
 				Assert.Contains("Lunch", tree);
 				Assert.Contains("Food", tree);
+				Assert.Equal("Greek", locale);
 			}
 		}
 

@@ -99,8 +99,8 @@ namespace Tests
 					Assert.Equal(c.Ui(() => ((ProductsUI.CategoryTreeNode)c.Node(menuName)).Category.CategoryElement.OwnerDocument.OuterXml), menu);
 					Assert.Contains("<name>Margherita</name>", menu);
 
-					// No answer to a transfer the server never gave, and the next command is answered.
-					Assert.Empty(Ask(49145, "GetNextPartialBuffer 00000000-0000-0000-0000-000000000000", false));
+					// A transfer the server never gave has ended at once, and the next command is answered.
+					Assert.Equal("<data_end>", Text(Ask(49145, "GetNextPartialBuffer 00000000-0000-0000-0000-000000000000")));
 					Assert.Equal("<data_end>", Text(Ask(49145, "GetNextPartialBuffer " + transfer)));
 				}
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,6 +26,7 @@ namespace Tests
 		private readonly string shop = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
 		private readonly string menus = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/ZaldavexSoftware/Configurator";
 		private readonly string[] filesBefore;
+		private readonly string photo;
 
 		public WebMenuConfigTests(ReplacementServer server)
 		{
@@ -32,10 +34,23 @@ namespace Tests
 			Directory.CreateDirectory(menus);
 			filesBefore = Directory.GetFiles(menus);
 			string oid = Guid.NewGuid().ToString();
+			// A photo in the right column, kept at full quality as a camera gives it.
+			var noise = new Random(1);
+			using (var bitmap = new System.Drawing.Bitmap(16, 16))
+			using (var stream = new MemoryStream())
+			{
+				for (int x = 0; x < 16; x++)
+					for (int y = 0; y < 16; y++)
+						bitmap.SetPixel(x, y, System.Drawing.Color.FromArgb(noise.Next(256), noise.Next(256), noise.Next(256)));
+				var quality = new EncoderParameters(1);
+				quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
+				bitmap.Save(stream, ImageCodecInfo.GetImageEncoders().First(e => e.FormatID == ImageFormat.Jpeg.Guid), quality);
+				photo = Convert.ToBase64String(stream.ToArray());
+			}
 			string folder = Path.Combine(server.DataFolder, "foodservers", shop);
 			Directory.CreateDirectory(folder);
 			File.WriteAllBytes(Path.Combine(folder, "pricelist.zpl"), Steps.Zip("<Menu PriceListName=\"Dinner\" CompanyName=\"" + shop + "\" MeridianPriceListOID=\"" + oid + "\" OID=\"1\" _ProductNextOID=\"10\"><Category OID=\"2\"><name>Grill</name><product OID=\"4\" Price=\"9\" UID=\"" + Guid.NewGuid() + "\"><name>Souvlaki</name></product></Category></Menu>"));
-			File.WriteAllBytes(Path.Combine(folder, "webmenu.zpl"), Steps.Zip("<Main ProductFontFamilyName=\"Microsoft Sans Serif\" MeridianPriceListOID=\"" + oid + "\" ShopCode=\"" + shop + "\" ShopName=\"Tavern\" ShopAddress=\"1 Harbour Road\" ShopRange=\"3\"><Page BackGroundImageID=\"bg\"><FirstColumn><Product Name=\"Souvlaki\" CategoryName=\"Grill\"/></FirstColumn><SecondColumn/></Page><ImageData ImageID=\"bg\" ImageFormat=\"Png\" ImageData=\"" + Convert.ToBase64String(new byte[] { 137, 80, 78, 71 }) + "\"/></Main>"));
+			File.WriteAllBytes(Path.Combine(folder, "webmenu.zpl"), Steps.Zip("<Main ProductFontFamilyName=\"Microsoft Sans Serif\" MeridianPriceListOID=\"" + oid + "\" ShopCode=\"" + shop + "\" ShopName=\"Tavern\" ShopAddress=\"1 Harbour Road\" ShopRange=\"3\"><Page BackGroundImageID=\"bg\"><FirstColumn><Product Name=\"Souvlaki\" CategoryName=\"Grill\"/></FirstColumn><SecondColumn><Image Name=\"dish.jpg\" ImageData=\"" + photo + "\"/></SecondColumn></Page><ImageData ImageID=\"bg\" ImageFormat=\"Png\" ImageData=\"" + Convert.ToBase64String(new byte[] { 137, 80, 78, 71 }) + "\"/></Main>"));
 			File.WriteAllLines(Path.Combine(server.DataFolder, "restcategories.txt"), new[] { "Grill", "Pizza" });
 		}
 
@@ -164,6 +179,7 @@ namespace Tests
 				string uploaded = Path.Combine(server.DataFolder, "foodservers", shop);
 				Assert.Contains("Souvlaki", Unzip(Path.Combine(uploaded, "pricelist.zpl")));
 				Assert.Contains("ShopCode=\"" + shop + "\"", Unzip(Path.Combine(uploaded, "webmenu.zpl")));
+				Assert.Contains(photo, Unzip(Path.Combine(uploaded, "webmenu.zpl")));
 				Assert.True(new FileInfo(Path.Combine(uploaded, "logo.png")).Length > 0);
 				Assert.Contains("<ServiceDistance>5</ServiceDistance>", File.ReadAllText(Path.Combine(uploaded, "foodserver.xml")));
 

@@ -37,10 +37,10 @@ namespace SyteTia
             TrayIcon.BalloonTipTitle = "Zaldavex Software";
             TrayIcon.Text = "Νέα από Zaldavex Software";
             
+            ProductsDocument = System.Xml.Linq.XDocument.Load(System.Configuration.ConfigurationManager.AppSettings["ProductsCatalogURL"]);
             GetAllInstalledAppsHandel getInstalledAppsDeligate = GetAllInstalledApps;
 
             getInstalledAppsDeligate.BeginInvoke(GetInstalledAppsCallback, null);
-            ProductsDocument = System.Xml.Linq.XDocument.Load(System.Configuration.ConfigurationManager.AppSettings["ProductsCatalogURL"]);
 
             IEnumerable<System.Xml.Linq.XAttribute> productsNames = ProductsDocument.Root.Elements("product").Where((productElement) =>
                     productElement.Attribute("SupportInstaller") != null && productElement.Attribute("SupportInstaller").Value != "no").Select

@@ -75,6 +75,7 @@ namespace MeridianConfiguratorBridge
             {
                 string s = Encoding.Unicode.GetString((byte[])data, 0, ((byte[])data).Length);
                 XmlDocument xml = new XmlDocument();
+                xml.XmlResolver = null;
                 if (s.IndexOf("##Server##") == 0)
                 {
                     s = s.Replace("##Server##", "");
@@ -192,6 +193,7 @@ namespace MeridianConfiguratorBridge
                 catch (Exception ex)
                 {
                     xml.DocumentElement.InnerText = ex.Message +"    " +ex.StackTrace;
+                    ServerSocket.Responce(xml.OuterXml);
                 }
             }
         }

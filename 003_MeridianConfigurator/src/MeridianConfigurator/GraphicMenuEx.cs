@@ -255,6 +255,8 @@ namespace MeridianConfigurator
                     Thread = new Thread(new ThreadStart(this.SynchronizeProducts));
                     Thread.Start();
                 }
+                // The loop ends only when stopped, so it is told to stop before it is waited for.
+                StopSynchronization = true;
                 while (Thread != null && Thread.IsAlive)
                     Thread.Sleep(500);
             }
@@ -369,10 +371,10 @@ namespace MeridianConfigurator
                         {
                             menuTime = DateTime.Parse(GraphicMenuDoc.DocumentElement.GetAttribute("Timestamp"),
                                 CultureInfo.GetCultureInfo(1033));
-                            // Shifts the parsed value by the gap between its local and UTC hour,
+                            // Shifts the parsed value by the gap between its local and UTC time,
                             // so it can be compared with the server value. For example, at UTC+2 a
-                            // parsed 14:00 has a UTC hour of 12, so 2 hours are added.
-                            menuTime = menuTime.AddHours(menuTime.Hour - menuTime.ToUniversalTime().Hour);
+                            // parsed 14:00 is 12:00 UTC, so 2 hours are added.
+                            menuTime = menuTime.Add(menuTime - menuTime.ToUniversalTime());
                         }
                         if (!string.IsNullOrEmpty(GraphicMenuDoc.DocumentElement.GetAttribute("SaveTime")))
                         {
@@ -832,7 +834,7 @@ namespace MeridianConfigurator
             set
             {
                 GraphicMenuDoc.DocumentElement.SetAttribute("Name", value);
-                if ((!ProductsUI.OutOfCommercePlatform) && (RGraphicMenu.Name != value))
+                if ((!ProductsUI.OutOfCommercePlatform) && RGraphicMenu != null && (RGraphicMenu.Name != value))
                 {
                     this.RGraphicMenu.Name = value;
                     ((PRESISTENTCOMLib.ISharePersistObj)this.RGraphicMenu).Update();

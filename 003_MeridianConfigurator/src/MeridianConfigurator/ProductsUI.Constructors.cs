@@ -133,7 +133,7 @@ namespace MeridianConfigurator
                 {
                     string guid = str.Replace("GetNextPartialBuffer ", "");
 
-                    if (PriceListsTransfer[guid].Count > 0)
+                    if (PriceListsTransfer.ContainsKey(guid) && PriceListsTransfer[guid].Count > 0)
                     {
                         byte[] buf = PriceListsTransfer[guid][0];
                         PriceListsTransfer[guid].RemoveAt(0);

@@ -494,10 +494,10 @@ namespace MeridianConfigurator
 
                         googleConnection.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
 
-                        var dataBuffer = Encoding.ASCII.GetBytes(postData);
+                        var dataBuffer = Encoding.UTF8.GetBytes(postData);
 
                         var responseData = googleConnection.UploadData(requestUriString, "POST", dataBuffer);
-                        var xmlResponse = Encoding.ASCII.GetString(responseData);
+                        var xmlResponse = Encoding.UTF8.GetString(responseData);
 
                         if (xmlResponse != string.Empty)
                         {

@@ -428,8 +428,8 @@ namespace MeridianConfigurator
                             if (el.Name == "Image")
                             {
                                 Image im = this.ImageFromBase64String(el.GetAttribute("ImageData"));
-                                // The right column re-encodes every "gif" entry, whatever its
-                                // current format, and a "jpg" entry only when it is not already
+                                // The right column re-encodes a "gif" entry only when it is not
+                                // already GIF, and a "jpg" entry only when it is not already
                                 // JPEG. Unlike the left column, a "gif" name is
                                 // re-encoded as GIF here.
                                 if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "png" && !(im as Bitmap).RawFormat.Equals(ImageFormat.Png))
@@ -440,7 +440,7 @@ namespace MeridianConfigurator
                                 {
                                     el.SetAttribute("ImageData", this.ImageToBase64String(im, ImageFormat.Jpeg));
                                 }
-                                if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "gif")
+                                if (el.GetAttribute("Name").Substring(el.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "gif" && !(im as Bitmap).RawFormat.Equals(ImageFormat.Gif))
                                 {
                                     el.SetAttribute("ImageData", this.ImageToBase64String(im, ImageFormat.Gif));
                                 }

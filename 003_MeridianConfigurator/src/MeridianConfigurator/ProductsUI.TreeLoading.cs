@@ -36,35 +36,6 @@ namespace MeridianConfigurator
 			catch (Exception)
 			{
 			}
-			// If the menu document has a Locale attribute, the Locale box is set from it. If the
-			// attribute is missing and a language is already selected, that language's culture
-			// name is written back into the document.
-			if (_PriceList != null)
-			{
-				try
-				{
-					XmlDocument xmlDocument = PriceList.MenuCategory.CategoryElement.OwnerDocument;
-					string localeName = xmlDocument.DocumentElement.GetAttribute("Locale");
-					if (!string.IsNullOrWhiteSpace(localeName))
-					{
-						try
-						{
-							Locale.SelectedItem = new System.Globalization.CultureInfo(localeName).EnglishName;
-						}
-						catch (Exception)
-						{
-							Locale.SelectedItem = System.Globalization.CultureInfo.CurrentCulture.EnglishName;
-						}
-					}
-					else if (Locale.SelectedItem != null && !string.IsNullOrWhiteSpace(cinfo[Locale.SelectedItem.ToString()].Name))
-					{
-						xmlDocument.DocumentElement.SetAttribute("Locale", cinfo[Locale.SelectedItem.ToString()].Name);
-					}
-				}
-				catch (Exception)
-				{
-				}
-			}
 			// Node updates are batched so the tree does not repaint on every add. EndUpdate is in
 			// the finally block, so drawing resumes even if a step throws.
 			ProductsTree.BeginUpdate();
@@ -91,6 +62,35 @@ namespace MeridianConfigurator
 			finally
 			{
 				ProductsTree.EndUpdate();
+			}
+			// Once FinishLoad has filled the Locale box: if the menu document has a Locale
+			// attribute, the box is set from it. If the attribute is missing and a language is
+			// selected, that language's culture name is written back into the document.
+			if (_PriceList != null)
+			{
+				try
+				{
+					XmlDocument xmlDocument = PriceList.MenuCategory.CategoryElement.OwnerDocument;
+					string localeName = xmlDocument.DocumentElement.GetAttribute("Locale");
+					if (!string.IsNullOrWhiteSpace(localeName))
+					{
+						try
+						{
+							Locale.SelectedItem = new System.Globalization.CultureInfo(localeName).EnglishName;
+						}
+						catch (Exception)
+						{
+							Locale.SelectedItem = System.Globalization.CultureInfo.CurrentCulture.EnglishName;
+						}
+					}
+					else if (Locale.SelectedItem != null && !string.IsNullOrWhiteSpace(cinfo[Locale.SelectedItem.ToString()].Name))
+					{
+						xmlDocument.DocumentElement.SetAttribute("Locale", cinfo[Locale.SelectedItem.ToString()].Name);
+					}
+				}
+				catch (Exception)
+				{
+				}
 			}
 		}
 

@@ -676,12 +676,11 @@ namespace MeridianConfigurator
 			{
 				return;
 			}
-			// Unlike the other methods, execution falls through after Invoke, so the save runs a
-			// second time on the calling thread.
 			if (this.InvokeRequired)
 			{
 				object[] priceListEx1 = new object[] { priceListEx };
 				this.Invoke(new SynchroForm.SavePriceListtHandler(this.SavePriceList), priceListEx1);
+				return;
 			}
 			(priceListEx.RPriceList as ISharePersistObj).Name = (priceListEx.RPriceList as ISharePersistObj).Name;
 			(priceListEx.RPriceList as ISharePersistObj).Update();

@@ -581,11 +581,11 @@ namespace MeridianConfigurator
                                 {
                                     productElement.SetAttribute("ImageData", ImageToBase64String(oldImage, ImageFormat.Png));
                                 }
-                                if ((productElement.GetAttribute("Name").Substring(productElement.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "jpg"))
+                                if ((productElement.GetAttribute("Name").Substring(productElement.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "jpg" && (oldImage as Bitmap).RawFormat.Equals(ImageFormat.Jpeg) == false))
                                 {
                                     productElement.SetAttribute("ImageData", ImageToBase64String(oldImage, ImageFormat.Jpeg));
                                 }
-                                if ((productElement.GetAttribute("Name").Substring(productElement.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "gif"))
+                                if ((productElement.GetAttribute("Name").Substring(productElement.GetAttribute("Name").IndexOf(".") + 1).ToLower() == "gif" && (oldImage as Bitmap).RawFormat.Equals(ImageFormat.Gif) == false))
                                 {
                                     productElement.SetAttribute("ImageData", ImageToBase64String(oldImage, ImageFormat.Gif));
                                 }
@@ -792,7 +792,7 @@ namespace MeridianConfigurator
             // The drop target is the row under the cursor. X is fixed at 10, so the row is found
             // at any horizontal position. That row is selected to show where the item will land.
             // Over empty space the selection is cleared.
-            var pt = listView2.PointToClient(new Point(e.X, e.Y));
+            var pt = listView1.PointToClient(new Point(e.X, e.Y));
             ListViewItem item = listView1.GetItemAt(10, pt.Y);
 
             if (item == null)

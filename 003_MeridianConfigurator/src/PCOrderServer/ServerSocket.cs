@@ -40,7 +40,7 @@ namespace PCOrderServer
                 try
                 {
                     serverSocket.SocketConnected = false;
-                    serverSocket.Restart();
+                    serverSocket._socket.Shutdown(SocketShutdown.Both);
                 }
                 catch (Exception e)
                 {

@@ -244,9 +244,9 @@ namespace DorviZa {
 			MainFontColor = Color.FromArgb(0xFF, 0xFb, 0x00, 0x4b);
 			MainFontFamilyName = webMenu.DocumentElement.GetAttribute("OrderItemPriceFontFamilyName");
 			MainFontHeigh = 7;
-			// This block reads no size attribute, so the price font size is the 5.0 assigned just
-			// above.
 			if (!string.IsNullOrEmpty(MainFontFamilyName)) {
+				double.TryParse(webMenu.DocumentElement.GetAttribute("OrderItemPriceFontSize"),
+					NumberStyles.Any, CultureInfo.GetCultureInfo(1033).NumberFormat, out MainFontSize);
 				var R = 0;
 				int.TryParse(webMenu.DocumentElement.GetAttribute("OrderItemPriceFontColor"), out R);
 				var A = (byte) (R >> 24);
