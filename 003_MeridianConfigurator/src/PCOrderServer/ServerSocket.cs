@@ -40,7 +40,7 @@ namespace PCOrderServer
                 try
                 {
                     serverSocket.SocketConnected = false;
-                    serverSocket._socket.Shutdown(SocketShutdown.Both);
+                    serverSocket.Restart();
                 }
                 catch (Exception e)
                 {
