@@ -35,13 +35,9 @@ namespace Tests
 			filesBefore = Directory.GetFiles(menus);
 			string oid = Guid.NewGuid().ToString();
 			// A photo in the right column, kept at full quality as a camera gives it.
-			var noise = new Random(1);
 			using (var bitmap = new System.Drawing.Bitmap(16, 16))
 			using (var stream = new MemoryStream())
 			{
-				for (int x = 0; x < 16; x++)
-					for (int y = 0; y < 16; y++)
-						bitmap.SetPixel(x, y, System.Drawing.Color.FromArgb(noise.Next(256), noise.Next(256), noise.Next(256)));
 				var quality = new EncoderParameters(1);
 				quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
 				bitmap.Save(stream, ImageCodecInfo.GetImageEncoders().First(e => e.FormatID == ImageFormat.Jpeg.Guid), quality);
