@@ -36,14 +36,16 @@ namespace Tests
 		}
 	}
 
-	// The main window run as SingletonApp runs it (new ProductsUI(), Application.Run), on a thread of
-	// its own; given arguments, started by SingletonApp.Main with them.
+	// The main window run as SingletonApp runs it (new ProductsUI(), Application.Run, here with the
+	// context that Application.Run(Form) makes), on a thread of its own; given arguments, started by
+	// SingletonApp.Main with them.
 	public class RunningConfigurator : IDisposable
 	{
 		public ProductsUI Form;
 		private readonly Thread thread;
 		// A control of the window's thread, through which Dispose can end that thread's loop.
 		private Control ender;
+		private ApplicationContext context;
 
 		public RunningConfigurator(string[] mainArguments = null, System.Globalization.CultureInfo culture = null)
 		{
@@ -71,7 +73,8 @@ namespace Tests
 					}
 					Form = new ProductsUI();
 					Form.Load += (s, e) => loaded.Set();
-					Application.Run(Form);
+					context = new ApplicationContext(Form);
+					Application.Run(context);
 					HostDatabases.CloseFormsOfThisThread();
 				}
 				catch (Exception ex)
@@ -168,11 +171,19 @@ namespace Tests
 				}
 				thread.Join(TimeSpan.FromSeconds(1));
 			}
-			// A loop that goes on without its window (disposed from another thread) reads the
-			// display's events that the next window waits for, so it is ended.
+			// A loop that goes on without its window (disposed from another thread, or closed in a
+			// dialog's loop, which took its quit) reads the display's events that the next window
+			// waits for, so it is ended. Under Mono, ExitThread posts the quit to the context's main
+			// window, and a quit posted to a destroyed window is lost: without one it is posted to
+			// the thread.
 			if (thread.IsAlive && ender != null && ender.IsHandleCreated)
 			{
-				ender.BeginInvoke(new Action(Application.ExitThread));
+				ender.BeginInvoke(new Action(() =>
+				{
+					if (context != null)
+						context.MainForm = null;
+					Application.ExitThread();
+				}));
 				thread.Join(TimeSpan.FromSeconds(5));
 			}
 			// The platform the window was started for is a static of the program's.
