@@ -173,10 +173,10 @@ namespace Tests
 			}
 			// A loop that goes on without its window (disposed from another thread, or closed in a
 			// dialog's loop, which took its quit) reads the display's events that the next window
-			// waits for, so it is ended. Under Mono, ExitThread posts the quit to the context's main
-			// window, and a quit posted to a destroyed window is lost: without one it is posted to
-			// the thread.
-			if (thread.IsAlive && ender != null && ender.IsHandleCreated)
+			// waits for, so it is ended, one loop at a time. Under Mono, ExitThread posts the quit to
+			// the context's main window, and a quit posted to a destroyed window is lost: without
+			// one it is posted to the thread.
+			for (int i = 0; i < 5 && thread.IsAlive && ender != null && ender.IsHandleCreated; i++)
 			{
 				ender.BeginInvoke(new Action(() =>
 				{
@@ -184,7 +184,7 @@ namespace Tests
 						context.MainForm = null;
 					Application.ExitThread();
 				}));
-				thread.Join(TimeSpan.FromSeconds(5));
+				thread.Join(TimeSpan.FromSeconds(2));
 			}
 			// The platform the window was started for is a static of the program's.
 			ProductsUI.OutOfCommercePlatform = false;
