@@ -174,14 +174,18 @@ namespace Tests
 			// A loop that goes on without its window (disposed from another thread, or closed in a
 			// dialog's loop, which took its quit) reads the display's events that the next window
 			// waits for, so it is ended, one loop at a time. Under Mono, ExitThread posts the quit to
-			// the context's main window, and a quit posted to a destroyed window is lost: without
-			// one it is posted to the thread.
+			// the queue of the context's main window (without one, of the first thread that used the
+			// display), and a quit posted to a destroyed window is lost: a new window of this thread
+			// takes it.
 			for (int i = 0; i < 5 && thread.IsAlive && ender != null && ender.IsHandleCreated; i++)
 			{
 				ender.BeginInvoke(new Action(() =>
 				{
 					if (context != null)
-						context.MainForm = null;
+					{
+						context.MainForm = new Form();
+						IntPtr handle = context.MainForm.Handle;
+					}
 					Application.ExitThread();
 				}));
 				thread.Join(TimeSpan.FromSeconds(2));
