@@ -224,6 +224,7 @@ namespace MeridianConfiguratorBridge
                 MeridianProduct.Price = product.Price/(1.0+product.Vat/100.0);
                 MeridianProduct.vat = vat;
                 MeridianProduct.AddUnitMeasure(piecsMesrureUnit);
+                (MeridianProduct as PRESISTENTCOMLib.ISharePersistObj).Update();
                 this.Currency = MeridianProduct.CurrentCurrency;
                 
                 priceListCategory.AddRMaterialProduct(MeridianProduct as RESTAURANTLib.RMaterialProduct);
