@@ -457,7 +457,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        Image img = Image.FromFile(fileInfo.FullName);
+                        using (Image img = Image.FromFile(fileInfo.FullName))
                         if (img != null)
                         {
                             if (listView1.SelectedIndices.Count > 0)
@@ -535,7 +535,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        Image img = Image.FromFile(fileInfo.FullName);
+                        using (Image img = Image.FromFile(fileInfo.FullName))
                         if (img != null)
                         {
                             e.Effect = DragDropEffects.Copy;
@@ -571,7 +571,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        Image img = Image.FromFile(fileInfo.FullName);
+                        using (Image img = Image.FromFile(fileInfo.FullName))
                         if (img != null)
                         {
                             e.Effect = DragDropEffects.Copy;

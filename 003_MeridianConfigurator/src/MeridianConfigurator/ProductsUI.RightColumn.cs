@@ -201,7 +201,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName);
+                        using (System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName))
                         if (image != null)
                         {
                             if (listView2.SelectedIndices.Count > 0)
@@ -250,7 +250,7 @@ namespace MeridianConfigurator
                     if (files.Length == 1)
                     {
                         FileInfo fileInfo = new FileInfo(files[0]);
-                        System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName);
+                        using (System.Drawing.Image image = System.Drawing.Image.FromFile(fileInfo.FullName))
                         if (image != null)
                         {
                             e.Effect = DragDropEffects.Copy;

@@ -219,7 +219,7 @@ namespace MeridianConfigurator
                     if (fileList.Length==1)
                     {
                         FileInfo CustomImageInfo = new FileInfo(fileList[0]);
-                        Image CustomImage = Image.FromFile(CustomImageInfo.FullName);
+                        using (Image CustomImage = Image.FromFile(CustomImageInfo.FullName))
                         if (CustomImage != null)
                         {
                             if (listView2.SelectedIndices.Count > 0)
@@ -278,7 +278,7 @@ namespace MeridianConfigurator
                         FileInfo CustomImageInfo = new FileInfo(fileList[0]);
                         // Loading the image here is only a test of whether the file is an image.
                         // An exception from the load sets the effect to None.
-                        Image CustomImage = Image.FromFile(CustomImageInfo.FullName);
+                        using (Image CustomImage = Image.FromFile(CustomImageInfo.FullName))
                         if (CustomImage != null)
                         {
                             e.Effect = DragDropEffects.Copy;
@@ -586,7 +586,7 @@ namespace MeridianConfigurator
                     if (fileList.Length == 1)
                     {
                         FileInfo CustomImageInfo = new FileInfo(fileList[0]);
-                        Image CustomImage = Image.FromFile(CustomImageInfo.FullName);
+                        using (Image CustomImage = Image.FromFile(CustomImageInfo.FullName))
                         if (CustomImage != null)
                         {
                             if (listView1.SelectedIndices.Count > 0)

@@ -706,9 +706,9 @@ namespace MeridianConfigurator
                     if (strFiles.Length == 1)
                     {
                         FileInfo imageFile = new FileInfo(strFiles[0]);
-                        // The file is fully decoded only to test that it is an image. The Image is
-                        // not disposed here.
-                        Image image = Image.FromFile(imageFile.FullName);
+                        // The file is fully decoded only to test that it is an image, and the
+                        // Image is disposed at once.
+                        using (Image image = Image.FromFile(imageFile.FullName))
                         if (image != null)
                         { 
                             e.Effect = DragDropEffects.Copy;
@@ -745,7 +745,7 @@ namespace MeridianConfigurator
                     if (strFiles.Length == 1)
                     {
                         FileInfo imageFile = new FileInfo(strFiles[0]);
-                        Image image = Image.FromFile(imageFile.FullName);
+                        using (Image image = Image.FromFile(imageFile.FullName))
                         if (image != null)
                         {
                             e.Effect = DragDropEffects.Copy;
