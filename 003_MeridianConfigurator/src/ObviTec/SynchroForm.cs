@@ -33,6 +33,7 @@ namespace ObviTec
 		}
 		public SynchroForm()
 		{
+			InitializeComponent();
 		}
 	}
 }
